@@ -202,7 +202,7 @@ namespace HTO
         public bool progressState = false;
         public short tickCount = 0;
 
-        private HSIT_STATUS _HsitStatus = HSIT_STATUS.eDisable;
+        private HSIT_STATUS _HsitStatus = HSIT_STATUS.INVALID;
 
         private struct HSITversion
         {
@@ -352,7 +352,7 @@ namespace HTO
 
                     // If any of the DC, HS or LS blocks fails to go idle, the operator decides
                     // whether the tester is enabled anyway.
-                    if (HSIT_STATUS.eIdle != TesterStateIdle())
+                    if (HSIT_STATUS.IDLE != TesterStateIdle())
                     {
                         Attention = true;
                         the_response = MessageBox.Show(RsrcMgr.GetString("ERR_UNABLE_SET_IDLE"),
@@ -367,7 +367,7 @@ namespace HTO
                         // The tester is idle but has no valid connector saver, so it is shown as
                         // disabled ("Invalid Configuration").
                         if (!ValidCsavr)
-                            State = HSIT_STATUS.eDisable;
+                            State = HSIT_STATUS.INVALID;
                     }
 
                     if (_enabled)
@@ -526,14 +526,10 @@ namespace HTO
                 dialogResult = dlg.ShowDialog();
                 if (dialogResult == DialogResult.OK)
                 {
-                    // Splits the chosen path at the last backslash and joins it back together,
-                    // which gives the same full path.
-                    int index = dlg.FileName.LastIndexOf(@"\");
-                    String filename = dlg.FileName.Substring(index + 1);
-                    filename = dlg.FileName.Substring(0, index) + @"\" + filename;
+                    String filename = dlg.FileName;
                     StatusTextBox.Text = this.Identifier + " updating. Please wait...";
                     // Blocks, while pumping UI events, until programming ends. Success is reported
-                    // only when the programmer reaches eCheck.
+                    // only when the programmer reaches PROGRAM_COMPLETE.
                     if (LoadUpdateRPD(filename))
                     {
                         StatusTextBox.Text = this.Identifier + " Update Complete";
@@ -2027,21 +2023,21 @@ namespace HTO
                     ret = LsTstCtrl.SetIdle();
             }
           
-            this.State = ret ? HSIT_STATUS.eIdle : HSIT_STATUS.eDisable;
+            this.State = ret ? HSIT_STATUS.IDLE : HSIT_STATUS.INVALID;
             return State;
         }
         // if all signal lines are complete we will update the SpdTestCmpltOnHW
         // state so we can stop early at HW
         private void UpdateSpdTstCmplt()
         {
-            // SpdTestCmpltOnHW is set only when every signal line reports eComplete. RunSpeedTest
+            // SpdTestCmpltOnHW is set only when every signal line reports COMPLETE. RunSpeedTest
             // uses it to stop waiting early.
             byte cnt; // line cnt = hcnt
 
             bool complete = true;
             for (cnt = 0; cnt < currentSPDTst.SignalLineCnt; cnt++)
             {
-                if (!(currentSPDTst.SpdStatus(cnt) == HSIT_STATUS.eComplete))
+                if (!(currentSPDTst.SpdStatus(cnt) == HSIT_STATUS.COMPLETE))
                 {
                     complete = false;
                     break;
@@ -2220,10 +2216,10 @@ namespace HTO
                     bool ready = ((theRspState.quad1 & (int)TEST_READY_REMOTE) == TEST_READY_REMOTE);
                     // Ready is ignored while a test is starting and until a config with tests is
                     // loaded.
-                    if (ready && _bConfigTestLoaded && State != HSIT_STATUS.eTestStart)
+                    if (ready && _bConfigTestLoaded && State != HSIT_STATUS.RUNNING)
                     {
-                        State = HSIT_STATUS.eReady;
-                        presentState = HSIT_STATUS.eReady;
+                        State = HSIT_STATUS.READY;
+                        presentState = HSIT_STATUS.READY;
                         return true; // cascade to main HTO Window , we need this change ASAP
 
                     }
@@ -2232,14 +2228,14 @@ namespace HTO
 
                 presentState = State;
                 // ignore the start, abort and stop states
-                if (_enabled && _bConfigTestLoaded && presentState != HSIT_STATUS.eConfigStart &&
-                    presentState != HSIT_STATUS.eCompleteDelay && presentState != HSIT_STATUS.eStop
+                if (_enabled && _bConfigTestLoaded && presentState != HSIT_STATUS.START &&
+                    presentState != HSIT_STATUS.ABORT && presentState != HSIT_STATUS.STOP
                     && TestRunning)
                 {
 
                     // ignore these state changes once a result has been reached
-                    if (presentState != HSIT_STATUS.eComplete && presentState != HSIT_STATUS.eFailStat
-                        && presentState != HSIT_STATUS.ePassStat)
+                    if (presentState != HSIT_STATUS.COMPLETE && presentState != HSIT_STATUS.COMPLETE_FAIL
+                        && presentState != HSIT_STATUS.COMPLETE_PASS)
                     {
                         if (!SkipState(theRspState.Block, theRspState.LRegOff))
                         {
@@ -2273,7 +2269,7 @@ namespace HTO
                                 currentSPDTst.hdrLockChannels = (ushort)((theRspState.quad1 & 0x00FF0000) >> 16);
 
                                 if (!currentSPDTst.LineTestComplete)
-                                    State = HSIT_STATUS.eComplete;
+                                    State = HSIT_STATUS.COMPLETE;
                             }
                             break;
                         default:
@@ -2292,15 +2288,15 @@ namespace HTO
                             {
                                 case 4:
                                     currentDCTst.ADCValue(0, _ADCValue);
-                                    currentDCTst.ADCStatus(0, HSIT_STATUS.eComplete);
+                                    currentDCTst.ADCStatus(0, HSIT_STATUS.COMPLETE);
                                     break;
                                 case 8:
                                     currentDCTst.ADCValue(1, _ADCValue);
-                                    currentDCTst.ADCStatus(1, HSIT_STATUS.eComplete);
+                                    currentDCTst.ADCStatus(1, HSIT_STATUS.COMPLETE);
                                     break;
                                 case 12:
                                     currentDCTst.ADCValue(2, _ADCValue);
-                                    currentDCTst.ADCStatus(2, HSIT_STATUS.eComplete);
+                                    currentDCTst.ADCStatus(2, HSIT_STATUS.COMPLETE);
                                     break;
                             }
                             break;
@@ -2312,19 +2308,19 @@ namespace HTO
                             {
                                 case 0:
                                     currentDCTst.ADCValue(3, _ADCValue);
-                                    currentDCTst.ADCStatus(3, HSIT_STATUS.eComplete);
+                                    currentDCTst.ADCStatus(3, HSIT_STATUS.COMPLETE);
                                     break;
                                 case 4:
                                     currentDCTst.ADCValue(4, _ADCValue);
-                                    currentDCTst.ADCStatus(4, HSIT_STATUS.eComplete);
+                                    currentDCTst.ADCStatus(4, HSIT_STATUS.COMPLETE);
                                     break;
                                 case 8:
                                     currentDCTst.ADCValue(5, _ADCValue);
-                                    currentDCTst.ADCStatus(5, HSIT_STATUS.eComplete);
+                                    currentDCTst.ADCStatus(5, HSIT_STATUS.COMPLETE);
                                     break;
                                 case 12:
                                     currentDCTst.ADCValue(6, _ADCValue);
-                                    currentDCTst.ADCStatus(6, HSIT_STATUS.eComplete);
+                                    currentDCTst.ADCStatus(6, HSIT_STATUS.COMPLETE);
                                     break;
                             }
                             break;
@@ -2332,7 +2328,7 @@ namespace HTO
                             if (currentDCTst == null)
                                 break;
                             currentDCTst.ADCValue(7, _ADCValue);
-                            currentDCTst.ADCStatus(7, HSIT_STATUS.eComplete);
+                            currentDCTst.ADCStatus(7, HSIT_STATUS.COMPLETE);
                             break;
                         case HS_TST_STAT12345_BLK:
                         case LS_TST_STAT12345_BLK:
@@ -2344,9 +2340,9 @@ namespace HTO
                                 break;
 
                             if (theRspState.Block == HS_TST_STAT12345_BLK)
-                                TestId = HSIT_TEST_ID.eHSPD_TEST;
+                                TestId = HSIT_TEST_ID.LR_HSIT_TEST_HI_SPD_UPDATE;
                             else
-                                TestId = HSIT_TEST_ID.eLSPD_TEST;
+                                TestId = HSIT_TEST_ID.LR_HSIT_TEST_LO_SPD_UPDATE;
 
                             ErrorCount((UInt32)theRspState.quad1);
                             // Offsets 6..14 in steps of 2 are channels 0..4 of the speed test.
@@ -2357,37 +2353,37 @@ namespace HTO
                                     currentSPDTst.SpdStatus(0, presentState);
                                     currentSPDTst.ErrorCount(0, _ErrorCount);
                                     UpdateSpdTstCmplt();
-                                    ChanId = HSIT_CHAN_ID.eCHAN_ZERO;
+                                    ChanId = HSIT_CHAN_ID.HSIT_CHAN_1;
                                     break;
                                 case 8:
                                     currentSPDTst.SpdStatus(1, presentState);
                                     currentSPDTst.ErrorCount(1, _ErrorCount);
                                     UpdateSpdTstCmplt();
-                                    ChanId = HSIT_CHAN_ID.eCHAN_ONE;
+                                    ChanId = HSIT_CHAN_ID.HSIT_CHAN_2;
                                     break;
                                 case 10:
                                     currentSPDTst.SpdStatus(2, presentState);
                                     currentSPDTst.ErrorCount(2, _ErrorCount);
                                     UpdateSpdTstCmplt();
-                                    ChanId = HSIT_CHAN_ID.eCHAN_TWO;
+                                    ChanId = HSIT_CHAN_ID.HSIT_CHAN_3;
                                     break;
                                 case 12:
                                     currentSPDTst.SpdStatus(3, presentState);
                                     currentSPDTst.ErrorCount(3, _ErrorCount);
                                     UpdateSpdTstCmplt();
-                                    ChanId = HSIT_CHAN_ID.eCHAN_THREE;
+                                    ChanId = HSIT_CHAN_ID.HSIT_CHAN_4;
                                     break;
                                 case 14:
                                     currentSPDTst.SpdStatus(4, presentState);
                                     currentSPDTst.ErrorCount(4, _ErrorCount);
                                     UpdateSpdTstCmplt();
-                                    ChanId = HSIT_CHAN_ID.eCHAN_FOUR;
+                                    ChanId = HSIT_CHAN_ID.HSIT_CHAN_5;
                                     break;
                                 default:
-                                    ChanId = HSIT_CHAN_ID.eCHAN_MAX;
+                                    ChanId = HSIT_CHAN_ID.HSIT_CHAN_INVALID;
                                     break;
                             }
-                            if (ItaUpdateLiveResultsCB != null && ChanId != HSIT_CHAN_ID.eCHAN_MAX)
+                            if (ItaUpdateLiveResultsCB != null && ChanId != HSIT_CHAN_ID.HSIT_CHAN_INVALID)
                                 ItaUpdateLiveResultsCB(this, TestId, ChanId);
                             break;
                         // Literal 7 and 11 equal HS_TST_STAT678_BLK and LS_TST_STAT678_BLK (0x0B);
@@ -2400,11 +2396,11 @@ namespace HTO
                                 break;
 
                             if (theRspState.Block == 7)
-                                TestId = HSIT_TEST_ID.eHSPD_TEST;
+                                TestId = HSIT_TEST_ID.LR_HSIT_TEST_HI_SPD_UPDATE;
                             else if (theRspState.Block == 11)
-                                TestId = HSIT_TEST_ID.eLSPD_TEST;
+                                TestId = HSIT_TEST_ID.LR_HSIT_TEST_LO_SPD_UPDATE;
                             else
-                                TestId = HSIT_TEST_ID.eBOTH_TEST;
+                                TestId = HSIT_TEST_ID.HSIT_TEST_INVALID;
                             
                              // hs and ls register completion grouped but, hs or ls running
                             if (theRspState.Block != HS_STATCTRL_REG_BLK && (!HSSpeedTestRunning && !LSSpeedTestRunning))
@@ -2420,23 +2416,23 @@ namespace HTO
                                     currentSPDTst.SpdStatus(5, presentState);
                                     currentSPDTst.ErrorCount(5, _ErrorCount);
                                     UpdateSpdTstCmplt();
-                                    ChanId = HSIT_CHAN_ID.eCHAN_FIVE;
+                                    ChanId = HSIT_CHAN_ID.HSIT_CHAN_6;
                                     break;
                                 case 2:
                                     currentSPDTst.SpdStatus(6, presentState);
                                     currentSPDTst.ErrorCount(6, _ErrorCount);
                                     UpdateSpdTstCmplt();
-                                    ChanId = HSIT_CHAN_ID.eCHAN_SIX;
+                                    ChanId = HSIT_CHAN_ID.HSIT_CHAN_7;
                                     break;
                                 case 4:
                                     currentSPDTst.SpdStatus(7, presentState);
                                     currentSPDTst.ErrorCount(7, _ErrorCount);
                                     UpdateSpdTstCmplt();
-                                    ChanId = HSIT_CHAN_ID.eCHAN_SEVEN;
+                                    ChanId = HSIT_CHAN_ID.HSIT_CHAN_8;
                                     break;
                                 case 8:
                                     // just a notification of the updated hdr lock !!
-                                    ChanId = HSIT_CHAN_ID.eCHAN_MAX;
+                                    ChanId = HSIT_CHAN_ID.HSIT_CHAN_INVALID;
                                     // HS header lock, the same rule as the LS lock above.
                                     if (!currentSPDTst.hdrLock)
                                     {
@@ -2444,15 +2440,15 @@ namespace HTO
                                         currentSPDTst.hdrLockChannels = (ushort)((theRspState.quad1 & 0x00FF0000) >> 16);
 
                                         if (!currentSPDTst.LineTestComplete)
-                                            State = HSIT_STATUS.eComplete;
+                                            State = HSIT_STATUS.COMPLETE;
                                     }
                                     break;
                                 default:
-                                    ChanId = HSIT_CHAN_ID.eCHAN_MAX;
+                                    ChanId = HSIT_CHAN_ID.HSIT_CHAN_INVALID;
                                     break;
                             }
                             // Block 0x0C results are not sent to the live-result callback.
-                            if (ItaUpdateLiveResultsCB != null && ChanId != HSIT_CHAN_ID.eCHAN_MAX && TestId != HSIT_TEST_ID.eBOTH_TEST)
+                            if (ItaUpdateLiveResultsCB != null && ChanId != HSIT_CHAN_ID.HSIT_CHAN_INVALID && TestId != HSIT_TEST_ID.HSIT_TEST_INVALID)
                                 ItaUpdateLiveResultsCB(this, TestId, ChanId);
                             break;
                         default:
@@ -2478,8 +2474,8 @@ namespace HTO
 
             HSIT_STATUS state = State;
             // skip while programming, erasing or at start
-            if (state == HSIT_STATUS.eReset ||
-                state == HSIT_STATUS.eConfigStart || state == HSIT_STATUS.eEepromUpdate)
+            if (state == HSIT_STATUS.PROGRAM_START ||
+                state == HSIT_STATUS.START || state == HSIT_STATUS.PROGRAM_ERASE)
                 return true;
 
             if (blk == TR_BLK_NUM)
@@ -2640,32 +2636,32 @@ namespace HTO
 
                 switch (State)
                 {
-                    case HSIT_STATUS.eReady:
+                    case HSIT_STATUS.READY:
                         ret = "Ready";
                         break;
-                    case HSIT_STATUS.eComplete:
+                    case HSIT_STATUS.COMPLETE:
                         ret = "Complete";
                         break;
-                    case HSIT_STATUS.ePassStat:
+                    case HSIT_STATUS.COMPLETE_PASS:
                         ret = "Pass";
                         break;
-                    case HSIT_STATUS.eFailStat:
+                    case HSIT_STATUS.COMPLETE_FAIL:
                         ret = "Fail";
                         break;
-                    case HSIT_STATUS.eTestStart:
+                    case HSIT_STATUS.RUNNING:
                         ret = "Running";
                         break;
-                    case HSIT_STATUS.eConfigStart:
+                    case HSIT_STATUS.START:
                         ret = "Start";
                         break;
-                    case HSIT_STATUS.eIdle:
+                    case HSIT_STATUS.IDLE:
                         ret = "Idle";
                         break;
-                    case HSIT_STATUS.eCompleteDelay:
-                    case HSIT_STATUS.eStop:
-                        ret = State == HSIT_STATUS.eCompleteDelay ? "Abort" : "Stop";
+                    case HSIT_STATUS.ABORT:
+                    case HSIT_STATUS.STOP:
+                        ret = State == HSIT_STATUS.ABORT ? "Abort" : "Stop";
                         break;
-                    case HSIT_STATUS.eDisable:
+                    case HSIT_STATUS.INVALID:
                         ret = "Invalid Configuration";
                         break;
                     default:
@@ -2709,7 +2705,7 @@ namespace HTO
             byte drivePair;
             byte idx;
             byte bit;
-            HSIT_STATUS state = HSIT_STATUS.eTestStart;
+            HSIT_STATUS state = HSIT_STATUS.RUNNING;
             uint duration = _TestDuration;
 
             foreach (DC_TEST test in _dcTest)
@@ -2717,7 +2713,7 @@ namespace HTO
                 test.Reset();
             }
             ResetStartTime();
-            this.State = HSIT_STATUS.eTestStart;
+            this.State = HSIT_STATUS.RUNNING;
             UpdateProgress(true);
             foreach (DC_TEST dcTest in _dcTest)
             {
@@ -2744,14 +2740,14 @@ namespace HTO
                     // Each line waits up to 2000 run-timer ticks of 1 ms. The original duration is
                     // restored at the end.
                     _TestDuration = 2000;
-                    if (!(State == HSIT_STATUS.eTestStart))
-                        State = HSIT_STATUS.eTestStart;
+                    if (!(State == HSIT_STATUS.RUNNING))
+                        State = HSIT_STATUS.RUNNING;
 
                     drivePair = inPair[idx];
 
                     for (channelCount = 0; channelCount <= 7; channelCount++)
                     {
-                        currentDCTst.ADCStatus(channelCount, HSIT_STATUS.eConfigStart);
+                        currentDCTst.ADCStatus(channelCount, HSIT_STATUS.START);
                     }
 
                     DCtestCtrl.StartTest(drivePair);
@@ -2765,8 +2761,8 @@ namespace HTO
                         state = State;
                         // Channel 7 is the last ADC reported for a line, so its completion marks
                         // the whole line as read.
-                        if ((currentDCTst.ADCStatus(7) == HSIT_STATUS.eComplete || state == HSIT_STATUS.eCompleteDelay) ||
-                            state == HSIT_STATUS.eStop)
+                        if ((currentDCTst.ADCStatus(7) == HSIT_STATUS.COMPLETE || state == HSIT_STATUS.ABORT) ||
+                            state == HSIT_STATUS.STOP)
                         {
                             localFlag = true;
                             break;
@@ -2781,7 +2777,7 @@ namespace HTO
                         "DC Line Test Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     }
 
-                    if (!currentDCTst.abortTest && !(state == HSIT_STATUS.eCompleteDelay))
+                    if (!currentDCTst.abortTest && !(state == HSIT_STATUS.ABORT))
                     {
                         // Open test
                         channelCount = 1;
@@ -2819,24 +2815,24 @@ namespace HTO
                         }
                         // Stops driving before the next line or the end of the test.
                         DCtestCtrl.StartTest(0);
-                        if (state == HSIT_STATUS.eStop)
+                        if (state == HSIT_STATUS.STOP)
                         {
-                            this.State = HSIT_STATUS.eStop;
+                            this.State = HSIT_STATUS.STOP;
                             break; // avoid the reetting of HTO state
                         }
                     }
                     else
                     {
-                        this.State = HSIT_STATUS.eCompleteDelay;
+                        this.State = HSIT_STATUS.ABORT;
                         break;
                     }
                 }// end for idx < line count
                 dcTest.passFlag = passFlag;
             }// end of foreach line detect
             // After an abort the result counts as a fail and the pass/fail state is not set.
-            if (!(state == HSIT_STATUS.eCompleteDelay))
+            if (!(state == HSIT_STATUS.ABORT))
             {
-                State = passFlag ? HSIT_STATUS.ePassStat : HSIT_STATUS.eFailStat;
+                State = passFlag ? HSIT_STATUS.COMPLETE_PASS : HSIT_STATUS.COMPLETE_FAIL;
                 currentDCTst.TestComplete = true;
             }
             else
@@ -2876,8 +2872,8 @@ namespace HTO
                 continuous = test.Continuous;
             }
             _StopTime = "Stop  Time: " + System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
-            // Continuous runs end as Stop; single runs end as Abort (eCompleteDelay).
-            this.State = continuous ? HSIT_STATUS.eStop : HSIT_STATUS.eCompleteDelay;
+            // Continuous runs end as Stop; single runs end as Abort (ABORT).
+            this.State = continuous ? HSIT_STATUS.STOP : HSIT_STATUS.ABORT;
             this.StopRunTimer();
             this.progressState = false;
             UpdateProgress(false);
@@ -2912,31 +2908,31 @@ namespace HTO
                 if (_spdTest != null && _spdTest.Count > 0)
                 {
 
-                    if (HSpeedLineTest() && State != HSIT_STATUS.eCompleteDelay && State != HSIT_STATUS.eStop)
+                    if (HSpeedLineTest() && State != HSIT_STATUS.ABORT && State != HSIT_STATUS.STOP)
                     {
 
-                        if (LSpeedLineTest() && State != HSIT_STATUS.eCompleteDelay && State != HSIT_STATUS.eStop)
+                        if (LSpeedLineTest() && State != HSIT_STATUS.ABORT && State != HSIT_STATUS.STOP)
                         {
 
                             if (ItaUpdateLiveResultsCB != null && TestLoaded(true))
                             {
-                                ItaUpdateLiveResultsCB(this, HSIT_TEST_ID.eLINE_TEST, HSIT_CHAN_ID.eCHAN_MAX);
+                                ItaUpdateLiveResultsCB(this, HSIT_TEST_ID.LR_HSIT_TEST_HI_SPD_START, HSIT_CHAN_ID.HSIT_CHAN_INVALID);
                             }
 
                             HSSpeedTestRunning = true;
 
-                            if (HSpeedTestRun() && State != HSIT_STATUS.eCompleteDelay && State != HSIT_STATUS.eStop)
+                            if (HSpeedTestRun() && State != HSIT_STATUS.ABORT && State != HSIT_STATUS.STOP)
                             {
                                 if (ItaUpdateLiveResultsCB != null)
                                 { // updates the last result and then line test results
                                     if (TestLoaded(true))
                                     {
-                                        ItaUpdateLiveResultsCB(this, HSIT_TEST_ID.eHSPD_RESULT, HSIT_CHAN_ID.eCHAN_MAX);
+                                        ItaUpdateLiveResultsCB(this, HSIT_TEST_ID.LR_HSIT_TEST_HI_SPD_CMPLT, HSIT_CHAN_ID.HSIT_CHAN_INVALID);
                                     }
 
                                     if (TestLoaded(false))
                                     {
-                                        ItaUpdateLiveResultsCB(this, HSIT_TEST_ID.eLSPD_RESULT, HSIT_CHAN_ID.eCHAN_MAX);
+                                        ItaUpdateLiveResultsCB(this, HSIT_TEST_ID.LR_HSIT_TEST_LO_SPD_START, HSIT_CHAN_ID.HSIT_CHAN_INVALID);
                                     }
                                 }
 
@@ -2949,7 +2945,7 @@ namespace HTO
                                 {
                                     // This call does not check for a null callback, unlike the
                                     // ones above.
-                                    ItaUpdateLiveResultsCB(this, HSIT_TEST_ID.eNONE, HSIT_CHAN_ID.eCHAN_MAX);
+                                    ItaUpdateLiveResultsCB(this, HSIT_TEST_ID.LR_HSIT_TEST_LO_SPD_CMPLT, HSIT_CHAN_ID.HSIT_CHAN_INVALID);
                                 }
                                 LSSpeedTestRunning = false;
                             }
@@ -3011,7 +3007,7 @@ namespace HTO
                     RunSpeedTest();
                     if (currentSPDTst.abortTest)
                     {
-                        State = currentSPDTst.Continuous ? HSIT_STATUS.eStop : HSIT_STATUS.eCompleteDelay;
+                        State = currentSPDTst.Continuous ? HSIT_STATUS.STOP : HSIT_STATUS.ABORT;
                         break;
                     }
                 }
@@ -3039,7 +3035,7 @@ namespace HTO
                     RunSpeedTest();
                     if (currentSPDTst.abortTest)
                     {
-                        State = currentSPDTst.Continuous ? HSIT_STATUS.eStop : HSIT_STATUS.eCompleteDelay;
+                        State = currentSPDTst.Continuous ? HSIT_STATUS.STOP : HSIT_STATUS.ABORT;
                         break;
                     }
                 }
@@ -3121,10 +3117,10 @@ namespace HTO
             byte outPair;
             byte idx;
             UInt32 headerLock;
-            HSIT_STATUS state = HSIT_STATUS.eTestStart;
+            HSIT_STATUS state = HSIT_STATUS.RUNNING;
             uint duration = _TestDuration;
 
-            State = HSIT_STATUS.eTestStart;
+            State = HSIT_STATUS.RUNNING;
             UpdateProgress(true);
 
             channelCount = 0; ch = 0;
@@ -3153,7 +3149,7 @@ namespace HTO
             // use lcount to optimize drive times.
             for (idx = 0; idx < channelCount; idx++)
             {
-                State = HSIT_STATUS.eTestStart;
+                State = HSIT_STATUS.RUNNING;
 
                 if (currentSPDTst.HSType)
                 {
@@ -3190,7 +3186,7 @@ namespace HTO
                 while (_TestDuration > 0 && !currentSPDTst.abortTest)
                 {
                     state = State;
-                    if ((state == HSIT_STATUS.eComplete || state == HSIT_STATUS.eCompleteDelay || state == HSIT_STATUS.eStop))
+                    if ((state == HSIT_STATUS.COMPLETE || state == HSIT_STATUS.ABORT || state == HSIT_STATUS.STOP))
                     {
                         Trace.WriteLine("RunLineTest(): Line Test Complete!!!...");
                         break;
@@ -3204,7 +3200,7 @@ namespace HTO
                 }
                 StopRunTimer();
 
-                if (!currentSPDTst.abortTest && state != HSIT_STATUS.eCompleteDelay)
+                if (!currentSPDTst.abortTest && state != HSIT_STATUS.ABORT)
                 {
                     if (currentSPDTst.hdrLock)
                     {
@@ -3244,7 +3240,7 @@ namespace HTO
                     }
                 }
 
-                if (currentSPDTst.abortTest || state == HSIT_STATUS.eCompleteDelay || state == HSIT_STATUS.eStop)
+                if (currentSPDTst.abortTest || state == HSIT_STATUS.ABORT || state == HSIT_STATUS.STOP)
                     break;
             }
 
@@ -3261,17 +3257,17 @@ namespace HTO
 
             currentSPDTst.passFlag = _completeTestPass;
             // line test complete local flag / result flag
-            if (!currentSPDTst.abortTest && !(state == HSIT_STATUS.eCompleteDelay))
+            if (!currentSPDTst.abortTest && !(state == HSIT_STATUS.ABORT))
             {
                 // A pass here keeps the current state, so only failure forces a result state
                 // during the line test.
-                State = !_completeTestPass ? HSIT_STATUS.eFailStat : State;
+                State = !_completeTestPass ? HSIT_STATUS.COMPLETE_FAIL : State;
                 currentSPDTst.LineTestComplete = true;
             }
             else
             {
                 _completeTestPass = false;
-                State = HSIT_STATUS.eCompleteDelay;
+                State = HSIT_STATUS.ABORT;
             }
             UpdateProgress(false);
             _TestDuration = duration;
@@ -3290,10 +3286,10 @@ namespace HTO
             byte[] rcvPair = new byte[8];
             UInt16 maxBlkDuration = 0;
             UInt32 headerLock = 0;
-            HSIT_STATUS state = HSIT_STATUS.eTestStart;
+            HSIT_STATUS state = HSIT_STATUS.RUNNING;
             uint duration = _TestDuration;
 
-            State = HSIT_STATUS.eTestStart;
+            State = HSIT_STATUS.RUNNING;
             UpdateProgress(true);
 
             channelCount = 0; ch = 0;
@@ -3356,8 +3352,8 @@ namespace HTO
                 state = State;
                 // The run ends early on abort, when all lines report complete in hardware, or on
                 // stop outside continuous mode.
-                if ((state == HSIT_STATUS.eCompleteDelay || currentSPDTst.SpdTestCmpltOnHW) ||
-                    ( state == HSIT_STATUS.eStop && !Continuous))
+                if ((state == HSIT_STATUS.ABORT || currentSPDTst.SpdTestCmpltOnHW) ||
+                    ( state == HSIT_STATUS.STOP && !Continuous))
                 {
                     break;
                 }
@@ -3375,7 +3371,7 @@ namespace HTO
 
             StopRunTimer();
 
-            if ((!currentSPDTst.abortTest && !(state == HSIT_STATUS.eCompleteDelay)) || Continuous)
+            if ((!currentSPDTst.abortTest && !(state == HSIT_STATUS.ABORT)) || Continuous)
             {
                 headerLock = currentSPDTst.hdrLockChannels;
 
@@ -3406,7 +3402,7 @@ namespace HTO
                 for (; ch < channelCount; ch++)
                 {
                     if (currentSPDTst.ErrorCount(currentSPDTst.TxPair(ch) - 1) != 0 ||
-                        currentSPDTst.SpdStatus(currentSPDTst.TxPair(ch) - 1) != HSIT_STATUS.eComplete)
+                        currentSPDTst.SpdStatus(currentSPDTst.TxPair(ch) - 1) != HSIT_STATUS.COMPLETE)
                         {
                             if (!LocalContinueOnErr)
                             {
@@ -3434,14 +3430,14 @@ namespace HTO
                 this.LsTstCtrl.Continuous = false;
             }
 
-            if (Continuous || !(state == HSIT_STATUS.eCompleteDelay || currentSPDTst.abortTest))
+            if (Continuous || !(state == HSIT_STATUS.ABORT || currentSPDTst.abortTest))
             {
                 currentSPDTst.SpdTestComplete = true;
-                State = !_completeTestPass ? HSIT_STATUS.eFailStat : State;
+                State = !_completeTestPass ? HSIT_STATUS.COMPLETE_FAIL : State;
             }
             else
             {
-                State = HSIT_STATUS.eCompleteDelay;
+                State = HSIT_STATUS.ABORT;
                 _completeTestPass = false;
             }
             _TestDuration = duration;
@@ -3576,7 +3572,7 @@ namespace HTO
                 hto._TestDuration--;
 
             // for progress bar we need to maintain this model
-            if (hto.State == HSIT_STATUS.eTestStart || hto.State == HSIT_STATUS.eReset || hto.State == HSIT_STATUS.eEepromUpdate)
+            if (hto.State == HSIT_STATUS.RUNNING || hto.State == HSIT_STATUS.PROGRAM_START || hto.State == HSIT_STATUS.PROGRAM_ERASE)
             {
                 hto.tickCount++;
                 // The progress indicator toggles every 70 ticks (about 70 ms at the 1 ms period).
@@ -3626,47 +3622,47 @@ namespace HTO
                                 case 1:// state 
                                     switch (state)
                                     {
-                                        case HSIT_STATUS.eTestStart:
-                                        case HSIT_STATUS.eReset:
+                                        case HSIT_STATUS.RUNNING:
+                                        case HSIT_STATUS.PROGRAM_START:
                                             subItem.ForeColor = status_color.IDLE_COLOR;
                                             subItem.BackColor = status_color.BCKGRND_IDLE;
                                             subItem.Text = subItem.Text = runFlag ? "Wait" : "    ";
                                             if (_isSelected)
                                                 _statusTxtBox.Text = this.Identifier +
-                                                            (state == HSIT_STATUS.eReset ? " Programming" :
+                                                            (state == HSIT_STATUS.PROGRAM_START ? " Programming" :
                                                             " Testing");
                                             break;
-                                        case HSIT_STATUS.eFailStat:
-                                        case HSIT_STATUS.eInvalidConfig:
+                                        case HSIT_STATUS.COMPLETE_FAIL:
+                                        case HSIT_STATUS.PROGRAM_FAIL:
                                             subItem.ForeColor = status_color.FAIL_COLOR;
                                             subItem.BackColor = status_color.BCKGRND_FAIL;
                                             subItem.Text = "Fail";
                                             if (_isSelected)
                                                 _statusTxtBox.Text = this.Identifier + " Fail";
                                             break;
-                                        case HSIT_STATUS.ePassStat:
+                                        case HSIT_STATUS.COMPLETE_PASS:
                                             subItem.ForeColor = status_color.PASS_COLOR;
                                             subItem.BackColor = status_color.BCKGRND_PASS;
                                             subItem.Text = "Pass";
                                             if (_isSelected)
                                                 _statusTxtBox.Text = this.Identifier + " Pass";
                                             break;
-                                        case HSIT_STATUS.eComplete:
-                                        case HSIT_STATUS.eCheck:
+                                        case HSIT_STATUS.COMPLETE:
+                                        case HSIT_STATUS.PROGRAM_COMPLETE:
                                             subItem.ForeColor = status_color.IDLE_COLOR;
                                             subItem.BackColor = status_color.BCKGRND_IDLE;
                                             subItem.Text = "Complete";
                                             break;
-                                        case HSIT_STATUS.eCompleteDelay:
-                                        case HSIT_STATUS.eStop:
-                                            subItem.Text = state == HSIT_STATUS.eCompleteDelay ?
+                                        case HSIT_STATUS.ABORT:
+                                        case HSIT_STATUS.STOP:
+                                            subItem.Text = state == HSIT_STATUS.ABORT ?
                                                             "Abort" : "Stop";
                                             if (_isSelected)
                                                 _statusTxtBox.Text = this.Identifier
                                                     + (Continuous ? " Stop" : " Abort");
                                             subItem.BackColor = status_color.WARN_COLOR;
                                             break;
-                                        case HSIT_STATUS.eDisable:
+                                        case HSIT_STATUS.INVALID:
                                             subItem.BackColor = status_color.WARN_COLOR;
                                             subItem.Text = StatusMsg;
                                             break;
@@ -3682,38 +3678,38 @@ namespace HTO
                                 case 2:// progress 
                                     switch (state)
                                     {
-                                        case HSIT_STATUS.eConfigStart:
-                                        case HSIT_STATUS.eComplete:
-                                        case HSIT_STATUS.ePassStat:
-                                        case HSIT_STATUS.eFailStat:
+                                        case HSIT_STATUS.START:
+                                        case HSIT_STATUS.COMPLETE:
+                                        case HSIT_STATUS.COMPLETE_PASS:
+                                        case HSIT_STATUS.COMPLETE_FAIL:
                                             subItem.ForeColor = status_color.IDLE_COLOR;
                                             subItem.BackColor = status_color.BCKGRND_IDLE;
                                             subItem.Text = "Wait On Start";
                                             break;
-                                        case HSIT_STATUS.eTestStart:
+                                        case HSIT_STATUS.RUNNING:
                                             subItem.Text = "Running";
                                             break;
-                                        case HSIT_STATUS.eStop:
-                                        case HSIT_STATUS.eCompleteDelay:
+                                        case HSIT_STATUS.STOP:
+                                        case HSIT_STATUS.ABORT:
                                             subItem.BackColor = status_color.WARN_COLOR;
-                                            subItem.Text = state == HSIT_STATUS.eCompleteDelay ?
+                                            subItem.Text = state == HSIT_STATUS.ABORT ?
                                                             "Abort" : "Stop";
                                             break;
-                                        case HSIT_STATUS.eReady:
+                                        case HSIT_STATUS.READY:
                                             subItem.ForeColor = status_color.IDLE_COLOR;
                                             subItem.BackColor = status_color.BCKGRND_IDLE;
                                             subItem.Text = "Ready";
                                             break;
-                                        case HSIT_STATUS.eIdle:
+                                        case HSIT_STATUS.IDLE:
                                             subItem.ForeColor = status_color.IDLE_COLOR;
                                             subItem.BackColor = status_color.BCKGRND_IDLE;
                                             subItem.Text = "Idle";
                                             break;
-                                        case HSIT_STATUS.eEepromUpdate:
+                                        case HSIT_STATUS.PROGRAM_ERASE:
                                             subItem.ForeColor = status_color.IDLE_COLOR;
                                             subItem.Text = "Erasing CFG...";
                                             break;
-                                        case HSIT_STATUS.eReset:
+                                        case HSIT_STATUS.PROGRAM_START:
                                             subItem.ForeColor = status_color.IDLE_COLOR;
                                             subItem.Text = "Programming...";
                                             break;
@@ -3727,36 +3723,36 @@ namespace HTO
                                 case 4:// Other : timer, technology..
                                     switch (state)
                                     {
-                                        case HSIT_STATUS.eTestStart: // updates when starting
+                                        case HSIT_STATUS.RUNNING: // updates when starting
                                             subItem.ForeColor = status_color.IDLE_COLOR;
                                             subItem.BackColor = status_color.BCKGRND_IDLE;
                                             subItem.Text = runFlag ? "Testing.." : "... ";
                                             break;
-                                        case HSIT_STATUS.eEepromUpdate:
+                                        case HSIT_STATUS.PROGRAM_ERASE:
                                             subItem.ForeColor = status_color.IDLE_COLOR;
                                             subItem.BackColor = status_color.BCKGRND_IDLE;
                                             subItem.Text = subItem.Text = runFlag ?
                                                         "Erasing CFG..." : "... ";
                                             break;
-                                        case HSIT_STATUS.eReset:
+                                        case HSIT_STATUS.PROGRAM_START:
                                             subItem.ForeColor = status_color.IDLE_COLOR;
                                             subItem.BackColor = status_color.BCKGRND_IDLE;
                                             subItem.Text = subItem.Text = runFlag ?
                                                         "Programming..." : "... ";
                                             break;
-                                        case HSIT_STATUS.eComplete:
-                                        case HSIT_STATUS.ePassStat:
-                                        case HSIT_STATUS.eFailStat:
+                                        case HSIT_STATUS.COMPLETE:
+                                        case HSIT_STATUS.COMPLETE_PASS:
+                                        case HSIT_STATUS.COMPLETE_FAIL:
                                             subItem.ForeColor = status_color.IDLE_COLOR;
                                             subItem.BackColor = status_color.BCKGRND_IDLE;
                                             subItem.Text = "Complete";
                                             break;
-                                        case HSIT_STATUS.eStop:
-                                        case HSIT_STATUS.eCompleteDelay:
+                                        case HSIT_STATUS.STOP:
+                                        case HSIT_STATUS.ABORT:
                                             subItem.BackColor = status_color.WARN_COLOR;
-                                            subItem.Text = state == HSIT_STATUS.eStop ? "Stop" : "Abort";
+                                            subItem.Text = state == HSIT_STATUS.STOP ? "Stop" : "Abort";
                                             break;
-                                        case HSIT_STATUS.eIdle:
+                                        case HSIT_STATUS.IDLE:
                                             subItem.ForeColor = status_color.IDLE_COLOR;
                                             subItem.BackColor = status_color.BCKGRND_IDLE;
                                             subItem.Text = "Idle";
@@ -3792,20 +3788,20 @@ namespace HTO
         /// </summary>
         public void UpdateTestResult()
         {
-            State = HSIT_STATUS.ePassStat;
+            State = HSIT_STATUS.COMPLETE_PASS;
 
             foreach (DC_TEST test in _dcTest)
             {
-                State = test.passFlag == false ? HSIT_STATUS.eFailStat : State;
+                State = test.passFlag == false ? HSIT_STATUS.COMPLETE_FAIL : State;
             }
 
             foreach (SPD_TEST test in _spdTest)
             {
-                State = test.passFlag == false ? HSIT_STATUS.eFailStat : State;
+                State = test.passFlag == false ? HSIT_STATUS.COMPLETE_FAIL : State;
             }
 
             UpdateProgress(false);
-            _completeTestPass = State == HSIT_STATUS.ePassStat ? true: false;
+            _completeTestPass = State == HSIT_STATUS.COMPLETE_PASS ? true: false;
         }
         #endregion
 
@@ -3826,7 +3822,7 @@ namespace HTO
                 testData.startT = StartTime;
                 testData.stopT = _StopTime;
                 testData.testerId = Identifier;
-                testData.abort = State == HSIT_STATUS.eCompleteDelay ? true : false;
+                testData.abort = State == HSIT_STATUS.ABORT ? true : false;
 
                 // is logger free !!  
                 while (Ita.theLogger.Lock)
@@ -3869,16 +3865,16 @@ namespace HTO
 
         /// <summary>
         /// Programming runs on a worker while this loop pumps UI events. The worker moves State
-        /// through eEepromUpdate and eReset to eCheck on success, or eInvalidConfig on failure.
-        /// Packets are filtered throughout, and only eCheck counts as success.
+        /// through PROGRAM_ERASE and PROGRAM_START to PROGRAM_COMPLETE on success, or PROGRAM_FAIL on failure.
+        /// Packets are filtered throughout, and only PROGRAM_COMPLETE counts as success.
         /// </summary>
         public bool LoadUpdateRPD(String configFile)
         {
-            HSIT_STATUS ItaState = HSIT_STATUS.eEepromUpdate;
+            HSIT_STATUS ItaState = HSIT_STATUS.PROGRAM_ERASE;
             bool trace = DoTrace;
             DoTrace = false;
             LoadRpdAsync asyncTask = new LoadRpdAsync(ProgramRpdAsync);
-            State = HSIT_STATUS.eEepromUpdate;
+            State = HSIT_STATUS.PROGRAM_ERASE;
             UpdateProgress(true);
             FilterResponse = true;
             asyncTask.BeginInvoke(configFile, this, null, null);
@@ -3886,13 +3882,13 @@ namespace HTO
 
             StartRunTimer(1); // 1MS
 
-            // ItaState starts as eEepromUpdate so the loop runs at least once.
-            while (ItaState == HSIT_STATUS.eReset || ItaState == HSIT_STATUS.eEepromUpdate)
+            // ItaState starts as PROGRAM_ERASE so the loop runs at least once.
+            while (ItaState == HSIT_STATUS.PROGRAM_START || ItaState == HSIT_STATUS.PROGRAM_ERASE)
             {
                 ItaState = State;
 
-                if (ItaState == HSIT_STATUS.eCompleteDelay || ItaState == HSIT_STATUS.eStop ||
-                        ItaState == HSIT_STATUS.eCheck || ItaState == HSIT_STATUS.eInvalidConfig)
+                if (ItaState == HSIT_STATUS.ABORT || ItaState == HSIT_STATUS.STOP ||
+                        ItaState == HSIT_STATUS.PROGRAM_COMPLETE || ItaState == HSIT_STATUS.PROGRAM_FAIL)
                 {
                     break;
                 }
@@ -3902,7 +3898,7 @@ namespace HTO
             StopRunTimer();
             UpdateProgress(false);
             DoTrace = trace;
-            return ItaState == HSIT_STATUS.eCheck;
+            return ItaState == HSIT_STATUS.PROGRAM_COMPLETE;
         }
 
         private void ProgramRpdAsync(String configFile, CHTO teseterOBJ)
@@ -3910,20 +3906,20 @@ namespace HTO
             CParser rpdParser = new CParser(teseterOBJ);
             if (rpdParser != null)
             {
-                teseterOBJ.State = HSIT_STATUS.eEepromUpdate;
+                teseterOBJ.State = HSIT_STATUS.PROGRAM_ERASE;
                 if(teseterOBJ.FpgaCtrl.ClearROMConfiguration())
                 {
-                    teseterOBJ.State = HSIT_STATUS.eReset;
+                    teseterOBJ.State = HSIT_STATUS.PROGRAM_START;
                     if (rpdParser.ParseRPD(configFile))
-                        teseterOBJ.State = HSIT_STATUS.eCheck; // success
+                        teseterOBJ.State = HSIT_STATUS.PROGRAM_COMPLETE; // success
                     else
-                        teseterOBJ.State = HSIT_STATUS.eInvalidConfig;
+                        teseterOBJ.State = HSIT_STATUS.PROGRAM_FAIL;
                 }
                 else
-                    teseterOBJ.State = HSIT_STATUS.eInvalidConfig;
+                    teseterOBJ.State = HSIT_STATUS.PROGRAM_FAIL;
             }
             else
-                teseterOBJ.State = HSIT_STATUS.eInvalidConfig;
+                teseterOBJ.State = HSIT_STATUS.PROGRAM_FAIL;
         }
 
         public bool ReloadTestConfig()

@@ -293,14 +293,14 @@ namespace HTO
 				// though the ROM checked valid.
 				if( type != 0)
 				{
-					_ConnSaver.Tech = ZalleNo.UUT_TECHNOLOGY.TECH_OPTICS;
+					_ConnSaver.Tech = ZalleNo.UUT_TECHNOLOGY.STD_VALID;
 					_ConnSaver.typeName = this._hto.CSROMtypeName;
 					_ConnSaver.fullName = this._hto.CSROMfullName;
 					retVal  = true;
 				}
 				else
 				{
-					 _ConnSaver.Tech = ZalleNo.UUT_TECHNOLOGY.TECH_LEGACY;
+					 _ConnSaver.Tech = ZalleNo.UUT_TECHNOLOGY.STD_UNKNOWN;
 					 _ConnSaver.typeName = "CS-UNKNOWN";
 					retVal = false;
 				}
@@ -864,11 +864,8 @@ namespace HTO
 			result = fileDialog.ShowDialog();
 			if (result == DialogResult.OK)
 			{
-				// The path is rebuilt from the folder and file name and kept as the start point
-				// for the next dialog.
-				int length = fileDialog.FileName.LastIndexOf("\\");	//	Get last slash
-				string filename = fileDialog.FileName.Substring(length+1);	//	Strip off path
-				_cfgFile = fileDialog.FileName.Substring(0, length)+"\\"+filename;	//	Append without Cancel string.
+				// The chosen path is kept as the start point for the next dialog.
+				_cfgFile = fileDialog.FileName;
 				ParseCFG();
 			}
 		}

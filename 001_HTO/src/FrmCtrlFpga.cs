@@ -1669,7 +1669,7 @@ namespace HTO
             if (frmCtrlFpga._waitCnt > 0)
                 frmCtrlFpga._waitCnt--;
             if (frmCtrlFpga._hto.State == HSIT_STATUS.RUNNING || 
-                    frmCtrlFpga._hto.State == HSIT_STATUS.INITIALIZING)
+                    frmCtrlFpga._hto.State == HSIT_STATUS.PROGRAM_START)
             {
                 frmCtrlFpga._hto.tickCount++;
                 if (frmCtrlFpga._hto.tickCount >= 70)
@@ -2088,11 +2088,7 @@ namespace HTO
             result = openDlg.ShowDialog();
             if (result == DialogResult.OK)
             {
-                // The path is split at the last backslash and joined again. Only a path containing
-                // a backslash works, since index -1 would make Substring throw.
-                int index = openDlg.FileName.LastIndexOf("\\");
-                string fileName = openDlg.FileName.Substring(index + 1);
-                _mifFile = openDlg.FileName.Substring(0, index) + "\\" + fileName;
+                _mifFile = openDlg.FileName;
                 ParseMIF();
             }
         }

@@ -258,7 +258,7 @@ namespace HTO
                     // The state goes to running and the DC_TEST object is registered before the
                     // start register is written. This lets the per-channel completion status be
                     // collected while the hardware runs.
-                    _hto.State = HSI._running;
+                    _hto.State = HSIT_STATUS.RUNNING;
                     _hto.UpdateCompletionStatus();
                     _hto.SetDCTest(dcTest);
                 }
@@ -276,7 +276,7 @@ namespace HTO
                 while (_hto.Duration > 0)
                 {
                     HSIT_STATUS hsistatus = _hto.State;
-                    if (hsistatus == HSI._stopping || hsistatus == HSI._done || hsistatus == HSI._idle || hsistatus == HSI._paused || hsistatus == HSI._error)
+                    if (hsistatus == HSIT_STATUS.STOP || hsistatus == HSIT_STATUS.COMPLETE || hsistatus == HSIT_STATUS.IDLE || hsistatus == HSIT_STATUS.ABORT || hsistatus == HSIT_STATUS.COMPLETE_FAIL)
                         break;
 
                     Application.DoEvents();
@@ -293,7 +293,7 @@ namespace HTO
 
                 // A run with channels ends in the stopping state, while a zero mask leaves the
                 // unit idle.
-                _hto.State = (startChans > 0) ? HSI._stopping : HSI._idle;
+                _hto.State = (startChans > 0) ? HSIT_STATUS.STOP : HSIT_STATUS.IDLE;
 
                 if (startChans != 0)
                 {
@@ -304,13 +304,13 @@ namespace HTO
                         if (((startChans >> i) & 0x01) == 1)
                         {
                             HSIT_STATUS adcStat = dcTest.ADCStatus(i);
-                            if (adcStat == HSI._none)
+                            if (adcStat == HSIT_STATUS.START)
                             {
                                 string title = _hto.ResMgr.GetString("WRN_STATUS_ERROR");
                                 string msg = String.Format(_hto.ResMgr.GetString("WRN_NO_COMPLETION_STATUS"));
                                 for (i = 0; i <= 7; i++)
                                 {
-                                    if (dcTest.ADCStatus(i) == HSI._none)
+                                    if (dcTest.ADCStatus(i) == HSIT_STATUS.START)
                                         msg += String.Format(" {0:d} ", i + 1);
                                 }
                                 MessageBox.Show(msg, title, MessageBoxButtons.OK, MessageBoxIcon.Warning);

@@ -344,11 +344,11 @@ namespace HTO
 
                 if (!(rtnStatus = Write(chanSel)))
                 {
-                    _hto.State = ZalleNo.HSIT_STATUS.TEST_ERROR;
+                    _hto.State = ZalleNo.HSIT_STATUS.COMPLETE_FAIL;
                     _hto.DisplayUserRsrcMsgBox(_testerId, "WRN_TEST_START_FAIL");
                 }
                 else
-                    _hto.State = (chanSel != 0) ? ZalleNo.HSIT_STATUS.TEST_RUNNING : ZalleNo.HSIT_STATUS.TEST_IDLE;
+                    _hto.State = (chanSel != 0) ? ZalleNo.HSIT_STATUS.RUNNING : ZalleNo.HSIT_STATUS.IDLE;
 
             }
             catch (Exception SpdEx)
@@ -816,7 +816,7 @@ namespace HTO
                {
                    // This only changes the state. The StartRun loop, which is still running under
                    // DoEvents, sees the new state and finishes the run.
-                   _hto.State = Continuous ? ZalleNo.HSIT_STATUS.TEST_CONTINUITY : ZalleNo.HSIT_STATUS.TEST_STOPPED;
+                   _hto.State = Continuous ? ZalleNo.HSIT_STATUS.STOP : ZalleNo.HSIT_STATUS.ABORT;
                }
              }
              catch (Exception SpdEx)
@@ -832,7 +832,7 @@ namespace HTO
             bool bConLockErr = false;
             bool[] unFinishedTests = new bool[8];
             string TestErrorStr;
-            ZalleNo.HSIT_STATUS state = ZalleNo.HSIT_STATUS.TEST_IDLE;
+            ZalleNo.HSIT_STATUS state = ZalleNo.HSIT_STATUS.IDLE;
             ushort chanTestSel = (ushort)(!_startBtnState ? 0x00 : testChans);
             
             try
@@ -867,7 +867,7 @@ namespace HTO
                         return;
                     }     
 
-                    _hto.State = ZalleNo.HSIT_STATUS.TEST_RUNNING;
+                    _hto.State = ZalleNo.HSIT_STATUS.RUNNING;
                     _hto.UpdateProgress(true);
                     //this info is set in the Doevents queue                   
                     setDataObj = _hto.SetSpdTest(readDataObj);
@@ -884,19 +884,19 @@ namespace HTO
 
                     // The loop ends when the duration counter reaches zero. Continuous
                     // non-continuity runs have no end condition here, so they stay in the loop
-                    // until the Start/Stop click sets the state to TEST_STOPPED or
-                    // TEST_CONTINUITY.
+                    // until the Start/Stop click sets the state to ABORT or
+                    // STOP.
                     while (_hto.Duration > 0 || (!_continuityTest && Continuous))
                     {                   
                         state = _hto.State;
 
-                        if (state == ZalleNo.HSIT_STATUS.TEST_COMPLETE && _continuityTest)                    
+                        if (state == ZalleNo.HSIT_STATUS.COMPLETE && _continuityTest)                    
                             break;
 
                         //2013_0515 - don't lock up the sched handling in case of an error
                         Application.DoEvents();
                         //return state from here if stopped via the button
-                        if (state == ZalleNo.HSIT_STATUS.TEST_STOPPED || state == ZalleNo.HSIT_STATUS.TEST_CONTINUITY)
+                        if (state == ZalleNo.HSIT_STATUS.ABORT || state == ZalleNo.HSIT_STATUS.STOP)
                             break;
                     }
                 }
@@ -918,7 +918,7 @@ namespace HTO
                     //enable start button for all tests
                     btn_HSstart.BackColor = System.Drawing.SystemColors.Control;
                     btn_HSstart.Text = "Start";
-                    _hto.State = (testChans > 0) ? ZalleNo.HSIT_STATUS.TEST_COMPLETE : ZalleNo.HSIT_STATUS.TEST_CONTINUITY;
+                    _hto.State = (testChans > 0) ? ZalleNo.HSIT_STATUS.COMPLETE : ZalleNo.HSIT_STATUS.STOP;
 
                     if (testChans > 0 || !_startBtnState)
                     {
@@ -941,7 +941,7 @@ namespace HTO
                             {
                                 if (((testChans >> chan) & 0x01) == 0x01)
                                 {
-                                    if (readDataObj.SpdStatus(chan) != ZalleNo.HSIT_STATUS.TEST_COMPLETE)
+                                    if (readDataObj.SpdStatus(chan) != ZalleNo.HSIT_STATUS.COMPLETE)
                                     {
                                         statErr = true;
                                         unFinishedTests[chan] = true;
@@ -953,10 +953,10 @@ namespace HTO
 
                     // Pass or fail is recorded unless the user stopped a non-continuous run or the
                     // test object reports an abort.
-                    if( _hto.Continuous || (state != ZalleNo.HSIT_STATUS.TEST_STOPPED &&  !readDataObj.abortTest))
-                        _hto.State = !(statErr || bConLockErr) ? ZalleNo.HSIT_STATUS.HTO_READY_PASS : ZalleNo.HSIT_STATUS.HTO_READY_FAIL;
+                    if( _hto.Continuous || (state != ZalleNo.HSIT_STATUS.ABORT &&  !readDataObj.abortTest))
+                        _hto.State = !(statErr || bConLockErr) ? ZalleNo.HSIT_STATUS.COMPLETE_PASS : ZalleNo.HSIT_STATUS.COMPLETE_FAIL;
                     else
-                        _hto.State = ZalleNo.HSIT_STATUS.TEST_STOPPED;
+                        _hto.State = ZalleNo.HSIT_STATUS.ABORT;
 
                     _hto.UpdateProgress(false);
 

@@ -561,8 +561,8 @@ namespace HTO {
         }
 
         /// <summary>
-        /// A zero mask sets the state to INVALID and a non-zero mask to TESTING. A failed write
-        /// sets FATAL__FAIL and shows a warning.
+        /// A zero mask sets the state to INVALID and a non-zero mask to RUNNING. A failed write
+        /// sets COMPLETE_FAIL and shows a warning.
         /// </summary>
         private bool ChannelStart(ushort chanSel) {
            bool response = false;
@@ -572,10 +572,10 @@ namespace HTO {
               _regOffset = (byte)LSTST_START_REG;
 
               if(!(response = Write((uint)chanSel))) {
-                  _hto.State = HSIT_STATUS.FATAL__FAIL;
+                  _hto.State = HSIT_STATUS.COMPLETE_FAIL;
                   _hto.DisplayUserRsrcMsgBox(_testerId, "WRN_TEST_START_FAIL");
               }else
-                 _hto.State = (chanSel == 0) ? HSIT_STATUS.INVALID : HSIT_STATUS.TESTING;
+                 _hto.State = (chanSel == 0) ? HSIT_STATUS.INVALID : HSIT_STATUS.RUNNING;
            } catch (Exception ex) {
               SystemError(ex);
            }
@@ -1762,7 +1762,7 @@ namespace HTO {
                 if(_startBtnState) {
                    StartRun(_testChannels); 
                 }else {
-                   _hto.State = Continuous ? HSIT_STATUS.CONTINUOUS : HSIT_STATUS.NEW;
+                   _hto.State = Continuous ? HSIT_STATUS.STOP : HSIT_STATUS.ABORT;
                 }
 			}catch(Exception ex) {
                   SystemError(ex);
@@ -1771,8 +1771,8 @@ namespace HTO {
 
       /// <summary>
       /// Runs one test from the Start button, using the UI's duration, rate and channel mask. It
-      /// pumps UI messages until the run timer ends, the state turns CONTINUOUS or NEW (Stop
-      /// pressed), or a continuity test reaches COMPLETION. It then reads back the registers and
+      /// pumps UI messages until the run timer ends, the state turns STOP or ABORT (Stop
+      /// pressed), or a continuity test reaches COMPLETE. It then reads back the registers and
       /// sets PASS or FAIL from the completion status and header lock.
       /// </summary>
       private void StartRun(ushort testChans) {
@@ -1810,7 +1810,7 @@ namespace HTO {
                   return;
                }
 
-               _hto.State = HSIT_STATUS.TESTING;
+               _hto.State = HSIT_STATUS.RUNNING;
                _hto.UpdateProgress(true);
 
                savedTest = _hto.SetSpdTest(spdTest);
@@ -1837,11 +1837,11 @@ namespace HTO {
                // the state. Application.DoEvents lets the Stop click be handled inside this loop.
                while(_hto.Duration > 0 || (!_continuityTest && Continuous)) {
                   currentState = _hto.State;
-                  if(currentState == HSIT_STATUS.COMPLETION && _continuityTest) {
+                  if(currentState == HSIT_STATUS.COMPLETE && _continuityTest) {
                      break;
                   }
                   Application.DoEvents();
-                  if(currentState == HSIT_STATUS.CONTINUOUS || currentState == HSIT_STATUS.NEW) {
+                  if(currentState == HSIT_STATUS.STOP || currentState == HSIT_STATUS.ABORT) {
                      break;
                   }
                } 
@@ -1863,8 +1863,8 @@ namespace HTO {
                btn_LSstart.BackColor = SystemColors.Control;
                btn_LSstart.Text = "Start";
 
-               _hto.State = (testChans > 0) ? HSIT_STATUS.COMPLETION : (Continuous) ? 
-                  HSIT_STATUS.CONTINUOUS : HSIT_STATUS.NEW;
+               _hto.State = (testChans > 0) ? HSIT_STATUS.COMPLETE : (Continuous) ? 
+                  HSIT_STATUS.STOP : HSIT_STATUS.ABORT;
 
                if(testChans > 0 || !_startBtnState) {
                   uint tchan = spdTest.hdrLockChannels;
@@ -1876,10 +1876,10 @@ namespace HTO {
                       lockEnabled = true;
                   if(!_continuityTest) {
                      for(index = 0; index < 8; index++) {
-                        // Only channels selected in the mask are checked for COMPLETION; mask bit
+                        // Only channels selected in the mask are checked for COMPLETE; mask bit
                         // n maps to channel n.
                         if(((testChans >> index) & 0x01) == 1) { 
-                            if(spdTest.SpdStatus(index) != HSIT_STATUS.COMPLETION) {                         
+                            if(spdTest.SpdStatus(index) != HSIT_STATUS.COMPLETE) {                         
                                notStarted = true;
                                statusError[index] = true;
                             }
@@ -1887,11 +1887,11 @@ namespace HTO {
                      }
                   }
                }
-               if(_hto.Continuous || (currentState != HSIT_STATUS.NEW && !spdTest.abortTest))
-                  _hto.State = (notStarted || lockEnabled) ? HSIT_STATUS.FAIL : 
-                     HSIT_STATUS.PASS;
+               if(_hto.Continuous || (currentState != HSIT_STATUS.ABORT && !spdTest.abortTest))
+                  _hto.State = (notStarted || lockEnabled) ? HSIT_STATUS.COMPLETE_FAIL : 
+                     HSIT_STATUS.COMPLETE_PASS;
                else
-                  _hto.State = HSIT_STATUS.NEW;
+                  _hto.State = HSIT_STATUS.ABORT;
                _hto.UpdateProgress(false);
 
                if(lockEnabled)

@@ -4,8 +4,6 @@ using System.IO;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Threading;
-using WIN_AHEAPI;
-using ITAPS3;
 
 namespace HTO
 {
@@ -814,11 +812,7 @@ namespace HTO
             result = openFileDialog.ShowDialog();
             if (result == DialogResult.OK)
             {
-                // Rebuilds the chosen path from the text around its last backslash before parsing
-                // the configuration.
-                int start = openFileDialog.FileName.LastIndexOf(@"\");
-                string fileNamePart = openFileDialog.FileName.Substring(start + 1);
-                _cfgFile = openFileDialog.FileName.Substring(0, start) + @"\" + fileNamePart;
+                _cfgFile = openFileDialog.FileName;
                 ParseCFG();
             }
         }

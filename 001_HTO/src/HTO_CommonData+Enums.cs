@@ -59,4 +59,20 @@ namespace HTO
         WAIT_1SEC = 1000,
         WAIT_2SEC = 2000
     }
+
+    /// <summary>
+    /// SPD_TEST.SetParamChange flags: which HS parameters LoadSpdTestCfg reprograms. The values are
+    /// the ones CParser writes for VOD, DCGAIN, RXEQ, PREMTAP0..2, CLKDIV and PRBS.
+    /// </summary>
+    public enum PARAM_CHANGE
+    {
+        eJALBEVIO_VOD = 0x01,
+        eJALBEVIO_DC_GAIN = 0x02,
+        eJALBEVIO_RX_EQUAL = 0x04,
+        eJALBEVIO_PREEMPH_T0 = 0x08,
+        eJALBEVIO_PREEMPH_T1 = 0x10,
+        eJALBEVIO_PREEMPH_T2 = 0x20,
+        eSER_DIVISOR = 0x40,
+        eJALBEVIO_PRBS = 0x80
+    }
 }

@@ -301,17 +301,17 @@ namespace HTO
 					{
 						_hto.LaunchSpeedTest();
 						StartTimer(WAIT_FOR_TIME);
-						// Waits up to WAIT_FOR_TIME seconds for the device to report HSIT_RUNNING.
+						// Waits up to WAIT_FOR_TIME seconds for the device to report RUNNING.
 						// Application.DoEvents keeps the message loop pumping, which lets the
 						// Windows Forms timer fire its ticks and decrement _alarmCounter. Without
 						// it, the loop would never end unless the state changed.
-						while ((_hto.State != HSIT_STATUS.HSIT_RUNNING) && (_alarmCounter > 0))
+						while ((_hto.State != HSIT_STATUS.RUNNING) && (_alarmCounter > 0))
 						{
 							Application.DoEvents();
 						}
 						timer1.Stop();
 
-						if (_hto.State == HSIT_STATUS.HSIT_RUNNING)
+						if (_hto.State == HSIT_STATUS.RUNNING)
 						{
 							// _runTest flips only after the device state confirms the change. A
 							// failed start or stop leaves the button and the flag as they were.
@@ -334,13 +334,13 @@ namespace HTO
 					StartTimer(WAIT_FOR_TIME);
 	
 					// Same bounded wait as the start path, this time for the state to leave
-					// HSIT_RUNNING.
-					while ((_hto.State == HSIT_STATUS.HSIT_RUNNING) && (_alarmCounter > 0))
+					// RUNNING.
+					while ((_hto.State == HSIT_STATUS.RUNNING) && (_alarmCounter > 0))
 					{
 						Application.DoEvents();
 					}
 					timer1.Stop();
-					if (_hto.State != HSIT_STATUS.HSIT_RUNNING)
+					if (_hto.State != HSIT_STATUS.RUNNING)
 					{
 						_runTest = !_runTest;
 						OutputText("Test " + btnRunStp.Text + ": " +
