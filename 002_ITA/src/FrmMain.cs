@@ -97,7 +97,10 @@ namespace ITA
                 // diagnostics panels alike.
                 hto.TestRunning = true;
                 if (hto.IsEnabled)
+                {
+                    row.Text = id + "-" + hto.ConnTypeName;
                     hto.TestHwSwCompatibility();
+                }
                 hto.UpdateProgress(false);
             }
             if (lvTesters.Items.Count > 0)

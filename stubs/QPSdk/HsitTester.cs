@@ -180,7 +180,7 @@ namespace QPSdkNLib
             {
                 case 0x0804:    // test ROM read FIFO: the 4 words of the page in turn
                     return _trom[(_tromReadBase + (_tromReadCount++ & 3)) & 0x7F];
-                case 0x080E:    // connector-saver ROM read FIFO
+                case 0x080C:    // connector-saver ROM read FIFO (FrmCROM: 0x06 + 6)
                     return _csrom[(_csReadBase + _csReadCount++) & 0x7FFF];
                 case 0x140A:    // cable PROM read FIFO
                     if (_cableSide < 0)

@@ -1,0 +1,78 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using HTO;
+using QPVpLib;
+using Xunit;
+
+namespace ITA.Tests
+{
+    /// <summary>
+    /// The start and a full run, through the main window on the device stand-in.
+    /// </summary>
+    public class MainWindowTests : IDisposable
+    {
+        private readonly string _dir = Harness.NewWorkDir();
+
+        public void Dispose()
+        {
+            Harness.CloseAll();
+        }
+
+        [Fact]
+        public void StartListsOneRowPerStandInTester()
+        {
+            FrmMain main = Harness.Start(2);
+
+            Assert.Equal(QPSdk.VP_STATUS.VP_NO_ERR, main.VP_Status);
+            ListView testers = Harness.Testers(main);
+            Assert.Equal(2, testers.Items.Count);
+            Assert.StartsWith("101-", testers.Items[0].Text);
+            Assert.StartsWith("102-", testers.Items[1].Text);
+            Assert.True(Harness.Tester(main, 1).IsEnabled);
+        }
+
+        [Fact]
+        public void NoAdapterMeansTheFrameworkFailedToLoad()
+        {
+            FrmMain main = Harness.Start(0);
+
+            Assert.NotEqual(QPSdk.VP_STATUS.VP_NO_ERR, main.VP_Status);
+            Assert.Empty(Harness.Testers(main).Items);
+            main.Dispose();
+        }
+
+        private string Run(FrmMain main)
+        {
+            CHTO hto = Harness.Tester(main, 0);
+            Assert.True(hto.ParseConfig(Harness.WriteConfig(Harness.FullConfig)));
+            ToolStripMenuItem startStop = Harness.Menu(main, "mnuStartStop");
+
+            startStop.PerformClick();
+            Harness.Until(() => startStop.Text == "Start" && hto.State != ZalleNo.HSIT_STATUS.RUNNING);
+            return Harness.Testers(main).Items[0].SubItems[1].Text;
+        }
+
+        [Fact]
+        public void RunWithGoodWiringPassesAndIsLogged()
+        {
+            FrmMain main = Harness.Start(1);
+
+            Assert.Equal("Pass", Run(main));
+            string log = File.ReadAllText(Path.Combine(_dir, "RESULTS.LOG"));
+            Assert.Contains("Result: PASS", log);
+            Assert.Contains("HS lane 2 HTX1: PASS  errors 0", log);
+        }
+
+        [Fact]
+        public void RunWithOpenDcLineFailsAndIsLogged()
+        {
+            FrmMain main = Harness.Start(1, "0:dcopen=1");
+
+            Assert.Equal("Fail", Run(main));
+            string log = File.ReadAllText(Path.Combine(_dir, "RESULTS.LOG"));
+            Assert.Contains("Result: FAIL", log);
+            Assert.Contains("DC line 2 RX1: FAIL", log);
+        }
+    }
+}
