@@ -49,6 +49,7 @@ namespace ITA.Tests
             Environment.SetEnvironmentVariable("HSIT_TESTERS", testers.ToString());
             Environment.SetEnvironmentVariable("HSIT_FAULTS", faults);
             FrmMain main = new FrmMain();
+            CloseStrayModals();
             if (main.VP_Status == QPVpLib.QPSdk.VP_STATUS.VP_NO_ERR)
             {
                 main.Show();
@@ -121,6 +122,29 @@ namespace ITA.Tests
                 }
             };
             timer.Start();
+        }
+
+        private static System.Windows.Forms.Timer _watchdog = null;
+
+        /// <summary>
+        /// A modal box that no test expects (a time-out warning, say) would wait for a person:
+        /// this closes one that is still open on the next tick, so the test goes on and fails.
+        /// </summary>
+        private static void CloseStrayModals()
+        {
+            if (_watchdog != null)
+                return;
+            Form seen = null;
+            _watchdog = new System.Windows.Forms.Timer();
+            _watchdog.Interval = 3000;
+            _watchdog.Tick += delegate
+            {
+                Form modal = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal);
+                if (modal != null && modal == seen)
+                    modal.Close();
+                seen = modal;
+            };
+            _watchdog.Start();
         }
 
         public static void CloseAll()

@@ -1,0 +1,215 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using HTO;
+using QPSdkNLib;
+using Xunit;
+using ZalleNo;
+
+namespace ITA.Tests
+{
+    /// <summary>
+    /// A tester's own jobs (CHTO, its parser and its forms) on the device stand-in, as the main
+    /// window joins them.
+    /// </summary>
+    public class TesterTests : IDisposable
+    {
+        public TesterTests()
+        {
+            Harness.NewWorkDir();
+        }
+
+        public void Dispose()
+        {
+            Harness.CloseAll();
+        }
+
+        [Fact]
+        public void ParseConfigLoadsDcLsAndHsTests()
+        {
+            CHTO hto = Harness.Tester(Harness.Start(1), 0);
+
+            Assert.True(hto.ParseConfig(Harness.WriteConfig(Harness.FullConfig)));
+            DC_TEST dc = hto._dcTest.Single();
+            Assert.Equal(2, dc.LineCount);
+            Assert.Equal(2, dc.InPair(1));
+            Assert.Equal(2, dc.OutPair(1));
+            Assert.Equal((ushort)(1000 / 3.2m), dc.HiLevel);
+            Assert.Equal((ushort)(300 / 3.2m), dc.LoLevel);
+            Assert.Equal("RX1", dc.RxPinName(1));
+
+            SPD_TEST ls = hto._spdTest.Single(t => !t.HSType);
+            Assert.Equal(10, ls.Duration);
+            Assert.Equal(400, ls.Level);
+            Assert.Equal(2, ls.TxPair(1));
+            Assert.Equal(3, ls.TxDrive);
+
+            SPD_TEST hs = hto._spdTest.Single(t => t.HSType);
+            Assert.Equal(10, hs.Duration);
+            Assert.Equal(4, hs.VOD);     // 800 mV
+            Assert.Equal(1, hs.DcGain);  // 3 dB
+            Assert.Equal("HTX1", hs.TxPinName(1));
+            Assert.Equal("RESULTS.LOG", hto.Ita.theLogger.LogName);
+        }
+
+        [Fact]
+        public void ConfigWithConnectorSaverZeroIsRefused()
+        {
+            CHTO hto = Harness.Tester(Harness.Start(1), 0);
+            string text = null;
+            Harness.OnModal(box => { text = box.Text; box.Close(); });
+
+            Assert.False(hto.ParseConfig(Harness.WriteConfig(Harness.DcConfig.Replace("CSAVR-1", "CSAVR-0"))));
+            Assert.NotNull(text);
+            Assert.Empty(hto._dcTest);
+            Assert.Null(hto.ConfigFile);
+        }
+
+        [Fact]
+        public void DcLineTestFindsOpenAndShortedLines()
+        {
+            FrmMain main = Harness.Start(3, "1:dcopen=1;2:dcshort=0-1");
+            string config = Harness.WriteConfig(Harness.DcConfig);
+            CHTO[] testers = Enumerable.Range(0, 3).Select(i => Harness.Tester(main, i)).ToArray();
+            foreach (CHTO hto in testers)
+            {
+                Assert.True(hto.ParseConfig(config));
+                hto.DcLineTest();
+            }
+
+            Assert.True(testers[0].Pass);
+            Assert.Equal(HSIT_STATUS.COMPLETE_PASS, testers[0].State);
+
+            Assert.False(testers[1].Pass);
+            Assert.True(testers[1].GetDcTest().Open_Circuit[1]);
+            Assert.False(testers[1].GetDcTest().Open_Circuit[0]);
+
+            Assert.False(testers[2].Pass);
+            Assert.Equal(HSIT_STATUS.COMPLETE_FAIL, testers[2].State);
+            Assert.NotEqual(0, testers[2].GetDcTest().Short_Circuit[1]);
+            Assert.DoesNotContain(true, testers[2].GetDcTest().Open_Circuit);
+        }
+
+        [Fact]
+        public void LaneWithoutLockFailsItsLineTest()
+        {
+            FrmMain main = Harness.Start(1, "0:lsnolock=1");
+            CHTO hto = Harness.Tester(main, 0);
+            Assert.True(hto.ParseConfig(Harness.WriteConfig(Harness.FullConfig)));
+            ToolStripMenuItem startStop = Harness.Menu(main, "mnuStartStop");
+
+            startStop.PerformClick();
+            Harness.Until(() => startStop.Text == "Start" && hto.State != HSIT_STATUS.RUNNING);
+
+            Assert.Equal("Fail", Harness.Testers(main).Items[0].SubItems[1].Text);
+            Assert.True(hto.LSLineTestComplete);
+            Assert.True(hto.GetLSpeedContinuity(0));
+            Assert.False(hto.GetLSpeedContinuity(1));
+        }
+
+        [Fact]
+        public void ReadyButtonClearsTheReadyBitAndStartsTheRun()
+        {
+            FrmMain main = Harness.Start(1);
+            CHTO hto = Harness.Tester(main, 0);
+            Assert.True(hto.ParseConfig(Harness.WriteConfig(Harness.DcConfig)));
+
+            Assert.True(HsitBus.PressReady(0));
+            Harness.Until(() => Harness.Testers(main).Items[0].SubItems[1].Text == "Pass");
+
+            uint reg;
+            Assert.True(hto.RegisterRead(out reg, 3, 0));
+            Assert.Equal(0u, reg & 0x02);
+        }
+
+        private static FrmDiag OpenDiagnostics(FrmMain main)
+        {
+            Harness.Menu(main, "mnuDiagnostics").PerformClick();
+            return Harness.OpenForm<FrmDiag>();
+        }
+
+        [Fact]
+        public void TestRomPageWrittenFromItsPanelReadsBack()
+        {
+            FrmDiag diag = OpenDiagnostics(Harness.Start(1));
+            Harness.Find<Button>(diag, "btnROM").PerformClick();
+            FrmTROM trom = Harness.OpenForm<FrmTROM>();
+
+            Harness.Find<TextBox>(trom, "txtRegAddr").Text = "60";
+            Harness.Find<TextBox>(trom, "txtRegData1").Text = "12345678";
+            Harness.Find<TextBox>(trom, "txtRegData2").Text = "9ABCDEF0";
+            Harness.Find<Button>(trom, "btnRegWrite").PerformClick();
+
+            ushort[] page = new ushort[4];
+            Assert.True(trom.TROMReadPage(0x60, page));
+            Assert.Equal(new ushort[] { 0x1234, 0x5678, 0x9ABC, 0xDEF0 }, page);
+        }
+
+        [Fact]
+        public void SerialNumberIsEnteredFromDiagnostics()
+        {
+            FrmMain main = Harness.Start(1);
+            FrmDiag diag = OpenDiagnostics(main);
+            Harness.OnModal(dlg =>
+            {
+                Harness.Find<TextBox>(dlg, "txtSerialNumber").Text = "SN-0042";
+                Harness.Find<Button>(dlg, "btnOK").PerformClick();
+            });
+
+            Harness.Find<Button>(diag, "btnSN").PerformClick();
+
+            Assert.Equal("SN-0042", Harness.Tester(main, 0).SerialNumber);
+        }
+
+        [Fact]
+        public void EveryTesterFormOpens()
+        {
+            FrmMain main = Harness.Start(1);
+            FrmDiag diag = OpenDiagnostics(main);
+            foreach (string button in new[] { "btn_LSpdTest", "btnHsTstFrm", "btnROM", "btnCROM", "btnDAC", "btnFPGA" })
+                Harness.Find<Button>(diag, button).PerformClick();
+            Harness.Menu(main, "mnuConfiguration").PerformClick();
+            Harness.Menu(main, "mnuCableROM").PerformClick();
+
+            bool calibOpened = false;
+            Harness.OnModal(calib => { calibOpened = calib is FrmCalib; calib.Close(); });
+            Harness.Find<Button>(Harness.OpenForm<FrmLsTstReg>(), "btnWiperCal").PerformClick();
+
+            Type[] open = Application.OpenForms.Cast<Form>().Select(f => f.GetType()).ToArray();
+            foreach (Type form in new[] { typeof(FrmDiag), typeof(FrmLsTstReg), typeof(FrmHsTstReg), typeof(FrmTROM), typeof(FrmCROM),
+                typeof(FrmDcTstReg), typeof(FrmCtrlFpga), typeof(FrmConfig), typeof(FrmCblROM) })
+                Assert.Contains(form, open);
+            Assert.True(calibOpened);
+            Assert.False(Harness.Menu(main, "mnuDiagnostics").Enabled);
+
+            diag.Close();
+            Assert.True(Harness.Menu(main, "mnuDiagnostics").Enabled);
+        }
+
+        [Fact]
+        public void ConfigurationWindowShowsLaneErrorsAndSetsTheAmplitude()
+        {
+            FrmMain main = Harness.Start(1, "0:hserr=1");
+            CHTO hto = Harness.Tester(main, 0);
+            Assert.True(hto.ParseConfig(Harness.WriteConfig(Harness.FullConfig)));
+            Harness.Menu(main, "mnuConfiguration").PerformClick();
+            FrmConfig config = Harness.OpenForm<FrmConfig>();
+            ToolStripMenuItem startStop = Harness.Menu(main, "mnuStartStop");
+
+            startStop.PerformClick();
+            Harness.Until(() => startStop.Text == "Start" && hto.State != HSIT_STATUS.RUNNING);
+            ListViewItem lane = Harness.Find<ListView>(config, "lvHsLanes").Items[1];
+            Harness.Until(() => lane.SubItems[5].Text != "0");
+
+            Assert.Equal("37", lane.SubItems[5].Text);
+            Assert.Equal("Fail", lane.SubItems[6].Text);
+            Assert.Equal("Pass", Harness.Find<ListView>(config, "lvHsLanes").Items[0].SubItems[6].Text);
+
+            Harness.Find<NumericUpDown>(config, "numHsAmplitude").Value = 6;
+            Harness.Find<Button>(config, "btnApply").PerformClick();
+            uint reg;
+            Assert.True(hto.RegisterRead(out reg, 14, 4));
+            Assert.Equal(6u, reg & 0x07);
+        }
+    }
+}
