@@ -2955,9 +2955,10 @@ namespace HTO
                 HSSpeedTestRunning = false;
                 LSSpeedTestRunning = false;
 
-                UpdateMainControl();
-
+                // Stamped first: the main window ends the run when UpdateMainControl resets the
+                // Start/Stop item.
                 _StopTime = "Stop  Time: " + System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+                UpdateMainControl();
             }
             catch (Exception e)
             {

@@ -62,6 +62,7 @@ namespace ITA.Tests
             string log = File.ReadAllText(Path.Combine(_dir, "RESULTS.LOG"));
             Assert.Contains("Result: PASS", log);
             Assert.Contains("HS lane 2 HTX1: PASS  errors 0", log);
+            Assert.Matches(@"Stop  Time: \d{4}-", log);
         }
 
         [Fact]
