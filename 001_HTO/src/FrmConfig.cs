@@ -124,7 +124,7 @@ namespace HTO
             InitializeComponent();
             _hto = theHto;
             lblStatus.ForeColor = _hto.status_color.WARN_COLOR;
-            this.Text = SafeText(delegate { return _hto.Identifier; }) + " Configuration";
+            this.Text = _hto.Identifier + " Configuration";
 
             LoadTesterInfo();
             LoadParameters();
@@ -164,7 +164,7 @@ namespace HTO
         {
             if (RunOnUiThread(delegate { WarningMessage(resourceKey); }))
                 return;
-            lblStatus.Text = ResString(resourceKey);
+            lblStatus.Text = _hto.ResMgr.GetString(resourceKey);
         }
 
         /// <summary>
@@ -174,8 +174,7 @@ namespace HTO
         {
             if (RunOnUiThread(UpdateInserts))
                 return;
-            lblInserts.Text = "Insertions: " + SafeText(delegate { return _hto.TestConnectionCount; })
-                            + " of " + SafeText(delegate { return _hto.MaxInserts.ToString(); });
+            lblInserts.Text = "Insertions: " + _hto.TestConnectionCount + " of " + _hto.MaxInserts;
         }
 
         /// <summary>
@@ -185,21 +184,14 @@ namespace HTO
         {
             if (RunOnUiThread(delegate { UpdateChannelErrCnts(hSpeed); }))
                 return;
-            if (!SpeedTestLoaded(hSpeed))
+            if (!_hto.TestLoaded(hSpeed))
                 return;
             ListView lv = hSpeed ? lvHsLanes : lvLsLanes;
             lv.BeginUpdate();
-            for (int lane = 0; lane < MAX_LANES && lane < lv.Items.Count; lane++)
+            for (int lane = 0; lane < MAX_LANES; lane++)
             {
                 ListViewItem item = lv.Items[lane];
-                try
-                {
-                    item.SubItems[COL_ERRORS].Text = _hto.GetChannelErrorCount(hSpeed, lane).ToString();
-                }
-                catch (Exception)
-                {
-                    item.SubItems[COL_ERRORS].Text = NONE_TEXT;
-                }
+                item.SubItems[COL_ERRORS].Text = _hto.GetChannelErrorCount(hSpeed, lane).ToString();
                 UpdateLaneResult(item);
             }
             lv.EndUpdate();
@@ -224,52 +216,39 @@ namespace HTO
         /// </summary>
         private void LoadTesterInfo()
         {
-            lblIdentifier.Text = "Tester: " + SafeText(delegate { return _hto.Identifier; });
-            lblGuid.Text = SafeText(delegate { return _hto.GUID != null ? _hto.GUID : "Tester GUID: " + NONE_TEXT; });
-            lblFwVersion.Text = "Firmware version: " + SafeText(delegate { return _hto.GetActFWVersion().ToString(); });
-            lblHwVersion.Text = "Hardware version: " + SafeText(delegate { return _hto.GetActHWVersion().ToString(); });
-            lblTromVersion.Text = "Test ROM version: " + SafeText(delegate { return _hto.GetActTROMVersion().ToString(); });
-            lblConnSaver.Text = "Connector saver: " + SafeText(delegate
-            {
-                UInt16 ver, type;
-                String name;
-                _hto.GetCSVRInfo(out ver, out type, out name);
-                return String.Format("{0} (type {1}, version {2})", name, type, ver);
-            });
-            lblConfigFile.Text = "Config file: " + SafeText(delegate
-            {
-                return _hto.ConfigFile != null ? _hto.ConfigFile : "(none loaded)";
-            });
+            UInt16 ver, type;
+            String name;
+            _hto.GetCSVRInfo(out ver, out type, out name);
+
+            lblIdentifier.Text = "Tester: " + _hto.Identifier;
+            lblGuid.Text = _hto.GUID;
+            lblFwVersion.Text = "Firmware version: " + _hto.GetActFWVersion();
+            lblHwVersion.Text = "Hardware version: " + _hto.GetActHWVersion();
+            lblTromVersion.Text = "Test ROM version: " + _hto.GetActTROMVersion();
+            lblConnSaver.Text = String.Format("Connector saver: {0} (type {1}, version {2})", name, type, ver);
+            lblConfigFile.Text = "Config file: " + (_hto.ConfigFile != null ? _hto.ConfigFile : "(none loaded)");
         }
 
         /// <summary>
         /// Loads the editable parameters of the loaded tests into the controls. A group whose
-        /// test is not loaded is disabled and its warning is shown in the status line.
+        /// test is not loaded is disabled. With no DC test, GetDcTest itself shows the warning
+        /// through WarningMessage.
         /// </summary>
         private void LoadParameters()
         {
-            List<string> warnings = new List<string>();
-
             // GetDcTest only tells whether a DC test is loaded; the thresholds come through CHTO.
-            _dcLoaded = false;
-            try
-            {
-                _dcLoaded = _hto.GetDcTest() != null;
-            }
-            catch (Exception) { }
+            _dcLoaded = _hto.GetDcTest() != null;
             grpDc.Enabled = _dcLoaded;
             if (_dcLoaded)
             {
                 SetNum(numDcLowThreshold, _hto.GetDcTestThreshold(true));
                 SetNum(numDcHighThreshold, _hto.GetDcTestThreshold(false));
             }
-            else
-                warnings.Add(ResString("WRN_NO_DC_TEST"));
 
-            _hsLoaded = SpeedTestLoaded(true);
+            _hsLoaded = _hto.TestLoaded(true);
             grpHs.Enabled = _hsLoaded;
-            FillCodeCombo(cmbHsPrbs, PrbsCodes, SafeNames(delegate { return _hto.HsTstCtrl.PrbsItems; }), "", -1);
-            FillCodeCombo(cmbRxDcGain, DcGainCodes, SafeNames(delegate { return _hto.FpgaCtrl.DcGainItems; }), " dB", -1);
+            FillCodeCombo(cmbHsPrbs, PrbsCodes, _hto.HsTstCtrl.PrbsItems, "");
+            FillCodeCombo(cmbRxDcGain, DcGainCodes, _hto.FpgaCtrl.DcGainItems, " dB");
             if (_hsLoaded)
             {
                 SetNum(numHsRunTime, _hto.GetRunTestTime(true));
@@ -282,13 +261,11 @@ namespace HTO
                 SelectCode(cmbHsPrbs, _hto.PRBS_HS);
                 SelectCode(cmbRxDcGain, _hto.RxDCgain);
             }
-            else
-                warnings.Add(ResString("WRN_NO_HSPEED_TEST"));
             UpdateHsAmplitudeMv();
 
-            _lsLoaded = SpeedTestLoaded(false);
+            _lsLoaded = _hto.TestLoaded(false);
             grpLs.Enabled = _lsLoaded;
-            FillCodeCombo(cmbLsPrbs, PrbsCodes, SafeNames(delegate { return _hto.LsTstCtrl.PrbsItems; }), "", -1);
+            FillCodeCombo(cmbLsPrbs, PrbsCodes, _hto.LsTstCtrl.PrbsItems, "");
             if (_lsLoaded)
             {
                 SetNum(numLsRunTime, _hto.GetRunTestTime(false));
@@ -296,11 +273,8 @@ namespace HTO
                 SetNum(numLsAmplitude, _hto.LowSpeedTestAmplitude);
                 SelectCode(cmbLsPrbs, _hto.PRBS_LS);
             }
-            else
-                warnings.Add(ResString("WRN_NO_LSPEED_TEST"));
 
             btnApply.Enabled = _dcLoaded || _hsLoaded || _lsLoaded;
-            lblStatus.Text = String.Join("  ", warnings.ToArray());
         }
 
         /// <summary>
@@ -317,8 +291,8 @@ namespace HTO
             {
                 ListViewItem item = new ListViewItem((lane + 1).ToString());
                 item.UseItemStyleForSubItems = true;
-                item.SubItems.Add(loaded ? PinName(hSpeed, lane, true) : "");
-                item.SubItems.Add(loaded ? PinName(hSpeed, lane, false) : "");
+                item.SubItems.Add(loaded ? _hto.TxPinName(hSpeed, lane) : "");
+                item.SubItems.Add(loaded ? _hto.RxPinName(hSpeed, lane) : "");
                 item.SubItems.Add(NONE_TEXT);
                 item.SubItems.Add(NONE_TEXT);
                 item.SubItems.Add(NONE_TEXT);
@@ -328,47 +302,25 @@ namespace HTO
             lv.EndUpdate();
         }
 
-        private string PinName(bool hSpeed, int lane, bool tx)
-        {
-            try
-            {
-                string name = tx ? _hto.TxPinName(hSpeed, lane) : _hto.RxPinName(hSpeed, lane);
-                return name != null ? name : "";
-            }
-            catch (Exception)
-            {
-                return "";
-            }
-        }
-
         private void UpdateContinuityPF(bool hSpeed)
         {
-            if (!SpeedTestLoaded(hSpeed))
+            if (!_hto.TestLoaded(hSpeed))
                 return;
             ListView lv = hSpeed ? lvHsLanes : lvLsLanes;
-            bool lineDone = false;
-            try
-            {
-                lineDone = hSpeed ? _hto.HSLineTestComplete : _hto.LSLineTestComplete;
-            }
-            catch (Exception) { }
+            bool lineDone = hSpeed ? _hto.HSLineTestComplete : _hto.LSLineTestComplete;
 
             lv.BeginUpdate();
-            for (int lane = 0; lane < MAX_LANES && lane < lv.Items.Count; lane++)
+            for (int lane = 0; lane < MAX_LANES; lane++)
             {
                 ListViewItem item = lv.Items[lane];
                 string cont = NONE_TEXT;
                 string xtalk = NONE_TEXT;
                 if (lineDone)
                 {
-                    try
-                    {
-                        bool good = hSpeed ? _hto.GetHSpeedContinuity(lane) : _hto.GetLSpeedContinuity(lane);
-                        bool crossTalk = hSpeed ? _hto.GetHSpeedContXtalk(lane) : _hto.GetLSpeedContXtalk(lane);
-                        cont = good ? PASS_TEXT : FAIL_TEXT;
-                        xtalk = crossTalk ? FAIL_TEXT : PASS_TEXT;
-                    }
-                    catch (Exception) { }
+                    bool good = hSpeed ? _hto.GetHSpeedContinuity(lane) : _hto.GetLSpeedContinuity(lane);
+                    bool crossTalk = hSpeed ? _hto.GetHSpeedContXtalk(lane) : _hto.GetLSpeedContXtalk(lane);
+                    cont = good ? PASS_TEXT : FAIL_TEXT;
+                    xtalk = crossTalk ? FAIL_TEXT : PASS_TEXT;
                 }
                 item.SubItems[COL_CONTINUITY].Text = cont;
                 item.SubItems[COL_CROSSTALK].Text = xtalk;
@@ -400,8 +352,7 @@ namespace HTO
 
         private void UpdateHsAmplitudeMv()
         {
-            int code = (int)numHsAmplitude.Value;
-            lblHsAmplitudeMv.Text = (_hsLoaded && code >= 0 && code < VodMv.Length) ? "Amplitude " + VodMv[code].ToString() + " mV" : "";
+            lblHsAmplitudeMv.Text = _hsLoaded ? "Amplitude " + VodMv[(int)numHsAmplitude.Value] + " mV" : "";
         }
         #endregion
 
@@ -446,11 +397,11 @@ namespace HTO
                         if (taps[tap].Value != _hto.PremphasisTap(tap))
                             _hto.PremphasisTapUdate(tap, taps[tap].Value);
                     }
-                    if (dcGain >= 0 && dcGain != _hto.RxDCgain)
+                    if (dcGain != _hto.RxDCgain)
                         _hto.RxDCgain = (ushort)dcGain;
                     if (rxEq != _hto.RxEqualitation)
                         _hto.RxEqualitation = rxEq;
-                    if (prbs >= 0 && prbs != _hto.PRBS_HS)
+                    if (prbs != _hto.PRBS_HS)
                         _hto.PRBS_HS = prbs;
                 }
 
@@ -467,7 +418,7 @@ namespace HTO
                         _hto.ContinueOnErrCnt(false, coe);
                     if (amplitude != _hto.LowSpeedTestAmplitude)
                         _hto.LowSpeedTestAmplitude = amplitude;
-                    if (prbs >= 0 && prbs != _hto.PRBS_LS)
+                    if (prbs != _hto.PRBS_LS)
                         _hto.PRBS_LS = prbs;
                 }
 
@@ -521,8 +472,7 @@ namespace HTO
         private void FrmConfig_Load(object sender, System.EventArgs e)
         {
             _menuItem = _hto.ToolMenuItem;
-            if (_menuItem != null)
-                _menuItem.Enabled = false;
+            _menuItem.Enabled = false;
         }
 
         /// <summary>
@@ -530,17 +480,13 @@ namespace HTO
         /// </summary>
         private void FrmConfig_FormClosed(object sender, System.Windows.Forms.FormClosedEventArgs e)
         {
-            if (_menuItem != null)
-                _menuItem.Enabled = true;
+            _menuItem.Enabled = true;
             if (_hto.frmConfiguration == this)
                 _hto.frmConfiguration = null;
         }
         #endregion
 
         #region Helpers
-        private delegate string TextGetter();
-        private delegate string[] NamesGetter();
-
         /// <summary>
         /// Runs method on the UI thread when called from another thread and returns true; the
         /// caller then returns. Returns false when the caller is already on the UI thread. A
@@ -548,72 +494,12 @@ namespace HTO
         /// </summary>
         private bool RunOnUiThread(MethodInvoker method)
         {
-            if (IsDisposed || Disposing)
+            if (IsDisposed)
                 return true;
             if (!InvokeRequired)
                 return false;
-            try
-            {
-                BeginInvoke(method);
-            }
-            catch (InvalidOperationException) { }   // also ObjectDisposedException: window closed meanwhile
+            BeginInvoke(method);
             return true;
-        }
-
-        private string ResString(string key)
-        {
-            string text = null;
-            try
-            {
-                if (_hto.ResMgr != null)
-                    text = _hto.ResMgr.GetString(key);
-            }
-            catch (Exception) { }
-            return text != null ? text : key;
-        }
-
-        /// <summary>
-        /// Returns the getter's text, or "?" when the tester cannot supply it.
-        /// </summary>
-        private static string SafeText(TextGetter getter)
-        {
-            try
-            {
-                string text = getter();
-                return text != null ? text : "";
-            }
-            catch (Exception)
-            {
-                return "?";
-            }
-        }
-
-        private static string[] SafeNames(NamesGetter getter)
-        {
-            try
-            {
-                return getter();
-            }
-            catch (Exception)
-            {
-                return null;
-            }
-        }
-
-        /// <summary>
-        /// CHTO's speed test getters throw when no test of the kind is loaded, so every use is
-        /// guarded by TestLoaded.
-        /// </summary>
-        private bool SpeedTestLoaded(bool hSpeed)
-        {
-            try
-            {
-                return _hto.TestLoaded(hSpeed);
-            }
-            catch (Exception)
-            {
-                return false;
-            }
         }
 
         /// <summary>
@@ -629,19 +515,15 @@ namespace HTO
         }
 
         /// <summary>
-        /// Fills a combo box with codes, each shown as "code: name". The codes are kept in Tag.
+        /// Fills a combo box with codes, each shown as "code: name", and no selection. The codes
+        /// are kept in Tag.
         /// </summary>
-        private static void FillCodeCombo(ComboBox cmb, int[] codes, string[] names, string unit, int selected)
+        private static void FillCodeCombo(ComboBox cmb, int[] codes, string[] names, string unit)
         {
-            List<int> tagCodes = new List<int>(codes);
             cmb.Items.Clear();
             for (int i = 0; i < codes.Length; i++)
-            {
-                string name = (names != null && i < names.Length) ? names[i] + unit : "";
-                cmb.Items.Add(name != "" ? codes[i] + ": " + name : codes[i].ToString());
-            }
-            cmb.Tag = tagCodes;
-            SelectCode(cmb, selected);
+                cmb.Items.Add(codes[i] + ": " + names[i] + unit);
+            cmb.Tag = new List<int>(codes);
         }
 
         /// <summary>
@@ -649,12 +531,7 @@ namespace HTO
         /// </summary>
         private static void SelectCode(ComboBox cmb, int code)
         {
-            List<int> codes = cmb.Tag as List<int>;
-            if (codes == null || code < 0)
-            {
-                cmb.SelectedIndex = -1;
-                return;
-            }
+            List<int> codes = (List<int>)cmb.Tag;
             int index = codes.IndexOf(code);
             if (index < 0)
             {
@@ -666,10 +543,7 @@ namespace HTO
 
         private static int SelectedCode(ComboBox cmb)
         {
-            List<int> codes = cmb.Tag as List<int>;
-            if (codes == null || cmb.SelectedIndex < 0 || cmb.SelectedIndex >= codes.Count)
-                return -1;
-            return codes[cmb.SelectedIndex];
+            return ((List<int>)cmb.Tag)[cmb.SelectedIndex];
         }
 
         /// <summary>

@@ -15,7 +15,8 @@ namespace ZalleNo
 		public string LogName { get; private set; }
 
 		/// <summary>
-		/// Set once NewLogFile switched to the current name; cleared by the parser when the name changes.
+		/// While set, a configuration naming the current log does not switch to it again; the parser
+		/// clears it when the name changes.
 		/// </summary>
 		public bool LoggerChanged { get; set; }
 
@@ -34,7 +35,6 @@ namespace ZalleNo
 		{
 			LogClose();
 			LogName = name;
-			LoggerChanged = true;
 			LogOpen();
 		}
 

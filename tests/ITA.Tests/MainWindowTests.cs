@@ -66,6 +66,23 @@ namespace ITA.Tests
         }
 
         [Fact]
+        public void TestersSharingALogFileBothLogTheirRuns()
+        {
+            FrmMain main = Harness.Start(2);
+            string config = Harness.WriteConfig(Harness.DcConfig);
+            for (int row = 0; row < 2; row++)
+            {
+                Harness.Testers(main).Items[row].Selected = true;
+                Assert.True(Harness.Tester(main, row).ParseConfig(config));
+                Harness.Menu(main, "mnuStartStop").PerformClick();
+            }
+
+            string log = File.ReadAllText(Path.Combine(_dir, "RESULTS.LOG"));
+            Assert.Contains("Tester: ID: 101-DEMO", log);
+            Assert.Contains("Tester: ID: 102-DEMO", log);
+        }
+
+        [Fact]
         public void RunWithOpenDcLineFailsAndIsLogged()
         {
             FrmMain main = Harness.Start(1, "0:dcopen=1");
