@@ -176,14 +176,13 @@ namespace ITA
         /// </summary>
         private void StartRun(CHTO hto)
         {
-            if (_running.Contains(hto))
-                return;
             if (!hto.TestAvailable)
             {
                 MessageBox.Show(Properties.Resources.WRN_NO_CFGFILE_LOADED, hto.Identifier, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
 
+            // Reading it counts the insertion in the connector saver.
             ushort inserts = hto.UpdateInsertionCount;
             if (hto.TestInsertsExceeded())
                 return;
@@ -198,7 +197,7 @@ namespace ITA
             _dcRunning.Remove(hto);
 
             HSIT_STATUS state = hto.State;
-            if (next && hto.SpeedTestReady && _running.Contains(hto) && state != HSIT_STATUS.ABORT && state != HSIT_STATUS.STOP)
+            if (next && hto.SpeedTestReady && state != HSIT_STATUS.ABORT && state != HSIT_STATUS.STOP)
             {
                 startStop.Text = "Stop";
                 hto.LaunchSpeedTest();
