@@ -3192,7 +3192,7 @@ namespace HTO
                         Trace.WriteLine("RunLineTest(): Line Test Complete!!!...");
                         break;
                     }
-                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(1);
                 }
 
                 if (_TestDuration == 0)
@@ -3359,7 +3359,7 @@ namespace HTO
                     break;
                 }
 
-                 Application.DoEvents();
+                 System.Threading.Thread.Sleep(1);
             }
 
             if (Continuous)

@@ -72,11 +72,22 @@ namespace ZalleNo
 		{
 			if (outputBox != null)
 			{
-				outputBox.AppendText(strMessage);
+				AppendBox(strMessage);
 			}
 
 			if (logger)
 				WriteLog(strMessage);
+		}
+
+		/// <summary>
+		/// Trace text may come from a worker thread: it is appended on the box's own thread.
+		/// </summary>
+		void AppendBox(string text)
+		{
+			if (outputBox.InvokeRequired)
+				outputBox.BeginInvoke(new Action<string>(outputBox.AppendText), text);
+			else
+				outputBox.AppendText(text);
 		}
 
 		void WriteLog(string strMessage)
@@ -93,7 +104,7 @@ namespace ZalleNo
 			{
 				// The box gets a blank line between messages, while the log file gets one line per
 				// message.
-				outputBox.AppendText(String.Format("{0}\r\n\n", strMessage));
+				AppendBox(String.Format("{0}\r\n\n", strMessage));
 			}
 
 			if (logger)

@@ -89,17 +89,19 @@ namespace ITA.Tests
         }
 
         /// <summary>
-        /// Pumps the UI until the condition holds, and fails after the time-out.
+        /// Pumps the UI until the condition holds, and fails after the time-out. A UI thread that
+        /// stops answering ends the test run, so a frozen window fails instead of hanging.
         /// </summary>
         public static void Until(Func<bool> done, int timeoutMs = 20000)
         {
             Stopwatch watch = Stopwatch.StartNew();
-            while (!done())
-            {
-                Assert.True(watch.ElapsedMilliseconds < timeoutMs, "timed out");
-                Application.DoEvents();
-                Thread.Sleep(5);
-            }
+            using (new System.Threading.Timer(delegate { Environment.FailFast("the UI thread froze"); }, null, 2 * timeoutMs, Timeout.Infinite))
+                while (!done())
+                {
+                    Assert.True(watch.ElapsedMilliseconds < timeoutMs, "timed out");
+                    Application.DoEvents();
+                    Thread.Sleep(5);
+                }
         }
 
         /// <summary>

@@ -66,6 +66,16 @@ namespace ITA.Tests
         }
 
         [Fact]
+        public void FullRunsInARowEachEnd()
+        {
+            FrmMain main = Harness.Start(1);
+
+            for (int run = 0; run < 5; run++)
+                Assert.Equal("Pass", Run(main));
+            Assert.True(Harness.Find<TextBox>(main, "txtActivity").Lines.Length > 40);
+        }
+
+        [Fact]
         public void TestersSharingALogFileBothLogTheirRuns()
         {
             FrmMain main = Harness.Start(2);
