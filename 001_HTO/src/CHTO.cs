@@ -2625,6 +2625,8 @@ namespace HTO
         public SPD_TEST SetSpdTest(SPD_TEST testItem)
         {
             currentSPDTst = testItem;
+            // A diagnostics panel's run: its lane status packets are parsed while its object is set.
+            HSSpeedTestRunning = LSSpeedTestRunning = testItem != null;
             return currentSPDTst;
         }
 

@@ -444,7 +444,7 @@ namespace HTO
 		  			// flag, so it runs on every call below 20%, not only when a new level is
 		  			// reached.
 		  			warn = InsertionWarning;
-					if( _replaceConnectorWarn && warn)
+					if( warn )
 					{
 						// Inserts remaining. With max 5000 and 4000 used, this passes 1000.
 						float  delta =  percentLeft * _ConnSaver.maxInserts;

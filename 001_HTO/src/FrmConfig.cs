@@ -52,11 +52,6 @@ namespace HTO
         private static readonly int[] DcGainCodes = { 0, 1, 2, 3, 4 };
 
         private CHTO _hto = null;
-        /// <summary>
-        /// The menu item that opened this window. It is disabled while the window is open and
-        /// enabled again when it closes.
-        /// </summary>
-        private ToolStripMenuItem _menuItem = null;
         private bool _dcLoaded = false;
         private bool _hsLoaded = false;
         private bool _lsLoaded = false;
@@ -199,7 +194,8 @@ namespace HTO
 
         /// <summary>
         /// Refreshes the Continuity and Crosstalk columns of both lane lists. A lane shows "-"
-        /// until the line test of its kind has completed.
+        /// until the line test of its kind has completed, and always when the test names no pin
+        /// for it.
         /// </summary>
         public void UpdateContinuityPF()
         {
@@ -315,7 +311,7 @@ namespace HTO
                 ListViewItem item = lv.Items[lane];
                 string cont = NONE_TEXT;
                 string xtalk = NONE_TEXT;
-                if (lineDone)
+                if (lineDone && item.SubItems[COL_TX_PIN].Text != "")
                 {
                     bool good = hSpeed ? _hto.GetHSpeedContinuity(lane) : _hto.GetLSpeedContinuity(lane);
                     bool crossTalk = hSpeed ? _hto.GetHSpeedContXtalk(lane) : _hto.GetLSpeedContXtalk(lane);
@@ -465,22 +461,10 @@ namespace HTO
         }
 
         /// <summary>
-        /// CHTO stores the opening menu item only after the constructor returns, so it is taken
-        /// here. Disabling it again covers a window rebuilt by UpdateCfgFrmData, whose predecessor
-        /// enabled the item when it closed.
-        /// </summary>
-        private void FrmConfig_Load(object sender, System.EventArgs e)
-        {
-            _menuItem = _hto.ToolMenuItem;
-            _menuItem.Enabled = false;
-        }
-
-        /// <summary>
-        /// Enables the menu item that opened the window and drops CHTO's reference to it.
+        /// Drops CHTO's reference to the window; the main window enables its menu item again.
         /// </summary>
         private void FrmConfig_FormClosed(object sender, System.Windows.Forms.FormClosedEventArgs e)
         {
-            _menuItem.Enabled = true;
             if (_hto.frmConfiguration == this)
                 _hto.frmConfiguration = null;
         }
@@ -876,7 +860,6 @@ namespace HTO
             this.MaximizeBox = false;
             this.Name = "FrmConfig";
             this.Text = "Configuration";
-            this.Load += new System.EventHandler(this.FrmConfig_Load);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FrmConfig_FormClosed);
             this.grpTester.ResumeLayout(false);
             this.grpDc.ResumeLayout(false);

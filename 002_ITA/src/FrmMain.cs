@@ -57,7 +57,9 @@ namespace ITA
         {
             InitializeComponent();
             _config = CfgSettings.Load(SETTINGS_FILE);
-            Trace.Listeners.Add(new TraceOverride(false, txtActivity));
+            TraceOverride trace = new TraceOverride(false, txtActivity);
+            Trace.Listeners.Add(trace);
+            txtActivity.Disposed += delegate { Trace.Listeners.Remove(trace); };
 
             int count;
             _vpStatus = QPSdk.VPGetAdapterCount(out count);
@@ -182,7 +184,9 @@ namespace ITA
                 return;
             }
 
-            // Reading it counts the insertion in the connector saver.
+            // The connector saver is read again, so a page a config wrote is counted on; reading
+            // UpdateInsertionCount counts the insertion.
+            hto.VerifyCSROM();
             ushort inserts = hto.UpdateInsertionCount;
             if (hto.TestInsertsExceeded())
                 return;
@@ -191,6 +195,7 @@ namespace ITA
             _running.Add(hto);
             startStop.Text = "Stop";
             hto.ClearPassFailIndicator();
+            hto.ResetAllTests();
 
             _dcRunning.Add(hto);
             bool next = hto._dcTest.Count == 0 || hto.DcLineTest();
@@ -207,7 +212,8 @@ namespace ITA
         }
 
         /// <summary>
-        /// Judges the run, lights the tester's pass/fail indicator and logs the record.
+        /// Judges the run, lights the tester's pass/fail indicator and logs the record. A run ended
+        /// by Stop keeps the Abort or Stop state StopTestRun set and is logged unjudged.
         /// </summary>
         private void EndRun(CHTO hto)
         {
@@ -215,10 +221,18 @@ namespace ITA
                 return;
 
             _startStop[hto].Text = "Start";
-            hto.UpdateTestResult();
-            hto.PassFailIndicator = hto.Pass;
+            HSIT_STATUS state = hto.State;
+            bool stopped = state == HSIT_STATUS.ABORT || state == HSIT_STATUS.STOP;
+            if (stopped)
+                hto.UpdateProgress(false);
+            else
+            {
+                hto.UpdateTestResult();
+                hto.PassFailIndicator = hto.Pass;
+            }
             hto.LogResult();
-            txtActivity.AppendText(hto.Identifier + (hto.Pass ? " Pass\r\n" : " Fail\r\n"));
+            txtActivity.AppendText(hto.Identifier + (state == HSIT_STATUS.ABORT ? " Abort" : state == HSIT_STATUS.STOP ? " Stop"
+                : hto.Pass ? " Pass" : " Fail") + "\r\n");
         }
 
         private void mnuStartStop_Click(object sender, EventArgs e)
@@ -300,6 +314,7 @@ namespace ITA
                 if (hto.ParseConfig(file))
                     txtActivity.AppendText(hto.Identifier + " " + file + "\r\n");
                 hto.UpdateCfgFrmData();
+                WatchConfigForm(hto);
                 hto.UpdateProgress(false);
             }
         }
@@ -318,7 +333,22 @@ namespace ITA
         {
             CHTO hto = SelectedTester;
             if (hto != null)
+            {
                 hto.OpenConfigForm(mnuConfiguration);
+                WatchConfigForm(hto);
+            }
+        }
+
+        /// <summary>
+        /// Keeps the Configuration item disabled while the tester's window is open, also after a
+        /// reload rebuilt it.
+        /// </summary>
+        private void WatchConfigForm(CHTO hto)
+        {
+            if (hto.frmConfiguration == null)
+                return;
+            mnuConfiguration.Enabled = false;
+            hto.frmConfiguration.FormClosed += delegate { mnuConfiguration.Enabled = true; };
         }
 
         private void mnuCableROM_Click(object sender, EventArgs e)

@@ -71,8 +71,8 @@ namespace ZalleNo
 		}
 
 		/// <summary>
-		/// Appends one run: the run tag, then each DC line and each speed lane with its pass/fail
-		/// and error count.
+		/// Appends one run: the run tag, then each DC line and each lane of the speed tests that ran,
+		/// with its pass/fail and error count.
 		/// </summary>
 		public void WriteResults(TestRunTag tag, List<DC_TEST> dcTests, List<SPD_TEST> spdTests)
 		{
@@ -96,13 +96,15 @@ namespace ZalleNo
 					if ((lines >> ch & 1) == 0)
 						continue;
 					bool pass = !dc.Open_Circuit[ch] && dc.Short_Circuit[ch] == 0;
-					sw.WriteLine("DC line {0} {1}: {2}  ADC {3}{4}{5}", ch + 1, dc.RxPinName(ch), pass ? "PASS" : "FAIL",
-						dc.ADCValue(ch), dc.Open_Circuit[ch] ? "  open" : "", dc.Short_Circuit[ch] != 0 ? "  short" : "");
+					sw.WriteLine("DC line {0} {1}: {2}{3}{4}", ch + 1, dc.RxPinName(ch), pass ? "PASS" : "FAIL",
+						dc.Open_Circuit[ch] ? "  open" : "", dc.Short_Circuit[ch] != 0 ? "  short" : "");
 				}
 			}
 
 			foreach (SPD_TEST spd in spdTests)
 			{
+				if (!spd.LineTestComplete)
+					continue;	// not run this time
 				for (int i = 0; i < spd.PairCount; i++)
 				{
 					int ch = spd.TxPair(i) - 1;

@@ -1,7 +1,7 @@
 // Stand-in for the HSIT tester device and its FireWire SDK. This is NOT the real QPSdk: it is a
-// plain simulation written from the callers in 001_HTO and /work/shared/design/device.md so the
-// program runs without hardware.
+// plain simulation written from the callers in 001_HTO so the program runs without hardware.
 using System;
+using System.Threading;
 
 namespace QPSdkNLib
 {
@@ -18,6 +18,7 @@ namespace QPSdkNLib
 
         private const int UNSOLICITED_TL = 63;
         private const ushort STATE_COMPLETE = 2 << 13;
+        private const ushort STATE_RUNNING = 4 << 13;
         private const ushort ADC_HIGH = 900;
         private const ushort ADC_LOW = 8;
         private const ushort LANE_ERRORS = 37;
@@ -25,6 +26,7 @@ namespace QPSdkNLib
         private const int DC_DELAY_MS = 2;
         private const int SPEED_DELAY_MS = 30;
         private const int KICK_DELAY_MS = 50;
+        private const int CONTINUOUS_PERIOD_MS = 500;
 
         // Cable PROM select values (SCL << 8 | SDA) the simulated cable EEPROMs are wired to.
         internal const ushort LEFT_CABLE_SELECT = 0x0100;
@@ -63,6 +65,8 @@ namespace QPSdkNLib
         private int _cableSide = -1, _cableReadBase, _cableReadCount;
         private int _pageWords, _flashPages;
         private int _tl;
+        private int _speedRuns;
+        private Timer _continuous;
 
         internal HsitTester(int adapter)
         {
@@ -389,8 +393,9 @@ namespace QPSdkNLib
 
         #region Test engines
         /// <summary>
-        /// Drives the lines in mask m and reports the 8 ADC channels, ch0..ch7 with ch7 last, each
-        /// with state 2 (complete). Wiring is identity, plus the shorts, minus the open lines.
+        /// Drives the lines in mask m and reports the 8 ADC channels, ch0..ch7, with state 4
+        /// (running), and ch7 last with state 2 (complete). Wiring is identity, plus the shorts,
+        /// minus the open lines.
         /// </summary>
         private void RunDc(int m)
         {
@@ -406,7 +411,7 @@ namespace QPSdkNLib
             {
                 int blk = k < 3 ? 3 : k < 7 ? 4 : 5;
                 int reg = k < 3 ? 4 + 4 * k : k < 7 ? 4 * (k - 3) : 0;
-                ushort value = (ushort)(STATE_COMPLETE | (((high >> k) & 1) != 0 ? ADC_HIGH : ADC_LOW));
+                ushort value = (ushort)((k == 7 ? STATE_COMPLETE : STATE_RUNNING) | (((high >> k) & 1) != 0 ? ADC_HIGH : ADC_LOW));
                 SetReg(blk, reg, value);
                 Unsolicited(blk, reg, 0, value, DC_DELAY_MS);
             }
@@ -416,13 +421,16 @@ namespace QPSdkNLib
         /// <summary>
         /// Runs an HS (blocks 6/7/0x0C) or LS (blocks 0x0A/0x0B) test on lane mask m. A duration of
         /// 0 in bits 14..0 is a line test, which reports the header lock only. Otherwise the lock is
-        /// followed by one status per lane: state 2 (complete) and the lane's error count.
+        /// followed by one status per lane: state 2 (complete) and the lane's error count. With
+        /// the continuous bit 15 set, the lanes report state 4 (running) instead, again every
+        /// CONTINUOUS_PERIOD_MS with the errors of faulty lanes growing, until the program clears
+        /// that bit or the start mask, or starts another run.
         /// </summary>
         private void RunSpeed(bool hs, int m)
         {
-            bool lineTest = (GetReg(hs ? 6 : 0xA, 0) & 0x7FFF) == 0;
+            ushort duration = GetReg(hs ? 6 : 0xA, 0);
+            bool lineTest = (duration & 0x7FFF) == 0;
             int noLock = hs ? HsNoLock : LsNoLock;
-            int errors = hs ? HsErrors : LsErrors;
             int lockMask = m & ~noLock;
             ushort lockData = (ushort)(lockMask << 8 | lockMask);
             int lockBlk = hs ? 0xC : 0xB;
@@ -431,21 +439,45 @@ namespace QPSdkNLib
             SetReg(lockBlk, lockReg, lockData);
             Unsolicited(lockBlk, lockReg, 0, lockData, SPEED_DELAY_MS);
             if (!lineTest)
-            {
-                for (int i = 0; i < 8; i++)
-                {
-                    if ((m & (1 << i)) == 0)
-                        continue;
-                    ushort count = (noLock & (1 << i)) != 0 ? NO_LOCK_ERRORS
-                        : (errors & (1 << i)) != 0 ? LANE_ERRORS : (ushort)0;
-                    int blk = i < 5 ? (hs ? 6 : 0xA) : (hs ? 7 : 0xB);
-                    int reg = i < 5 ? 6 + 2 * i : 2 * (i - 5);
-                    ushort value = (ushort)(STATE_COMPLETE | count);
-                    SetReg(blk, reg, value);
-                    Unsolicited(blk, reg, 0, value, SPEED_DELAY_MS);
-                }
-            }
+                ReportLanes(hs, m, (duration & 0x8000) != 0, ++_speedRuns, 1);
             Unsolicited(3, 0, 0, GetReg(3, 0), SPEED_DELAY_MS + KICK_DELAY_MS);
+        }
+
+        /// <summary>
+        /// One status per lane in mask m, with the errors a faulty lane has counted after this many
+        /// rounds. A continuous run schedules its next round while it is still the tester's run.
+        /// </summary>
+        private void ReportLanes(bool hs, int m, bool continuous, int run, int rounds)
+        {
+            int noLock = hs ? HsNoLock : LsNoLock;
+            int errors = hs ? HsErrors : LsErrors;
+            for (int i = 0; i < 8; i++)
+            {
+                if ((m & (1 << i)) == 0)
+                    continue;
+                ushort count = (noLock & (1 << i)) != 0 ? NO_LOCK_ERRORS
+                    : (errors & (1 << i)) != 0 ? (ushort)Math.Min(NO_LOCK_ERRORS, rounds * LANE_ERRORS) : (ushort)0;
+                int blk = i < 5 ? (hs ? 6 : 0xA) : (hs ? 7 : 0xB);
+                int reg = i < 5 ? 6 + 2 * i : 2 * (i - 5);
+                ushort value = (ushort)((continuous ? STATE_RUNNING : STATE_COMPLETE) | count);
+                SetReg(blk, reg, value);
+                Unsolicited(blk, reg, 0, value, SPEED_DELAY_MS);
+            }
+            if (continuous)
+            {
+                if (_continuous != null)
+                    _continuous.Dispose();
+                _continuous = new Timer(delegate
+                {
+                    lock (HsitBus.Sync)
+                    {
+                        int blk = hs ? 6 : 0xA;
+                        if (run == _speedRuns && (GetReg(blk, 0) & 0x8000) != 0 && (GetReg(blk, 4) & 0xFF) != 0
+                            && HsitBus.Find(Adapter) == this)
+                            ReportLanes(hs, m, true, run, rounds + 1);
+                    }
+                }, null, CONTINUOUS_PERIOD_MS, Timeout.Infinite);
+            }
         }
 
         /// <summary>The Ready button: sets block 3 reg 0 bit 1 and reports it (bits 24 and 25 set).</summary>

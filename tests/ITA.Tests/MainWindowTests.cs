@@ -93,6 +93,64 @@ namespace ITA.Tests
         }
 
         [Fact]
+        public void StoppedRunEndsAsAbortAndIsLoggedAborted()
+        {
+            FrmMain main = Harness.Start(1);
+            CHTO hto = Harness.Tester(main, 0);
+            Assert.True(hto.ParseConfig(Harness.WriteConfig(Harness.FullConfig.Replace("DURATION 10", "DURATION 60"))));
+            ToolStripMenuItem startStop = Harness.Menu(main, "mnuStartStop");
+            startStop.PerformClick();
+            Harness.Until(() => hto.LSLineTestComplete);
+
+            startStop.PerformClick();
+            Harness.Until(() => startStop.Text == "Start");
+
+            Assert.Equal(ZalleNo.HSIT_STATUS.ABORT, hto.State);
+            Assert.Equal("Abort", Harness.Testers(main).Items[0].SubItems[1].Text);
+            Assert.Contains("(aborted)", File.ReadAllText(Path.Combine(_dir, "RESULTS.LOG")));
+        }
+
+        /// <summary>
+        /// A [CSROM] section writing connector-saver page 0: type 3, the maximum and count given,
+        /// the name "HDMI-A".
+        /// </summary>
+        internal static string ConnectorSaverPage(int max, int count)
+        {
+            string text = "[CSROM]\n0 0x1003 " + max + " " + count + " 0x4844 0x4D49 0x2D41 0 0\n";
+            for (int line = 1; line < 8; line++)
+                text += "0 0 0 0 0 0 0 0 0\n";
+            return text;
+        }
+
+        [Fact]
+        public void ConnectorSaverPageWrittenByAConfigIsCountedOn()
+        {
+            FrmMain main = Harness.Start(1);
+            CHTO hto = Harness.Tester(main, 0);
+            Assert.True(hto.ParseConfig(Harness.WriteConfig(Harness.DcConfig + ConnectorSaverPage(13, 3))));
+
+            Harness.Menu(main, "mnuStartStop").PerformClick();
+
+            Assert.True(hto.VerifyCSROM());
+            Assert.Equal(13, hto.MaxInserts);
+            Assert.Equal("4", hto.TestConnectionCount);
+        }
+
+        [Fact]
+        public void FirstInsertionBelowTwentyPercentWarns()
+        {
+            FrmMain main = Harness.Start(1);
+            CHTO hto = Harness.Tester(main, 0);
+            Assert.True(hto.ParseConfig(Harness.WriteConfig(Harness.DcConfig + ConnectorSaverPage(50, 39))));
+            string caption = null;
+            Harness.OnModal(box => { caption = box.Text; box.Close(); });
+
+            Harness.Menu(main, "mnuStartStop").PerformClick();
+
+            Assert.Equal(String.Format(hto.RsrcMgr.GetString("WARN_CONNECTION_CHANGE"), 10), caption);
+        }
+
+        [Fact]
         public void RunWithOpenDcLineFailsAndIsLogged()
         {
             FrmMain main = Harness.Start(1, "0:dcopen=1");

@@ -146,6 +146,23 @@ namespace ITA.Tests
         }
 
         [Fact]
+        public void HsPanelRunOnAHealthyTesterPasses()
+        {
+            FrmMain main = Harness.Start(1);
+            CHTO hto = Harness.Tester(main, 0);
+            Assert.True(hto.ParseConfig(Harness.WriteConfig(Harness.FullConfig)));
+            Harness.Find<Button>(OpenDiagnostics(main), "btnHsTstFrm").PerformClick();
+            FrmHsTstReg panel = Harness.OpenForm<FrmHsTstReg>();
+            Harness.Find<TextBox>(panel, "HS_TestSel").Text = "3";
+            Harness.Find<TextBox>(panel, "txtDurationReg").Text = "5";
+            Harness.Find<Button>(panel, "btn_ParamSet").PerformClick();
+
+            Harness.Find<Button>(panel, "btn_HSstart").PerformClick();
+
+            Assert.Equal(HSIT_STATUS.COMPLETE_PASS, hto.State);
+        }
+
+        [Fact]
         public void SerialNumberIsEnteredFromDiagnostics()
         {
             FrmMain main = Harness.Start(1);
