@@ -222,8 +222,7 @@ namespace ITA
 
             _startStop[hto].Text = "Start";
             HSIT_STATUS state = hto.State;
-            bool stopped = state == HSIT_STATUS.ABORT || state == HSIT_STATUS.STOP;
-            if (stopped)
+            if (state == HSIT_STATUS.ABORT || state == HSIT_STATUS.STOP)
                 hto.UpdateProgress(false);
             else
             {
@@ -231,8 +230,7 @@ namespace ITA
                 hto.PassFailIndicator = hto.Pass;
             }
             hto.LogResult();
-            txtActivity.AppendText(hto.Identifier + (state == HSIT_STATUS.ABORT ? " Abort" : state == HSIT_STATUS.STOP ? " Stop"
-                : hto.Pass ? " Pass" : " Fail") + "\r\n");
+            txtActivity.AppendText(hto.Identifier + " " + hto.StatusMsg + "\r\n");
         }
 
         private void mnuStartStop_Click(object sender, EventArgs e)
