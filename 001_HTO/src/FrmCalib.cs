@@ -100,8 +100,8 @@ namespace HTO
             wiperCalPos.SelectedIndex = 0;
             // The scroll bar runs opposite to the RDAC value (bar = 255 - value), so a stored 200
             // shows the bar at 55.
-            _rdacPosVal = MAX_RADAC_VALUE - _wiperChRdacCal[0, 0];
-            rdacValuePos.Value = (_rdacPosVal);
+            _rdacPosVal = _wiperChRdacCal[0, 0];
+            rdacValuePos.Value = (MAX_RADAC_VALUE - _rdacPosVal);
         }
 
         /// <summary>
@@ -250,6 +250,9 @@ namespace HTO
             int calIdx = wiperCalPos.SelectedIndex; 
             // The NumericUpDown limits this to 0..7, the first dimension of the table.
             _wiperChan = (int)wiperChannel.Value;
+            // Cal position text that matches no item leaves no column to load.
+            if (calIdx < 0)
+                return;
 
             val = _wiperChRdacCal[_wiperChan, calIdx];
             _rdacPosVal = val;

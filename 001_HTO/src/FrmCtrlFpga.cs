@@ -575,40 +575,39 @@ namespace HTO
         }
 
         /// <summary>
-        /// On set it writes 0x3 &lt;&lt; 5 = 0x60. On clear it writes 0. The write carries only
-        /// this value, so the loopback high byte goes to the hardware as 0, although the cache
-        /// keeps it.
+        /// On set it writes 0x3 &lt;&lt; 4 = 0x30, the transceiver group field 5:4. On clear it
+        /// writes 0. The cached loopback high byte goes with it.
         /// </summary>
         public bool GXBpowerDown(bool setBits)
         {
             uint value = (uint)((setBits) ? 0x3 : 0x0);
             if (setBits)
-                value <<= 5;
+                value <<= 4;
             _statLoopBkPwrDwnReg &= 0xFF00;
             _statLoopBkPwrDwnReg |= (ushort)value;
             _blkNum = TRANSCVR_STATUS_BASE_BLK_NUM;
             _regOffset = TRANSCVR_STAT_LOOPBK_PWRDWN_REG;
-            return Write(value);
+            return Write(_statLoopBkPwrDwnReg);
         }
 
         /// <summary>
-        /// On set it writes 0x3 &lt;&lt; 3 = 0x18. On clear it writes 0. This follows the same
-        /// pattern as GXBpowerDown.
+        /// On set it writes 0x3 &lt;&lt; 2 = 0x0C, the primary PLL field 3:2. On clear it writes 0.
+        /// This follows the same pattern as GXBpowerDown.
         /// </summary>
         public bool PLLpowerDown(bool setBits)
         {
             uint value = (uint)((setBits) ? 0x3 : 0x0);
             if (setBits)
-                value <<= 3;
+                value <<= 2;
             _statLoopBkPwrDwnReg &= 0xFF00;
             _statLoopBkPwrDwnReg |= (ushort)value;
             _blkNum = TRANSCVR_STATUS_BASE_BLK_NUM;
             _regOffset = TRANSCVR_STAT_LOOPBK_PWRDWN_REG;
-            return Write(value);
+            return Write(_statLoopBkPwrDwnReg);
         }
 
         /// <summary>
-        /// Bits 1:0 are not shifted. On set it writes 0x0003.
+        /// Bits 1:0 are not shifted. On set it writes 0x0003 with the cached loopback high byte.
         /// </summary>
         public bool AltPLLpowerDown(bool setBits)
         {
@@ -617,12 +616,12 @@ namespace HTO
             _statLoopBkPwrDwnReg |= (ushort)value;
             _blkNum = TRANSCVR_STATUS_BASE_BLK_NUM;
             _regOffset = TRANSCVR_STAT_LOOPBK_PWRDWN_REG;
-            return Write(value);
+            return Write(_statLoopBkPwrDwnReg);
         }
 
         /// <summary>
-        /// Text is one or two hex digits. Convert.ToUInt16 throws on any other text, and no catch
-        /// is in place here.
+        /// Text is one or two hex digits. Convert.ToUInt16 throws on any other text, and the click
+        /// handler reports it.
         /// </summary>
         private void RxLockToRefClkUpdate()
         {
@@ -738,8 +737,8 @@ namespace HTO
         }
 
         /// <summary>
-        /// Tap 1 occupies bits 9:5 and is written without the +16 offset. UpdateRegisterView also
-        /// reads it back unchanged.
+        /// Tap 1 occupies bits 9:5 and is written without the +16 offset, so its control runs
+        /// 0..15. UpdateRegisterView also reads it back unchanged.
         /// </summary>
         public void PreEmphT1Update(short  val)
         {
@@ -1543,16 +1542,16 @@ namespace HTO
         }
 
         /// <summary>
-        /// Channel goes in bits 10:8, and only bits 3:2 of the current register are kept. All other
-        /// fields, including mode bit 4 and the RD/WR request bits, are cleared. Example: chan 5
-        /// with register 0x0014 writes 0x0504.
+        /// Channel goes in bits 10:8, and only the mode bits 4:2 of the current register are kept.
+        /// All other fields, including the RD/WR request bits, are cleared. Example: chan 5 with
+        /// register 0x0014 writes 0x0514.
         /// </summary>
         public bool SelectChannel(int chan)
         {
             bool retVal = false;
             uint regData = 0;
             uint chanVal = (ushort)chan;
-            _ctrlRDWRregister &= 0x000C;
+            _ctrlRDWRregister &= 0x001C;
             chanVal <<= 8;
             _ctrlRDWRregister |= (ushort)chanVal;
             try
@@ -1561,7 +1560,7 @@ namespace HTO
                 _regOffset = TRANSCVR_CTRL_RDWR_REG;
                 if (Read(out regData))
                 {
-                    regData &= 0x000C; 
+                    regData &= 0x001C; 
                     regData |= chanVal;
                     if(retVal = Write(regData))
                         _ctrlRDWRregister = (ushort)regData;
@@ -1734,8 +1733,8 @@ namespace HTO
         }
 
         /// <summary>
-        /// Hands the chosen MIF path to _hto.ParseConfig. It returns true if an exception was
-        /// caught, because retValue is not changed on that path.
+        /// Hands the chosen MIF path to _hto.ParseConfig. It returns false if an exception was
+        /// caught.
         /// </summary>
         public bool ParseMIF()
         {
@@ -1749,6 +1748,7 @@ namespace HTO
             catch (Exception e)
             {
                 SystemError(e);
+                retValue = false;
             }
             return retValue;
         }
@@ -1904,19 +1904,26 @@ namespace HTO
 
         /// <summary>
         /// The text box holds a hex channel mask. Convert.ToUInt32 throws on empty or non-hex text,
-        /// and no catch is in place here.
+        /// which is reported.
         /// </summary>
         private void btnRxDigRst_Click(object sender, EventArgs e)
         {
-            uint channels = Convert.ToUInt32(RxDigitalRst.Text, 16);
-            if (RxDigitalReset(channels))
+            try
             {
-                if (ReConfigControl(false))
+                uint channels = Convert.ToUInt32(RxDigitalRst.Text, 16);
+                if (RxDigitalReset(channels))
                 {
-                    GetRegisterStats();
-                    UpdateRegisterView();
-                    UpdateOpStatusView();
+                    if (ReConfigControl(false))
+                    {
+                        GetRegisterStats();
+                        UpdateRegisterView();
+                        UpdateOpStatusView();
+                    }
                 }
+            }
+            catch (Exception ex)
+            {
+                SystemError(ex);
             }
         }
 
@@ -1925,25 +1932,39 @@ namespace HTO
         /// </summary>
         private void btnRxAnalogRst_Click(object sender, EventArgs e)
         {
-            uint channels = Convert.ToUInt32(RxAnalogRst.Text, 16);
-            if (RxAnalogReset(channels))
+            try
             {
-                UpdateRegisterView();
-                UpdateOpStatusView();
+                uint channels = Convert.ToUInt32(RxAnalogRst.Text, 16);
+                if (RxAnalogReset(channels))
+                {
+                    UpdateRegisterView();
+                    UpdateOpStatusView();
+                }
+            }
+            catch (Exception ex)
+            {
+                SystemError(ex);
             }
         }
 
         private void btnTxDigitalRst_Click(object sender, EventArgs e)
         {
-            uint channels = Convert.ToUInt32(TxDigitalRst.Text, 16);
-            if (TxDigitalReset(channels))
+            try
             {
-                if (ReConfigControl(false))
+                uint channels = Convert.ToUInt32(TxDigitalRst.Text, 16);
+                if (TxDigitalReset(channels))
                 {
-                    GetRegisterStats();
-                    UpdateRegisterView();
-                    UpdateOpStatusView();
+                    if (ReConfigControl(false))
+                    {
+                        GetRegisterStats();
+                        UpdateRegisterView();
+                        UpdateOpStatusView();
+                    }
                 }
+            }
+            catch (Exception ex)
+            {
+                SystemError(ex);
             }
         }
 
@@ -2017,15 +2038,22 @@ namespace HTO
         {
             if (!_doEvents)
                 return;
-            if (txScvrLoopBkEn.Text != ""
-                && !txScvrLoopBkEn.Text.Contains(" "))
+            try
             {
-                ushort chanVal = Convert.ToUInt16(txScvrLoopBkEn.Text, 16);
-                if (LoopBackEnable(chanVal))
+                if (txScvrLoopBkEn.Text != ""
+                    && !txScvrLoopBkEn.Text.Contains(" "))
                 {
-                    GetRegisterStats();
-                    UpdateRegisterView();
+                    ushort chanVal = Convert.ToUInt16(txScvrLoopBkEn.Text, 16);
+                    if (LoopBackEnable(chanVal))
+                    {
+                        GetRegisterStats();
+                        UpdateRegisterView();
+                    }
                 }
+            }
+            catch (Exception ex)
+            {
+                SystemError(ex);
             }
         }
 
@@ -2177,12 +2205,26 @@ namespace HTO
 
         private void btn_LckToData_Click(object sender, EventArgs e)
         {
-            RxLockToDataUpdate();
+            try
+            {
+                RxLockToDataUpdate();
+            }
+            catch (Exception ex)
+            {
+                SystemError(ex);
+            }
         }
 
         private void btn_LckToRefClk_Click(object sender, EventArgs e)
         {
-            RxLockToRefClkUpdate();
+            try
+            {
+                RxLockToRefClkUpdate();
+            }
+            catch (Exception ex)
+            {
+                SystemError(ex);
+            }
         }
 
         private void btn_Clr_Click(object sender, EventArgs e)
@@ -3116,10 +3158,10 @@ namespace HTO
             0,
             0});
             this.preemphTap1.Minimum = new decimal(new int[] {
-            15,
             0,
             0,
-            -2147483648});
+            0,
+            0});
             this.preemphTap1.Name = "preemphTap1";
             this.preemphTap1.Size = new System.Drawing.Size(45, 20);
             this.preemphTap1.TabIndex = 14;
@@ -3468,7 +3510,7 @@ namespace HTO
             this.RxEqualitation.Anchor = System.Windows.Forms.AnchorStyles.Right;
             this.RxEqualitation.Location = new System.Drawing.Point(6, 18);
             this.RxEqualitation.Maximum = new decimal(new int[] {
-            16,
+            15,
             0,
             0,
             0});

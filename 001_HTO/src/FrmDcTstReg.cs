@@ -578,9 +578,16 @@ namespace HTO
         private void btn_SetCompare1_Click(object sender, EventArgs e)
         {
             // The text is parsed as hex. The text box allows two characters, so values range from
-            // 0x00 to 0xFF.
-            uint val = Convert.ToUInt32(stat1_CompareVal.Text, 16);
-            SetCompareValue(1, val);
+            // 0x00 to 0xFF. Other text is reported and nothing is written.
+            try
+            {
+                uint val = Convert.ToUInt32(stat1_CompareVal.Text, 16);
+                SetCompareValue(1, val);
+            }
+            catch (Exception ex)
+            {
+                SystemError(ex);
+            }
         }
 
         private void btn_ClrCompare1_Click(object sender, EventArgs e)
@@ -592,8 +599,15 @@ namespace HTO
 
         private void btn_SetCompare2_Click(object sender, EventArgs e)
         {
-            uint val = Convert.ToUInt32(stat2_CompareVal.Text, 16);
-            SetCompareValue(2, val);
+            try
+            {
+                uint val = Convert.ToUInt32(stat2_CompareVal.Text, 16);
+                SetCompareValue(2, val);
+            }
+            catch (Exception ex)
+            {
+                SystemError(ex);
+            }
         }
 
         private void btn_ClrCompare2_Click(object sender, EventArgs e)
@@ -604,8 +618,15 @@ namespace HTO
 
         private void btn_SetCompare3_Click(object sender, EventArgs e)
         {
-            uint val = Convert.ToUInt32(stat3_CompareVal.Text, 16);
-            SetCompareValue(3, val);
+            try
+            {
+                uint val = Convert.ToUInt32(stat3_CompareVal.Text, 16);
+                SetCompareValue(3, val);
+            }
+            catch (Exception ex)
+            {
+                SystemError(ex);
+            }
         }
 
         private void btn_ClrCompare3_Click(object sender, EventArgs e)
@@ -616,8 +637,15 @@ namespace HTO
 
         private void btn_SetCompare4_Click(object sender, EventArgs e)
         {
-            uint val = Convert.ToUInt32(stat4_CompareVal.Text, 16);
-            SetCompareValue(4, val);
+            try
+            {
+                uint val = Convert.ToUInt32(stat4_CompareVal.Text, 16);
+                SetCompareValue(4, val);
+            }
+            catch (Exception ex)
+            {
+                SystemError(ex);
+            }
         }
 
         private void btn_ClrCompare4_Click(object sender, EventArgs e)
@@ -628,8 +656,15 @@ namespace HTO
 
         private void btn_SetCompare5_Click(object sender, EventArgs e)
         {
-            uint val = Convert.ToUInt32(stat5_CompareVal.Text, 16);
-            SetCompareValue(5, val);
+            try
+            {
+                uint val = Convert.ToUInt32(stat5_CompareVal.Text, 16);
+                SetCompareValue(5, val);
+            }
+            catch (Exception ex)
+            {
+                SystemError(ex);
+            }
         }
 
         private void btn_ClrCompare5_Click(object sender, EventArgs e)
@@ -640,8 +675,15 @@ namespace HTO
 
         private void btn_SetCompare6_Click(object sender, EventArgs e)
         {
-            uint val = Convert.ToUInt32(stat6_CompareVal.Text, 16);
-            SetCompareValue(6, val);
+            try
+            {
+                uint val = Convert.ToUInt32(stat6_CompareVal.Text, 16);
+                SetCompareValue(6, val);
+            }
+            catch (Exception ex)
+            {
+                SystemError(ex);
+            }
         }
 
         private void btn_ClrCompare6_Click(object sender, EventArgs e)
@@ -652,8 +694,15 @@ namespace HTO
 
         private void btn_SetCompare7_Click(object sender, EventArgs e)
         {
-            uint val = Convert.ToUInt32(stat7_CompareVal.Text, 16);
-            SetCompareValue(7, val);
+            try
+            {
+                uint val = Convert.ToUInt32(stat7_CompareVal.Text, 16);
+                SetCompareValue(7, val);
+            }
+            catch (Exception ex)
+            {
+                SystemError(ex);
+            }
         }
 
         private void btn_ClrCompare7_Click(object sender, EventArgs e)
@@ -664,8 +713,15 @@ namespace HTO
 
         private void btn_SetCompare8_Click(object sender, EventArgs e)
         {
-            uint val = Convert.ToUInt32(stat8_CompareVal.Text, 16);
-            SetCompareValue(8, val);
+            try
+            {
+                uint val = Convert.ToUInt32(stat8_CompareVal.Text, 16);
+                SetCompareValue(8, val);
+            }
+            catch (Exception ex)
+            {
+                SystemError(ex);
+            }
         }
 
         private void btn_ClrCompare8_Click(object sender, EventArgs e)
@@ -690,7 +746,17 @@ namespace HTO
             // or contains a space also yields 0, which shows the no-channel warning when no test
             // is running.
             if (DC_TestSel.Text != "" && !DC_TestSel.Text.Contains(" ") && !_startBtnState)
-                testChans = Convert.ToUInt32(DC_TestSel.Text, 16);
+            {
+                try
+                {
+                    testChans = Convert.ToUInt32(DC_TestSel.Text, 16);
+                }
+                catch (Exception ex)
+                {
+                    SystemError(ex);
+                    return;
+                }
+            }
 
             if (!_startBtnState && testChans == 0)
             {
