@@ -1936,7 +1936,7 @@ namespace HTO
                                                           regOffset,
                                                           out rspData);
 
-                if (useBits >> i == 1)
+                if ((useBits >> i & 1) == 1)
                 {
                     setBits = (UInt16)(0x1000 | rspData);
                 }
@@ -2125,8 +2125,13 @@ namespace HTO
                 respPkt.lvi = hto._lvIndex;
                 // The queue is shared with the worker in ParseUnSolicitedResp, so both sides take
                 // the semaphore.
+                // A worker is started under the semaphore too, so a worker that has just found
+                // the queue empty cannot miss this packet.
                 hto._Qpool.WaitOne();
                 hto.RespQ.Enqueue(respPkt);
+                bool startWorker = !hto.InProcess && !hto.FilterResponse;
+                if (startWorker)
+                    hto.InProcess = true;
                 hto._Qpool.Release();
 
                 if (activeTrace)
@@ -2143,9 +2148,8 @@ namespace HTO
 
                 // At most one worker runs per tester. Later packets are queued and picked up by
                 // the running worker's loop.
-                if (!hto.InProcess && !hto.FilterResponse)
+                if (startWorker)
                 {
-                    hto.InProcess = true;
                     AsyncThread asyncTask = new AsyncThread(hto.ParseUnSolicitedResp);
                     // Delegate BeginInvoke runs the parser on a thread-pool thread (.NET Framework
                     // only).
@@ -2184,9 +2188,13 @@ namespace HTO
                         ItaUpdateUiCallback(this);
                 }
             }
-            // Cleared only after the queue is drained, so the handler can start a new worker for
-            // later packets.
-            InProcess = false;
+            // Cleared only when the queue is seen empty under the semaphore, so the handler can
+            // start a new worker for later packets; a packet queued meanwhile is drained here.
+            _Qpool.WaitOne();
+            InProcess = RespQ.Count != 0 && !FilterResponse;
+            _Qpool.Release();
+            if (InProcess)
+                ParseUnSolicitedResp();
         }
 
         private struct ResponsePkt
@@ -2831,8 +2839,9 @@ namespace HTO
                 }// end for idx < line count
                 dcTest.passFlag = passFlag;
             }// end of foreach line detect
-            // After an abort the result counts as a fail and the pass/fail state is not set.
-            if (!(state == HSIT_STATUS.ABORT))
+            // After an abort or a stop the result counts as a fail and the pass/fail state is not
+            // set.
+            if (!(state == HSIT_STATUS.ABORT || state == HSIT_STATUS.STOP))
             {
                 State = passFlag ? HSIT_STATUS.COMPLETE_PASS : HSIT_STATUS.COMPLETE_FAIL;
                 currentDCTst.TestComplete = true;
@@ -3212,30 +3221,30 @@ namespace HTO
                         // must hardware mask the lines and then we can check for partial locks like this
                         if (headerLock != outPair)
                         {
-                            currentSPDTst.Continuity[currentSPDTst.TxPair(idx) - 1] = false;
-                            currentSPDTst.Hdr_Lock[currentSPDTst.TxPair(idx) - 1] = (byte)headerLock;
+                            currentSPDTst.Continuity[drivePair[idx] - 1] = false;
+                            currentSPDTst.Hdr_Lock[drivePair[idx] - 1] = (byte)headerLock;
                             _completeTestPass = false;
                         }
                     }
                     else
-                        currentSPDTst.Continuity[currentSPDTst.TxPair(idx) - 1] = false;
+                        currentSPDTst.Continuity[drivePair[idx] - 1] = false;
 
                     for (ch = 0; ch < channelCount; ch++)
                     {
                         if (ch == idx)
                             continue;
 
-                        if ((uint)currentSPDTst.SpdStatus(currentSPDTst.TxPair(ch) - 1) != 0)
+                        if ((uint)currentSPDTst.SpdStatus(drivePair[ch] - 1) != 0)
                         {
                             outPair = 1;
-                            outPair <<= currentSPDTst.TxPair(ch) - 1;
-                            currentSPDTst.Cross_Talk[currentSPDTst.TxPair(ch) - 1] |= outPair;
+                            outPair <<= drivePair[ch] - 1;
+                            currentSPDTst.Cross_Talk[drivePair[ch] - 1] |= outPair;
                             _completeTestPass = false;
                         }
                     }
                     // we need to check the errors also !!! if header lock is not set
                     // or errror count has an error the test fails
-                    if( currentSPDTst.ErrorCount(currentSPDTst.TxPair(idx) -1) != 0 ||
+                    if( currentSPDTst.ErrorCount(drivePair[idx] -1) != 0 ||
                         !currentSPDTst.hdrLock
                         )
                     {
@@ -3391,12 +3400,12 @@ namespace HTO
                 {
                     for (int i = 0; i < channelCount; i++)
                     {
-                        // Bit i of the lock mask is compared with the i-th configured pair, not
-                        // with that pair's TxPair bit.
-                        if((1 << i & headerLock) == 0)
+                        // The lock mask holds one bit per lane, so each configured pair is checked
+                        // at its own lane's bit.
+                        if((1 << (drivePair[i] - 1) & headerLock) == 0)
                         {
-                            currentSPDTst.Continuity[currentSPDTst.TxPair(i) - 1] = false;
-                            currentSPDTst.Hdr_Lock[currentSPDTst.TxPair(i) - 1] = (byte)headerLock;
+                            currentSPDTst.Continuity[drivePair[i] - 1] = false;
+                            currentSPDTst.Hdr_Lock[drivePair[i] - 1] = (byte)headerLock;
                         }
                     }
                     _completeTestPass = false;
@@ -3404,15 +3413,15 @@ namespace HTO
                 ch = 0;
                 for (; ch < channelCount; ch++)
                 {
-                    if (currentSPDTst.ErrorCount(currentSPDTst.TxPair(ch) - 1) != 0 ||
-                        currentSPDTst.SpdStatus(currentSPDTst.TxPair(ch) - 1) != HSIT_STATUS.COMPLETE)
+                    if (currentSPDTst.ErrorCount(drivePair[ch] - 1) != 0 ||
+                        currentSPDTst.SpdStatus(drivePair[ch] - 1) != HSIT_STATUS.COMPLETE)
                         {
                             if (!LocalContinueOnErr)
                             {
-                                LocalContinueOnErr = currentSPDTst.ErrorCount(ch) > currentSPDTst.CoeCount ? false : true;
+                                LocalContinueOnErr = currentSPDTst.ErrorCount(drivePair[ch] - 1) > currentSPDTst.CoeCount ? false : true;
                             }
                             _completeTestPass = false;
-                            currentSPDTst.Open_Circuit[currentSPDTst.TxPair(ch) - 1] = true;
+                            currentSPDTst.Open_Circuit[drivePair[ch] - 1] = true;
                             // Only the first failing channel is marked as an open circuit before
                             // leaving the loop.
                             break;

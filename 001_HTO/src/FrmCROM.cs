@@ -200,8 +200,8 @@ namespace HTO
 			{
 				name_value[j] = (byte)((_page0Data[strPos] & 0xFF00)>>8);
 				name_value[j + 1] = (byte)(_page0Data[strPos] & 0xFF);
-				// The copy stops at the word before the first zero word.
-				if( _page0Data[strPos + 1] == 0)
+				// The copy stops at the word before the first zero word, or at the page's last word.
+				if( strPos + 1 == _page0Data.Length || _page0Data[strPos + 1] == 0)
 				{
 					break;
 				}
@@ -650,9 +650,9 @@ namespace HTO
 				bool trace = this._hto.DoTrace;
 				this._hto.DoTrace = false;
 				uint rdRdyAddr;
-				// Start pages at or past the end are pulled back to MAX_CROM_ADDR - 128.
-				if( startAddr >= MAX_CROM_ADDR)
-					startAddr = (MAX_CROM_ADDR -  (uint)CSROM_PAGE_SIZE);
+				// Start pages past the end are pulled back to the last page, 0x1FF.
+				if( startAddr * CSROM_PAGE_SIZE >= MAX_CROM_ADDR)
+					startAddr = MAX_CROM_ADDR / CSROM_PAGE_SIZE;
 
 				rdRdyAddr = startAddr;
 				_linCharCnt = 0;
@@ -665,7 +665,7 @@ namespace HTO
 						if( DisplayReadPage(rdRdyAddr, ref readCount) ) 
 						{
 							// The dump stops once the byte address reaches the end of the ROM.
-							if( rdRdyAddr * CSROM_PAGE_SIZE + readCount >= MAX_CROM_ADDR)
+							if( rdRdyAddr * CSROM_PAGE_SIZE + CSROM_PAGE_SIZE >= MAX_CROM_ADDR)
 							{
 								break;
 							}
@@ -705,7 +705,7 @@ namespace HTO
 			uint  charCnt = 0;
 			bool ok = true;
 
-			addr = startAddr * CSROM_PAGE_SIZE + byteCnt;
+			addr = startAddr * CSROM_PAGE_SIZE;
 			_regOffset = CROM_RD_DATA_REG;
 			for( i = 0; i < CSROM_PAGE_READ_COUNT; i++)
 			{
@@ -731,7 +731,8 @@ namespace HTO
 				}
 				else
 				{
-					_linBuf = string.Format( "CSROM read failed at Addr: 0x{0:X3}", startAddr );
+					// A partly built line is written out ahead of the error.
+					_linBuf = (_linCharCnt != 0 ? _linBuf + "\r\n" : "") + string.Format( "CSROM read failed at Addr: 0x{0:X3}", startAddr );
 					_linBuf += "\r\n";
 					romTxtBox.AppendText( _linBuf );
 					ok = false;		// do not care about remaining registers
@@ -767,11 +768,16 @@ namespace HTO
 		{
 					
 			// This fills _page0Data, which VersionType, MaximumInserts and CurrentInsertCount all
-			// read.
-			GetPage(0, _page0Data);
+			// read. A page that fails to read leaves the cache whole and marks the ROM invalid.
+			ushort[] page = new ushort[CSROM_PAGE_READ_COUNT];
+			bool read = GetPage(0, page);
+			if( read )
+				page.CopyTo(_page0Data, 0);
 
 			_testerId  = "ID: "+string.Format("{0:X3}", this._hto.VPLabel) +"_";
 			VersionType(out ver, out type);
+			if( !read )
+				_ConnSaver.isValid = false;
 
 			_testerId += _ConnSaver.typeName;
 			MaximumInserts();

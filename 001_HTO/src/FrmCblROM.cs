@@ -402,7 +402,8 @@ namespace HTO
                 }
                 else
                 {
-                    _linBuf = string.Format("Cable EEPROM read failed at Addr: 0x{0:X3}",startAddr);
+                    // A partly built line is written out ahead of the error.
+                    _linBuf = (_linCharCnt != 0 ? _linBuf + "\r\n" : "") + string.Format("Cable EEPROM read failed at Addr: 0x{0:X3}",startAddr);
                     _linBuf += "\r\n";
                     if (EEPROMSel == LEFT) txtBoxCblROMleft.AppendText(_linBuf);
                     else  txtBoxCblROMRight.AppendText(_linBuf);

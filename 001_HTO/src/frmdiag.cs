@@ -114,8 +114,8 @@ namespace HTO
 				// _invokeTraceBusy is set before marshalling to the UI thread. The call Invoke
 				// makes runs on the UI thread, where InvokeRequired is false, so it takes the
 				// append branch and clears the flag. Invoke blocks the calling thread until that
-				// append has finished.
-				if (diagTxtBox.InvokeRequired && !_invokeTraceBusy)
+				// append has finished. Every other thread marshals too, also while the flag is set.
+				if (diagTxtBox.InvokeRequired)
 				{
 					_invokeTraceBusy = true;
 					AsyncMsgThread asyncDel = new AsyncMsgThread(OutputText);

@@ -117,6 +117,7 @@ namespace ZalleNo
 			{
 				sw.Flush();
 				sw.Close();
+				logger = false;
 			}
 		}
 	}
