@@ -110,6 +110,34 @@ namespace ITA.Tests
             Assert.Contains("(aborted)", File.ReadAllText(Path.Combine(_dir, "RESULTS.LOG")));
         }
 
+        [Fact]
+        public void ContinuousRunStoppedInItsDcTestIsNotJudged()
+        {
+            FrmMain main = Harness.Start(1);
+            CHTO hto = Harness.Tester(main, 0);
+            Assert.True(hto.ParseConfig(Harness.WriteConfig(Harness.FullConfig.Replace("GROUP 0", "GROUP 0\nCONTMODE 1"))));
+            ToolStripMenuItem startStop = Harness.Menu(main, "mnuStartStop");
+            Timer stop = new Timer();
+            stop.Interval = 10;
+            stop.Tick += delegate
+            {
+                // Ticks run only while the DC test waits for its ADC results.
+                if (hto.State == ZalleNo.HSIT_STATUS.RUNNING)
+                {
+                    stop.Stop();
+                    startStop.PerformClick();
+                }
+            };
+            stop.Start();
+
+            startStop.PerformClick();
+            Harness.Until(() => startStop.Text == "Start");
+
+            Assert.False(stop.Enabled);
+            Assert.Contains(hto.State, new[] { ZalleNo.HSIT_STATUS.ABORT, ZalleNo.HSIT_STATUS.STOP });
+            Assert.Contains("(aborted)", File.ReadAllText(Path.Combine(_dir, "RESULTS.LOG")));
+        }
+
         /// <summary>
         /// A [CSROM] section writing connector-saver page 0: type 3, the maximum and count given,
         /// the name "HDMI-A".

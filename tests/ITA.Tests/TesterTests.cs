@@ -107,6 +107,32 @@ namespace ITA.Tests
             Assert.False(hto.GetLSpeedContinuity(1));
         }
 
+        /// <summary>
+        /// HS pairs 2 and 3 after an empty first pair, lane 3 without lock: each result lands on
+        /// its own lane, in the line test and in the speed run's lock check.
+        /// </summary>
+        [Fact]
+        public void HsPairsAfterAnEmptyPairAreJudgedAtTheirOwnLanes()
+        {
+            FrmMain main = Harness.Start(1, "0:hsnolock=2");
+            CHTO hto = Harness.Tester(main, 0);
+            Assert.True(hto.ParseConfig(Harness.WriteConfig(Harness.DcConfig +
+                "[HSPEEDTEST]\nDURATION 10\nRATE 2.5\nVOD 800\nDCGAIN 3\nRXEQ 0\nPRBS 1\n[RXNAME]\nHRX1 00000010\nHRX2 00000100\n" +
+                "[TXNAME]\nHTX1 00000010\nHTX2 00000100\n[HSSTATUS]\nTX 00000110\nRX 00000110\n" +
+                "[HSPAIR]\n00000000\n00000000\n00000010\n00000010\n00000100\n00000100\n")));
+            ToolStripMenuItem startStop = Harness.Menu(main, "mnuStartStop");
+
+            startStop.PerformClick();
+            Harness.Until(() => startStop.Text == "Start" && hto.State != HSIT_STATUS.RUNNING);
+
+            SPD_TEST hs = hto._spdTest.Single(t => t.HSType);
+            Assert.True(hs.LineTestComplete);
+            Assert.True(hs.SpdTestComplete);
+            Assert.True(hs.Continuity[1]);
+            Assert.False(hs.Continuity[2]);
+            Assert.Equal("Fail", Harness.Testers(main).Items[0].SubItems[1].Text);
+        }
+
         [Fact]
         public void ReadyButtonClearsTheReadyBitAndStartsTheRun()
         {
@@ -120,6 +146,22 @@ namespace ITA.Tests
             uint reg;
             Assert.True(hto.RegisterRead(out reg, 3, 0));
             Assert.Equal(0u, reg & 0x02);
+        }
+
+        [Fact]
+        public void UseMaskFlagsEveryInputInIt()
+        {
+            CHTO hto = Harness.Tester(Harness.Start(1), 0);
+
+            hto.SpdUse = 0x05;  // inputs 0 and 2: block 4 offsets 0x08 and 0x0C
+
+            uint reg;
+            Assert.True(hto.RegisterRead(out reg, 4, 0x08));
+            Assert.Equal(0x1000u, reg & 0x1000);
+            Assert.True(hto.RegisterRead(out reg, 4, 0x0A));
+            Assert.Equal(0u, reg & 0x1000);
+            Assert.True(hto.RegisterRead(out reg, 4, 0x0C));
+            Assert.Equal(0x1000u, reg & 0x1000);
         }
 
         private static FrmDiag OpenDiagnostics(FrmMain main)
@@ -143,6 +185,17 @@ namespace ITA.Tests
             ushort[] page = new ushort[4];
             Assert.True(trom.TROMReadPage(0x60, page));
             Assert.Equal(new ushort[] { 0x1234, 0x5678, 0x9ABC, 0xDEF0 }, page);
+        }
+
+        [Fact]
+        public void ErasedConnectorSaverHasNoFactoryTest()
+        {
+            CHTO hto = Harness.Tester(Harness.Start(1), 0);
+            ushort[] erased = Enumerable.Repeat((ushort)0xFFFF, 64).ToArray();
+            Assert.True(hto.CSaverROMCtrl.CROMWrite(0, erased));
+            Assert.False(hto.VerifyCSROM());
+
+            Assert.Equal(string.Empty, hto.CSaverROMCtrl.GetFactoryTest());
         }
 
         [Fact]
@@ -176,6 +229,34 @@ namespace ITA.Tests
             Harness.Find<Button>(diag, "btnSN").PerformClick();
 
             Assert.Equal("SN-0042", Harness.Tester(main, 0).SerialNumber);
+        }
+
+        [Fact]
+        public void TraceFromTwoThreadsIsAppendedOnTheUiThread()
+        {
+            FrmMain main = Harness.Start(1);
+            FrmDiag diag = OpenDiagnostics(main);
+            TextBox box = Harness.Find<TextBox>(diag, "diagTxtBox");
+            Harness.Tester(main, 0).DoTrace = true;
+            int ui = System.Threading.Thread.CurrentThread.ManagedThreadId;
+            bool elsewhere = false;
+            box.TextChanged += delegate { elsewhere |= System.Threading.Thread.CurrentThread.ManagedThreadId != ui; };
+            System.Threading.ThreadStart trace = delegate
+            {
+                try { diag.OutputText("from a worker"); }
+                catch (Exception) { elsewhere = true; }
+            };
+            System.Threading.Thread first = new System.Threading.Thread(trace);
+            System.Threading.Thread second = new System.Threading.Thread(trace);
+
+            first.Start();
+            System.Threading.Thread.Sleep(200);    // the first waits for the UI thread to append
+            second.Start();
+            second.Join(500);
+            Harness.Until(() => !first.IsAlive && !second.IsAlive);
+
+            Assert.False(elsewhere);
+            Assert.Equal(2, box.Lines.Count(l => l == "from a worker"));
         }
 
         [Fact]
