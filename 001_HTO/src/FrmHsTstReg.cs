@@ -811,6 +811,10 @@ namespace HTO
                if (_startBtnState)
                {
                    StartRun(_testChannels);
+                   // A run that was refused or failed returns without resetting the button.
+                   _startBtnState = false;
+                   btn_HSstart.BackColor = System.Drawing.SystemColors.Control;
+                   btn_HSstart.Text = "Start";
                }
                else
                {
@@ -1103,11 +1107,12 @@ namespace HTO
         //when looping, disable continuity
         private void chk_hsContinuity_CheckedChanged(object sender, System.EventArgs e)
         {
-            // The continuity box drives _cBit as well, so it overrides the Continuous checkbox and
-            // enables the retry count field.
+            // The continuity box sets _cBit as well and enables the retry count field. Unticking it
+            // leaves _cBit as the Continuous checkbox shows.
             _cBit = chk_hsContinuity.Checked;
             lckRetryCnt.Enabled = _cBit;
             Continuity = _cBit;
+            _cBit |= chk_hsCont.Checked;
         }
         //
         private void lckRetryCnt_TextChanged(object sender, System.EventArgs e)
@@ -1121,8 +1126,9 @@ namespace HTO
                 {
                     ushort retryCnt = Convert.ToUInt16(lckRetryCnt.Text, 10);
 
-                    // The retry count is capped at 14, the same as HSTST_MAX_LCKRETRY. Only the
-                    // text is changed here; no register is written.
+                    // The retry count is capped at 14, the same as HSTST_MAX_LCKRETRY. It is
+                    // written to bits 11..9 of the lock register, where UpdateLockRetryCount
+                    // reads it.
                     if (retryCnt > 14)
                     {
                         _doEvent = false;//block text infinite looping
@@ -1131,6 +1137,12 @@ namespace HTO
                         lckRetryCnt.Text = string.Format("{0:d}", retryCnt);
                     }
                     _doEvent = true;
+
+                    uint regData = 0;
+                    _blkNum = HSTST_CONTINUITY_BLK_NUM;
+                    _regOffset = HSTST_CONT_LOCK_REG;
+                    if (Read(out regData))
+                        Write((regData & ~(uint)0xe00) | (((uint)retryCnt << 9) & 0xe00));
                 }
             }
             catch (Exception SpdEx)

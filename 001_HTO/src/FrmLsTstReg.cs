@@ -727,8 +727,8 @@ namespace HTO {
                            if(wiperPosition == 0xFF)
                                wiperPosition = 0xFE;
 
-                           // id counts pairs (0..3) and is used here as the table row, while the
-                           // pair's channels are index*2 and index*2+1.
+                           // id is the pair's even channel (index*2) and is used here as the table
+                           // row; id+1 is its odd channel.
                            wiperPosition = (ushort)_wiperChMvTbl[id + 1, wiperPosition];
 
                            wiperCal &= 0x00FF;  // Even Ch
@@ -763,7 +763,7 @@ namespace HTO {
                                   break;
                                 }
                            }
-                           id += 1;
+                           id += 2;
                          }else {
                             break;
                          }
@@ -1302,8 +1302,8 @@ namespace HTO {
         /// <summary>
         /// Rebuilds the per-channel mV table from the five RDAC calibration points. Segments are
         /// filled from the 400-500 mV pair (level 3) down to the 100-200 mV pair (level 0), each
-        /// covering 64 wiper positions, so positions 0..255 map to millivolts. Returns false if a
-        /// position passes MAX_RDAC_VAL or a value cannot be stored.
+        /// covering 64 wiper positions (the last 63), so positions 0..254 map to millivolts.
+        /// Returns false if a position passes MAX_RDAC_VAL or a value cannot be stored.
         /// </summary>
         private bool CalculateTableValues() {
             bool success = true;
@@ -1330,18 +1330,19 @@ namespace HTO {
                         // 2.857*224 = 740.
                         intercept = _RefCalMvTbl[level] - mVStep * rdacLo;
 
-                        mvCal = 63;
+                        // The last segment stops at position 254, the end of the table row.
+                        mvCal = (level == 0) ? 62 : 63;
                         // Level 3 starts the table at position 0. Each later segment starts just
                         // past the last position the previous segment wrote.
                         rdacPos = (level == 3) ? 0 : index + 1;
 
-                        // index tracks the last position of the current segment: 63, then 126, 189
-                        // and 252.
-                        index = (level == 3) ? mvCal : index + mvCal;
+                        // index tracks the last position of the current segment: 63, then 127, 191
+                        // and 254.
+                        index = (level == 3) ? mvCal : index + mvCal + 1;
 
                         // rdacLo is reused here as the loop counter, so the calibration value
                         // loaded above is no longer needed past this point. The loop runs mvCal+1
-                        // = 64 times.
+                        // = 64 times, 63 for the last segment.
                         for(rdacLo = 0; rdacLo <= mvCal; rdacLo ++) {
                             rdacLoLevel = mVStep * rdacPos + intercept;
                             // Negative mV is stored as 0 and positive values are rounded up. A
@@ -1498,15 +1499,14 @@ namespace HTO {
                                    // and 4 to word 2. Even j takes the low byte and odd j the high
                                    // byte.
                                    wNibble = (j + 1) / 2;
-                                  // regIndex, not j, selects both the update flag and the source
-                                  // value, and it advances only when a flagged point is written.
-                                  // This pairing depends on which levels are flagged.
-                                  if(updateVal[i, regIndex]) {
+                                  // j selects both the update flag and the source value, so each
+                                  // flagged level lands in its own slot.
+                                  if(updateVal[i, j]) {
                                       tRdac = (ushort)( ((j % 2) == 0) ? 0xFF00 : 0x00FF);
                                       sPageData[wNibble] &=  (ushort)tRdac;
                                       tRdac = (ushort)( ((j % 2) == 0) ? 
-                                             wiperCalTable[i, regIndex] : 
-                                             wiperCalTable[i, regIndex] << 8);
+                                             wiperCalTable[i, j] : 
+                                             wiperCalTable[i, j] << 8);
                                       regIndex++;
                                       sPageData[wNibble] |= (ushort)(tRdac);
                                       // Word 3 counts updated points and stays within 1..5: at 5
@@ -1761,6 +1761,10 @@ namespace HTO {
                 // the loop.
                 if(_startBtnState) {
                    StartRun(_testChannels); 
+                   // A run that was refused or failed returns without resetting the button.
+                   _startBtnState = false;
+                   btn_LSstart.BackColor = SystemColors.Control;
+                   btn_LSstart.Text = "Start";
                 }else {
                    _hto.State = Continuous ? HSIT_STATUS.STOP : HSIT_STATUS.ABORT;
                 }
@@ -1957,8 +1961,8 @@ namespace HTO {
 
         /// <summary>
         /// Writes the duration from the text box, adding bit 15 when continuous is checked. In
-        /// continuity mode only bit 15 is written and the continuity time gets duration, which is
-        /// still 0 here, so SetContinuityReg uses its 300 default.
+        /// continuity mode only bit 15 is written and the continuity time gets the typed duration;
+        /// 0 makes SetContinuityReg use its 300 default.
         /// </summary>
         private bool DurationWrt() {
             bool wrtOK = false;
@@ -1966,9 +1970,9 @@ namespace HTO {
             try {
                 _blkNum = (byte)LSTST_BASE_BLK_NUM;
                 _regOffset = (byte)TIMER_DURATION_REG;
+                duration = Convert.ToUInt16(txtDurationReg.Text,10);
+                _testDuration = duration;
                 if(!_continuityTest) {
-                  duration = Convert.ToUInt16(txtDurationReg.Text,10);
-                  _testDuration = duration;
                   if (_cBit)
                       duration |= 0x8000;
                   wrtOK = Write((uint)duration);
@@ -2005,12 +2009,16 @@ namespace HTO {
                                       chNum = id;
                               // The stored byte is a wiper position; the table converts it to mV
                               // so the unchanged partner channel keeps its present level when the
-                              // pair is rewritten. A position of 0xFF would index past the
-                              // 255-entry row.
+                              // pair is rewritten. A position of 0xFF is read as 0xFE, as in
+                              // UpdateWiperValues, because the rows cover positions 0..254.
                               VHi = ((int)wCalVal & 0xFF00) >> 8; // Odd Ch
+                              if(VHi == 0xFF)
+                                  VHi = 0xFE;
                               VHi = (ushort)_wiperChMvTbl[chNum + 1, VHi];
 
                               VLo = (int)wCalVal & 0x00FF;  // Even Ch
+                              if(VLo == 0xFF)
+                                  VLo = 0xFE;
                               VLo = (ushort)_wiperChMvTbl[chNum, VLo];
                            } 
                         }

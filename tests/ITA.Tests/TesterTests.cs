@@ -162,6 +162,91 @@ namespace ITA.Tests
             Assert.Equal(HSIT_STATUS.COMPLETE_PASS, hto.State);
         }
 
+        private static T OpenPanel<T>(FrmMain main, string button) where T : Form
+        {
+            Harness.Find<Button>(OpenDiagnostics(main), button).PerformClick();
+            return Harness.OpenForm<T>();
+        }
+
+        [Fact]
+        public void HsPanelStartRefusedForZeroDurationLeavesStartForTheNextRun()
+        {
+            FrmMain main = Harness.Start(1);
+            CHTO hto = Harness.Tester(main, 0);
+            Assert.True(hto.ParseConfig(Harness.WriteConfig(Harness.FullConfig)));
+            FrmHsTstReg panel = OpenPanel<FrmHsTstReg>(main, "btnHsTstFrm");
+            Button start = Harness.Find<Button>(panel, "btn_HSstart");
+            Harness.Find<TextBox>(panel, "HS_TestSel").Text = "3";
+            Harness.Find<TextBox>(panel, "txtDurationReg").Text = "0";
+            string warning = null;
+            Harness.OnModal(box => { warning = box.Text; box.Close(); });
+
+            start.PerformClick();
+
+            Assert.NotNull(warning);
+            Assert.Equal("Start", start.Text);
+            Harness.Find<TextBox>(panel, "txtDurationReg").Text = "5";
+            start.PerformClick();
+            Assert.Equal(HSIT_STATUS.COMPLETE_PASS, hto.State);
+        }
+
+        [Fact]
+        public void HsPanelLockRetryCountIsWrittenToTheLockRegister()
+        {
+            FrmMain main = Harness.Start(1);
+            FrmHsTstReg panel = OpenPanel<FrmHsTstReg>(main, "btnHsTstFrm");
+            Harness.Find<CheckBox>(panel, "chk_hsContinuity").Checked = true;
+
+            Harness.Find<TextBox>(panel, "lckRetryCnt").Text = "5";
+
+            uint reg;
+            Assert.True(Harness.Tester(main, 0).RegisterRead(out reg, 7, 8));
+            Assert.Equal(5u, (reg >> 9) & 0x07);
+        }
+
+        [Fact]
+        public void LsWiperCalibrationOfALaterLevelIsStoredAndShownForItsChannel()
+        {
+            FrmMain main = Harness.Start(1);
+            CHTO hto = Harness.Tester(main, 0);
+            FrmLsTstReg panel = OpenPanel<FrmLsTstReg>(main, "btn_LSpdTest");
+            Harness.OnModal(calib =>
+            {
+                Harness.Find<NumericUpDown>(calib, "wiperChannel").Value = 2;
+                Harness.Find<ComboBox>(calib, "wiperCalPos").SelectedIndex = 1;
+                // The bar runs opposite to the position: this moves channel 2's wiper to 170.
+                Harness.Find<HScrollBar>(calib, "rdacValuePos").Value = 255 - 170;
+                Harness.Find<Button>(calib, "btnSave").PerformClick();
+                Harness.Find<Button>(calib, "btnStoreCal").PerformClick();
+                calib.Close();
+            });
+
+            Harness.Find<Button>(panel, "btnWiperCal").PerformClick();
+
+            // Channel 2's page: the second level is the high byte of word 1.
+            ushort[] page = new ushort[4];
+            Assert.True(hto.TestROMCtrl.TROMReadPage(hto.TestROMCtrl.GetCalPageAddress(2), page));
+            Assert.Equal(170, page[1] >> 8);
+            Harness.Find<Button>(panel, "btnRefresh").PerformClick();
+            Assert.NotEqual(panel.WiperMvTable[1, 170], panel.WiperMvTable[2, 170]);
+            Assert.Equal(panel.WiperMvTable[2, 170].ToString(), Harness.Find<TextBox>(panel, "Wpr2_Value").Text);
+        }
+
+        [Fact]
+        public void LsPanelSetsAChannelWhosePartnerSitsAtTheLastWiperPosition()
+        {
+            FrmMain main = Harness.Start(1);
+            FrmLsTstReg panel = OpenPanel<FrmLsTstReg>(main, "btn_LSpdTest");
+            Assert.True(panel.SetWiperPosition(1, 255));
+            Harness.Find<TextBox>(panel, "Wpr0_Value").Text = "300";
+
+            Harness.Find<Button>(panel, "btnWiperSet").PerformClick();
+
+            uint reg;
+            Assert.True(Harness.Tester(main, 0).RegisterRead(out reg, 15, 2));
+            Assert.Equal(154u, reg & 0xFF);
+        }
+
         [Fact]
         public void SerialNumberIsEnteredFromDiagnostics()
         {
