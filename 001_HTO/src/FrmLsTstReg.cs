@@ -1302,7 +1302,7 @@ namespace HTO {
         /// <summary>
         /// Rebuilds the per-channel mV table from the five RDAC calibration points. Segments are
         /// filled from the 400-500 mV pair (level 3) down to the 100-200 mV pair (level 0), each
-        /// covering 64 wiper positions (the last 63), so positions 0..254 map to millivolts.
+        /// covering 64 wiper positions (the last 62), so positions 0..253 map to millivolts.
         /// Returns false if a position passes MAX_RDAC_VAL or a value cannot be stored.
         /// </summary>
         private bool CalculateTableValues() {
@@ -1330,19 +1330,20 @@ namespace HTO {
                         // 2.857*224 = 740.
                         intercept = _RefCalMvTbl[level] - mVStep * rdacLo;
 
-                        // The last segment stops at position 254, the end of the table row.
-                        mvCal = (level == 0) ? 62 : 63;
+                        // The last segment stops at position 253. Position 254 keeps 0, the floor
+                        // FindRdacValue's scan relies on to end within the row.
+                        mvCal = (level == 0) ? 61 : 63;
                         // Level 3 starts the table at position 0. Each later segment starts just
                         // past the last position the previous segment wrote.
                         rdacPos = (level == 3) ? 0 : index + 1;
 
                         // index tracks the last position of the current segment: 63, then 127, 191
-                        // and 254.
+                        // and 253.
                         index = (level == 3) ? mvCal : index + mvCal + 1;
 
                         // rdacLo is reused here as the loop counter, so the calibration value
                         // loaded above is no longer needed past this point. The loop runs mvCal+1
-                        // = 64 times, 63 for the last segment.
+                        // = 64 times, 62 for the last segment.
                         for(rdacLo = 0; rdacLo <= mvCal; rdacLo ++) {
                             rdacLoLevel = mVStep * rdacPos + intercept;
                             // Negative mV is stored as 0 and positive values are rounded up. A
