@@ -1874,9 +1874,7 @@ namespace HTO {
                if(testChans > 0 || !_startBtnState) {
                   uint tchan = spdTest.hdrLockChannels;
                   this.UpdateHeaderLockView(tchan);
-                  // savedTest is the value SetSpdTest returned before this run. If none was set it
-                  // is null, and this line throws when the mask check alone does not decide the
-                  // result.
+                  // savedTest is this run's own object, which SetSpdTest returned when it set it.
                   if(tchan != testChans || !savedTest.hdrLock)
                       lockEnabled = true;
                   if(!_continuityTest) {
