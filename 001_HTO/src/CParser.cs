@@ -84,6 +84,7 @@ namespace HTO
             // leaves no stale tests loaded.
             _hto._spdTest.Clear();
             _hto._dcTest.Clear();
+            _testLoaded = false;
             //Defaults
             _hto.TechnologyName = "Unspecified";
             _hto.Grp = false;
@@ -92,9 +93,10 @@ namespace HTO
             _hto.GPIOConfigPresent = false;
 
             //try to open the file to read it
+            StreamReader cf = null;
             try
             {
-                StreamReader cf = new StreamReader(ConfigName);
+                cf = new StreamReader(ConfigName);
                 line = RemoveFormatChars(cf, ref lineNum);
                 while (line != null && _validParse)
                 {
@@ -165,6 +167,7 @@ namespace HTO
                                                     else if (tokenized[0].StartsWith("VERSION"))
                                                     {
                                                         int minLen = 0;
+                                                        bool olderVersion = false;
                                                         AssemblyName AName = _hto.AssyVersionName();
 
                                                         tokenized = line.Split(';');
@@ -173,7 +176,7 @@ namespace HTO
                                                        
 
                                                         minLen = tokenized.Length;
-                                                        // At most the major, minor and revision parts are
+                                                        // At most the major, minor and build parts are
                                                         // compared. A four-part version still compares only
                                                         // three because the switch has no case 3.
                                                         if (minLen > 4) minLen = 3;
@@ -183,19 +186,21 @@ namespace HTO
                                                             {
                                                                 case 0:
                                                                     validVersion = (Convert.ToInt32(tokenized[i]) <= AName.Version.Major);
+                                                                    olderVersion = (Convert.ToInt32(tokenized[i]) < AName.Version.Major);
                                                                     break;
                                                                 case 1:
                                                                     validVersion = (Convert.ToInt32(tokenized[i]) <= AName.Version.Minor);
+                                                                    olderVersion = (Convert.ToInt32(tokenized[i]) < AName.Version.Minor);
                                                                     break;
                                                                 case 2:
-                                                                    validVersion = (Convert.ToInt32(tokenized[i]) <= AName.Version.Revision);
+                                                                    validVersion = (Convert.ToInt32(tokenized[i]) <= AName.Version.Build);
                                                                     break;
                                                             }
-                                                            // The checks stop at the first part that is newer
-                                                            // than the assembly. Each part is compared on its
-                                                            // own, so "1.9" against assembly 2.0 fails on the
-                                                            // minor part.
-                                                            if (!validVersion == true) break;
+                                                            // The checks stop at the first part that differs
+                                                            // from the assembly: a newer part rejects the
+                                                            // version and an older part accepts it, so "1.9"
+                                                            // against assembly 2.0 is valid.
+                                                            if (!validVersion == true || olderVersion) break;
                                                         }
                                                     }
 
@@ -1073,9 +1078,9 @@ namespace HTO
 
                                     } while (_sectionCnt > 0 && _validParse);
 
-                                    // An end of file with no valid parse still saves the test when
-                                    // the names are valid. This differs from the low-speed check.
-                                    if ((_validParse && _sectionCnt > 0) || cf.EndOfStream)
+                                    // As in the low-speed check, the test is saved on a valid parse
+                                    // whether or not every sub-section was given.
+                                    if (_validParse)
                                     {
                                         if (currTest.validTxNames && currTest.validRxNames)
                                         {
@@ -1293,11 +1298,10 @@ namespace HTO
                                                 tokenized = line.Split('=');
                                                 if (tokenized.Length == 2)
                                                 {
+                                                    // mifLines is compared with the count of words
+                                                    // written, so content past the depth stops the
+                                                    // write.
                                                     mifLines = (ushort)ConvertItem(tokenized[1]);
-                                                    // DEPTH is stored plus one. mifLines is then
-                                                    // compared with the count of words written, so
-                                                    // content past the depth stops the write.
-                                                    mifLines++;
                                                 }
                                                 else
                                                 {
@@ -1344,7 +1348,7 @@ namespace HTO
                                                             // Fill the remaining memory with zeroes
                                                             if (mifLines < totalLines)
                                                             {
-                                                                // For example, a DEPTH of 39 gives mifLines 40, so
+                                                                // For example, a DEPTH of 40 gives mifLines 40, so
                                                                 // 20 zero words are appended to reach 60.
                                                                 ushort lenToFill = (totalLines);
                                                                 lenToFill -= mifLines;
@@ -1358,7 +1362,7 @@ namespace HTO
                                                                     }
                                                                 }
 
-                                                                if (!wrtRslt) { MessageBox.Show(_hto.RsrcMgr.GetString("WRN_FAIL_MIF_RECONFIG_WRT"), _hto.RsrcMgr.GetString("PARSE_ERROR"), MessageBoxButtons.OK, MessageBoxIcon.Error); break; }
+                                                                if (!wrtRslt) { MessageBox.Show(_hto.RsrcMgr.GetString("WRN_FAIL_MIF_RECONFIG_WRT"), _hto.RsrcMgr.GetString("PARSE_ERROR"), MessageBoxButtons.OK, MessageBoxIcon.Error); _validParse = false; break; }
                                                             }
                                                             if (wrtRslt)
                                                             {
@@ -1408,6 +1412,11 @@ namespace HTO
                                                                         {
                                                                             mifLinesWrt++;
                                                                         }
+                                                                        else
+                                                                        {
+                                                                            MessageBox.Show(_hto.RsrcMgr.GetString("WRN_FAIL_MIF_RECONFIG_WRT"), _hto.RsrcMgr.GetString("PARSE_ERROR"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                                                            _validParse = false;
+                                                                        }
 
                                                                     }
                                                                 }
@@ -1456,14 +1465,14 @@ namespace HTO
                     }
                     else newSection = false;
                 }
-                // On an exception the reader is not closed here. Only the success path reaches
-                // this call.
+                // On an exception the reader is closed in the handler below.
                 cf.Close();
                 cf.Dispose();
             }
             catch (Exception e)
             {
                 _validParse = false;
+                if (cf != null) cf.Close();
                 ParseError(e, lineNum, line);
             }
             return _validParse;
@@ -1472,13 +1481,12 @@ namespace HTO
         {
             string[] tokenized;
             int index = 0;
-            // The local copy holds the line number at entry and advances once per name. It is
-            // written back at the end, so the caller's counter ends up as entry count plus names
-            // parsed, not the count of lines actually read.
+            // The local copy holds the line number at entry and advances with every line read. It
+            // is written back at the end, so the caller's counter ends up at the last line read.
             int lineNum = linNum;
             try
             {
-                while ((line = RemoveFormatChars(reader, ref linNum)) != null)
+                while ((line = RemoveFormatChars(reader, ref lineNum)) != null)
                 {
                     if (line.StartsWith("["))
                         break;
@@ -1495,13 +1503,12 @@ namespace HTO
                             else tokenized = tokenized[0].Split(' ');
                             if (tokenized.Length < 2 || (tokenized[0] == "" || tokenized[1] == ""))
                             {
-                                ParserError(linNum, "PARSE_ERR_PIN_DESCR");
+                                ParserError(lineNum, "PARSE_ERR_PIN_DESCR");
                                 _validParse = false;
                                 break;
                             }
                             line = RemoveFormatChars(ref tokenized[0]);
                             Signal[index].Name = line;
-                            lineNum++;
                             byte cnv = Convert.ToByte(tokenized[1], 2);
                             // This turns a one-hot binary mask into a 1-based position. For
                             // example, "00000100" is 4, and shifting right by 2 gives 1, so cnv
@@ -1509,11 +1516,11 @@ namespace HTO
                             // bit only when the lower bits shift out to exactly 1.
                             for (int k = 0; k < Signal.Length; k++)
                                 if ((cnv >> k) == 1) { cnv = (byte)(k + 1); break; }
-                            // A zero mask, or a set bit beyond the array length, leaves cnv above
-                            // Signal.Length and is rejected here.
-                            if (cnv > Signal.Length)
+                            // A zero mask leaves cnv 0, and a set bit beyond the array length
+                            // leaves cnv above Signal.Length; both are rejected here.
+                            if (cnv == 0 || cnv > Signal.Length)
                             {
-                                ParserError(linNum, "PARSE_ERR_PIN_DESCR");
+                                ParserError(lineNum, "PARSE_ERR_PIN_DESCR");
                                 _validParse = false;
                                 break;
                             }
@@ -1523,7 +1530,7 @@ namespace HTO
                             // are left for the caller to meet.
                             if (index >= Signal.Length)
                             {
-                                line = RemoveFormatChars(reader, ref linNum);
+                                line = RemoveFormatChars(reader, ref lineNum);
                                 break;
                             }
                         }
@@ -1566,11 +1573,10 @@ namespace HTO
 
                 if ((rpdlen % CParser.CONFIG_PAGE_LEN) != 0)
                 {
-                    // fillLen is one less than the tail length, e.g. 232 becomes 231. The main
-                    // loop stops at rpdlen - fillLen, so one byte of the tail is consumed by the
-                    // full-page loop and the rest is written in the finally block.
-                    if ((fillLen = (rpdlen % CParser.CONFIG_PAGE_LEN)) >= 0x1)
-                        fillLen--;
+                    // fillLen is the tail length, e.g. 232. The main loop stops at rpdlen -
+                    // fillLen, the end of the full pages, and the tail is written in the finally
+                    // block.
+                    fillLen = (rpdlen % CParser.CONFIG_PAGE_LEN);
                 }
                 reader = new BinaryReader(rpdPath.OpenRead());
                 reader.BaseStream.Position = configAddr;
@@ -1619,6 +1625,7 @@ namespace HTO
             }
             catch (Exception e)
             {
+                validParse = false;
                 MessageBox.Show(string.Format("Exception: {0} in method {1}", e.Message, e.TargetSite), "CParser", MessageBoxButtons.OK);
             }
             finally
@@ -1633,10 +1640,18 @@ namespace HTO
                     i = 0;
                     reader.BaseStream.Position = (rpdlen - fillLen);
                     readLen = reader.Read(Data, 0, (int)fillLen);
-                    // Exactly 128 words are written, one full 256-byte page. Positions past the
-                    // bytes read are padded with 0xFFFF.
-                    while (i < CParser.CONFIG_PAGE_LEN / 2 && validParse)
+                    // Exactly 128 words are written, one full 256-byte page: i counts bytes.
+                    // Positions past the bytes read are padded with 0xFFFF.
+                    while (i < CParser.CONFIG_PAGE_LEN && validParse)
                     {
+                        if (fillLen > 0x0)
+                            if (fillLen >= 2)
+                                fillLen -= 2;
+                            else
+                            {
+                                fillLen = 0x0;
+                                oc = true;
+                            }
                         if (i < readLen || oc)
                         {
                             DataSet = Data[i];
@@ -1647,14 +1662,6 @@ namespace HTO
                         }
                         else
                             DataSet = 0xffff;
-                        if (fillLen > 0x0)
-                            if (fillLen >= 2)
-                                fillLen -= 2;
-                            else
-                            {
-                                fillLen = 0x0;
-                                oc = true;
-                            }
                         i += 2;
 
                         if (!(validParse = _hto.FpgaCtrl.WriteConfigPageWord(DataSet)))

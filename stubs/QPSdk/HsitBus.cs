@@ -57,6 +57,16 @@ namespace QPSdkNLib
             }
         }
 
+        /// <summary>The FPGA configuration flash of the tester on this adapter, or null.</summary>
+        public static ushort[] FlashImage(int adapterIndex)
+        {
+            lock (Sync)
+            {
+                HsitTester tester = Find(adapterIndex);
+                return tester == null ? null : tester.Flash.ToArray();
+            }
+        }
+
         /// <summary>
         /// Reads the settings and builds a new set of testers. Pending packets of the old set are
         /// dropped and its connections closed. Returns the number of testers.

@@ -1,6 +1,7 @@
 // Stand-in for the HSIT tester device and its FireWire SDK. This is NOT the real QPSdk: it is a
 // plain simulation written from the callers in 001_HTO so the program runs without hardware.
 using System;
+using System.Collections.Generic;
 using System.Threading;
 
 namespace QPSdkNLib
@@ -64,6 +65,9 @@ namespace QPSdkNLib
         private int _csWriteCount, _csReadBase, _csReadCount;
         private int _cableSide = -1, _cableReadBase, _cableReadCount;
         private int _pageWords, _flashPages;
+        private readonly ushort[] _page = new ushort[128];
+        /// <summary>The FPGA configuration flash: the words of each committed page, in order.</summary>
+        internal readonly List<ushort> Flash = new List<ushort>();
         private int _tl;
         private int _speedRuns;
         private Timer _continuous;
@@ -244,7 +248,7 @@ namespace QPSdkNLib
                 case 0x1302:    // FPGA page data FIFO; the next word clears page-write-complete
                     SetReg(blk, reg, v);
                     if (_pageWords < 128)
-                        _pageWords++;
+                        _page[_pageWords++] = v;
                     SetReg(0x13, 0, (ushort)(GetReg(0x13, 0) & ~PAGE_WRITE_COMPLETE));
                     break;
                 case 0x1402:
@@ -372,6 +376,7 @@ namespace QPSdkNLib
             {
                 _flashPages = 0;
                 _pageWords = 0;
+                Flash.Clear();
                 status &= unchecked((ushort)~(ROM_BUSY | PAGE_WRITE_COMPLETE));
             }
             if ((v & PAGE_WRT_RESET) != 0)
@@ -382,6 +387,7 @@ namespace QPSdkNLib
             if ((v & PAGE_WRITE) != 0)
             {
                 _flashPages++;
+                Flash.AddRange(new ArraySegment<ushort>(_page, 0, _pageWords));
                 _pageWords = 0;
                 status |= PAGE_WRITE_COMPLETE;
             }

@@ -53,6 +53,29 @@ namespace ITA.Tests
         }
 
         [Fact]
+        public void HsBlockWithStatusPairAndTransceiverIsLoadedBeforeTheNextSection()
+        {
+            CHTO hto = Harness.Tester(Harness.Start(1), 0);
+            string full = Harness.FullConfig;
+            int hs = full.IndexOf("[HSPEEDTEST]"), ls = full.IndexOf("[LSPEEDTEST]");
+
+            Assert.True(hto.ParseConfig(Harness.WriteConfig(Harness.DcConfig + full.Substring(hs) +
+                "[TRANSVR]\n0x0C 0x0C 0x00\n" + full.Substring(ls, hs - ls))));
+            Assert.Single(hto._spdTest, t => t.HSType);
+            Assert.Single(hto._spdTest, t => !t.HSType);
+        }
+
+        [Fact]
+        public void ConfigOfAnOlderOrTheSameVersionIsAccepted()
+        {
+            CHTO hto = Harness.Tester(Harness.Start(1), 0);
+
+            // The program is 1.7.27.1.
+            Assert.True(hto.ParseConfig(Harness.WriteConfig(Harness.DcConfig.Replace("VERSION 0", "VERSION 0.9"))));
+            Assert.True(hto.ParseConfig(Harness.WriteConfig(Harness.DcConfig.Replace("VERSION 0", "VERSION 1.7.27"))));
+        }
+
+        [Fact]
         public void ConfigWithConnectorSaverZeroIsRefused()
         {
             CHTO hto = Harness.Tester(Harness.Start(1), 0);
