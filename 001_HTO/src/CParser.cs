@@ -294,7 +294,7 @@ namespace HTO
                                 // The header checks that follow are all tested against the same
                                 // line in sequence. This lets one pass of the outer loop handle
                                 // several adjacent sections.
-                                if (line.StartsWith("[CABLE_EEPROM]"))
+                                if (line != null && line.StartsWith("[CABLE_EEPROM]"))
                                 {
 
                                     _hto.CableEEPROMPresent = 1;
@@ -355,7 +355,7 @@ namespace HTO
 
                                 #region Gpio
 
-                                if (line.StartsWith("[GPIO_CONFIG]"))
+                                if (line != null && line.StartsWith("[GPIO_CONFIG]"))
                                 {
 
                                     _hto.GPIOConfigPresent = true;
@@ -401,7 +401,7 @@ namespace HTO
                                 #endregion GPIO
 
                                 #region DCTEST Section
-                                if (line.StartsWith("[DCTEST]") && _validParse)
+                                if (line != null && line.StartsWith("[DCTEST]") && _validParse)
                                 {
                                     // One DC test is built per [DCTEST] block. The list is cleared
                                     // only on the first block, so repeated blocks append tests.
@@ -521,6 +521,7 @@ namespace HTO
                                                 {
                                                     _hto._dcTest.Add(currTest);
                                                     _testLoaded = true;
+                                                    newSection = true;
                                                 }
                                                 else
                                                 {
@@ -743,6 +744,7 @@ namespace HTO
                                             currTest.Continuous = _hto.LsTstCtrl.Continuous;
                                             _hto._spdTest.Add(currTest);
                                             _testLoaded = true;
+                                            newSection = true;
                                         }
                                         else
                                         {
@@ -1087,6 +1089,7 @@ namespace HTO
                                             currTest.Continuous = _hto.HsTstCtrl.Continuous;
                                             _hto._spdTest.Add(currTest);
                                             _testLoaded = true;
+                                            newSection = true;
                                         }
                                         else
                                         {

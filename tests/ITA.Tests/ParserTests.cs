@@ -41,5 +41,18 @@ namespace ITA.Tests
             Assert.Equal((ushort)(image[386] << 8), flash[193]);
             Assert.All(flash.Skip(194), w => Assert.Equal(0xFFFF, w));
         }
+
+        [Fact]
+        public void ImageThatCannotBeReadFailsTheUpdate()
+        {
+            CHTO hto = Harness.Tester(Harness.Start(1), 0);
+            // The chosen file is gone by the time the load starts.
+            string file = Path.Combine(Directory.GetCurrentDirectory(), "gone.rpd");
+            string text = null;
+            Harness.OnModal(box => { text = box.Text; box.Close(); });
+
+            Assert.False(hto.LoadUpdateRPD(file));
+            Assert.Equal("CParser", text);
+        }
     }
 }

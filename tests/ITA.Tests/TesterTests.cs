@@ -66,6 +66,23 @@ namespace ITA.Tests
         }
 
         [Fact]
+        public void SectionsAfterATestBlockAreReadInAnyOrder()
+        {
+            CHTO hto = Harness.Tester(Harness.Start(1), 0);
+            string full = Harness.FullConfig;
+            int dc = full.IndexOf("[DCTEST]"), hs = full.IndexOf("[HSPEEDTEST]"), ls = full.IndexOf("[LSPEEDTEST]");
+            string dcBlock = full.Substring(dc, ls - dc), hsBlock = full.Substring(hs), lsBlock = full.Substring(ls, hs - ls);
+
+            // Two HS blocks, then LS, two DC blocks and the global section last.
+            Assert.True(hto.ParseConfig(Harness.WriteConfig(full.Substring(0, full.IndexOf("[GLOBAL]")) +
+                hsBlock + hsBlock + lsBlock + dcBlock + dcBlock + "[GLOBAL]\nBARCODE 1\n")));
+            Assert.Equal(2, hto._spdTest.Count(t => t.HSType));
+            Assert.Single(hto._spdTest, t => !t.HSType);
+            Assert.Equal(2, hto._dcTest.Count);
+            Assert.True(hto.BarCodeScan);
+        }
+
+        [Fact]
         public void ConfigOfAnOlderOrTheSameVersionIsAccepted()
         {
             CHTO hto = Harness.Tester(Harness.Start(1), 0);
