@@ -472,6 +472,9 @@ namespace HTO
                                                 if (line.StartsWith("["))
                                                     break;
                                                 tokenized = ParseParamItem(ref line);
+                                                // A blank last line of the file ends the block, as in
+                                                // the speed pairs.
+                                                if (tokenized[0] == "") break;
                                                 // Lines alternate input then output, so 16 lines
                                                 // give at most 8 pairs.
                                                 if (pairIndex < MAX_PAIR_ENTRY)
@@ -680,6 +683,7 @@ namespace HTO
                                                     break;
 
                                                 tokenized = ParseParamItem(ref line);
+                                                if (tokenized[0] == "") break;
 
 
                                                 if (pairIndex < MAX_PAIR_ENTRY)

@@ -83,6 +83,18 @@ namespace ITA.Tests
         }
 
         [Fact]
+        public void ConfigEndingInABlankLineParses()
+        {
+            CHTO hto = Harness.Tester(Harness.Start(1), 0);
+            string full = Harness.FullConfig;
+
+            Assert.True(hto.ParseConfig(Harness.WriteConfig(Harness.DcConfig + "\n")));
+            Assert.Single(hto._dcTest);
+            Assert.True(hto.ParseConfig(Harness.WriteConfig(full.Substring(0, full.IndexOf("[HSPEEDTEST]")) + "\n")));
+            Assert.Single(hto._spdTest);
+        }
+
+        [Fact]
         public void ConfigOfAnOlderOrTheSameVersionIsAccepted()
         {
             CHTO hto = Harness.Tester(Harness.Start(1), 0);
