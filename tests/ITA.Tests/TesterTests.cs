@@ -53,6 +53,58 @@ namespace ITA.Tests
         }
 
         [Fact]
+        public void HsBlockWithStatusPairAndTransceiverIsLoadedBeforeTheNextSection()
+        {
+            CHTO hto = Harness.Tester(Harness.Start(1), 0);
+            string full = Harness.FullConfig;
+            int hs = full.IndexOf("[HSPEEDTEST]"), ls = full.IndexOf("[LSPEEDTEST]");
+
+            Assert.True(hto.ParseConfig(Harness.WriteConfig(Harness.DcConfig + full.Substring(hs) +
+                "[TRANSVR]\n0x0C 0x0C 0x00\n" + full.Substring(ls, hs - ls))));
+            Assert.Single(hto._spdTest, t => t.HSType);
+            Assert.Single(hto._spdTest, t => !t.HSType);
+        }
+
+        [Fact]
+        public void SectionsAfterATestBlockAreReadInAnyOrder()
+        {
+            CHTO hto = Harness.Tester(Harness.Start(1), 0);
+            string full = Harness.FullConfig;
+            int dc = full.IndexOf("[DCTEST]"), hs = full.IndexOf("[HSPEEDTEST]"), ls = full.IndexOf("[LSPEEDTEST]");
+            string dcBlock = full.Substring(dc, ls - dc), hsBlock = full.Substring(hs), lsBlock = full.Substring(ls, hs - ls);
+
+            // Two HS blocks, then LS, two DC blocks and the global section last.
+            Assert.True(hto.ParseConfig(Harness.WriteConfig(full.Substring(0, full.IndexOf("[GLOBAL]")) +
+                hsBlock + hsBlock + lsBlock + dcBlock + dcBlock + "[GLOBAL]\nBARCODE 1\n")));
+            Assert.Equal(2, hto._spdTest.Count(t => t.HSType));
+            Assert.Single(hto._spdTest, t => !t.HSType);
+            Assert.Equal(2, hto._dcTest.Count);
+            Assert.True(hto.BarCodeScan);
+        }
+
+        [Fact]
+        public void ConfigEndingInABlankLineParses()
+        {
+            CHTO hto = Harness.Tester(Harness.Start(1), 0);
+            string full = Harness.FullConfig;
+
+            Assert.True(hto.ParseConfig(Harness.WriteConfig(Harness.DcConfig + "\n")));
+            Assert.Single(hto._dcTest);
+            Assert.True(hto.ParseConfig(Harness.WriteConfig(full.Substring(0, full.IndexOf("[HSPEEDTEST]")) + "\n")));
+            Assert.Single(hto._spdTest);
+        }
+
+        [Fact]
+        public void ConfigOfAnOlderOrTheSameVersionIsAccepted()
+        {
+            CHTO hto = Harness.Tester(Harness.Start(1), 0);
+
+            // The program is 1.7.27.1.
+            Assert.True(hto.ParseConfig(Harness.WriteConfig(Harness.DcConfig.Replace("VERSION 0", "VERSION 0.9"))));
+            Assert.True(hto.ParseConfig(Harness.WriteConfig(Harness.DcConfig.Replace("VERSION 0", "VERSION 1.7.27"))));
+        }
+
+        [Fact]
         public void ConfigWithConnectorSaverZeroIsRefused()
         {
             CHTO hto = Harness.Tester(Harness.Start(1), 0);
