@@ -1675,7 +1675,7 @@ namespace HTO
                             break;
                     }
                     if (validParse)
-                        validParse = _hto.FpgaCtrl.CompletePageWrite(iterationCount++);
+                        validParse = _hto.FpgaCtrl.CompletePageWrite(++iterationCount);
                 }
 
                 // The buffer handle is released on every path, including when an exception is
