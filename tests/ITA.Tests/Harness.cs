@@ -89,6 +89,16 @@ namespace ITA.Tests
         }
 
         /// <summary>
+        /// Opens a diagnostics panel as a user does: Tester > Diagnostics, then the panel's button.
+        /// </summary>
+        public static T OpenPanel<T>(FrmMain main, string button) where T : Form
+        {
+            Menu(main, "mnuDiagnostics").PerformClick();
+            Find<Button>(OpenForm<FrmDiag>(), button).PerformClick();
+            return OpenForm<T>();
+        }
+
+        /// <summary>
         /// Pumps the UI until the condition holds, and fails after the time-out. A UI thread that
         /// stops answering ends the test run, so a frozen window fails instead of hanging.
         /// </summary>

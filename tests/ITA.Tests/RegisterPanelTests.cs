@@ -21,13 +21,6 @@ namespace ITA.Tests
             Harness.CloseAll();
         }
 
-        private static T OpenPanel<T>(FrmMain main, string button) where T : Form
-        {
-            Harness.Menu(main, "mnuDiagnostics").PerformClick();
-            Harness.Find<Button>(Harness.OpenForm<FrmDiag>(), button).PerformClick();
-            return Harness.OpenForm<T>();
-        }
-
         /// <summary>
         /// Presses the button with the text box holding non-hex text and returns the caption of
         /// the box that reports it (null if none showed).
@@ -44,7 +37,7 @@ namespace ITA.Tests
         [Fact]
         public void WiperCalibrationSetKeepsTheRdacValueOfAnUnmovedBar()
         {
-            FrmLsTstReg ls = OpenPanel<FrmLsTstReg>(Harness.Start(1), "btn_LSpdTest");
+            FrmLsTstReg ls = Harness.OpenPanel<FrmLsTstReg>(Harness.Start(1), "btn_LSpdTest");
             ushort before = 0, after = 0;
             bool ran = false;
             Harness.OnModal(calib =>
@@ -66,7 +59,7 @@ namespace ITA.Tests
         public void FpgaPanelKeepsTheModeWhenTheChannelChanges()
         {
             FrmMain main = Harness.Start(1);
-            FrmCtrlFpga fpga = OpenPanel<FrmCtrlFpga>(main, "btnFPGA");
+            FrmCtrlFpga fpga = Harness.OpenPanel<FrmCtrlFpga>(main, "btnFPGA");
             Harness.Find<ComboBox>(fpga, "ModeSelect").SelectedIndex = 4;   // code 6
 
             Harness.Find<NumericUpDown>(fpga, "XcvrChSel").Value = 3;
@@ -81,7 +74,7 @@ namespace ITA.Tests
         {
             FrmMain main = Harness.Start(1);
             CHTO hto = Harness.Tester(main, 0);
-            FrmCtrlFpga fpga = OpenPanel<FrmCtrlFpga>(main, "btnFPGA");
+            FrmCtrlFpga fpga = Harness.OpenPanel<FrmCtrlFpga>(main, "btnFPGA");
             Harness.Find<NumericUpDown>(fpga, "preemphTap2").Value = 5;
             NumericUpDown eq = Harness.Find<NumericUpDown>(fpga, "RxEqualitation");
             eq.Value = 15;
@@ -102,7 +95,7 @@ namespace ITA.Tests
         {
             FrmMain main = Harness.Start(1);
             CHTO hto = Harness.Tester(main, 0);
-            FrmCtrlFpga fpga = OpenPanel<FrmCtrlFpga>(main, "btnFPGA");
+            FrmCtrlFpga fpga = Harness.OpenPanel<FrmCtrlFpga>(main, "btnFPGA");
             Harness.Find<TextBox>(fpga, "txScvrLoopBkEn").Text = "0F";
             Harness.Find<Button>(fpga, "btntxScvrLoopBkSel").PerformClick();
 
@@ -118,7 +111,7 @@ namespace ITA.Tests
         [Fact]
         public void FpgaPanelReportsNonHexResetAndLockMasks()
         {
-            FrmCtrlFpga fpga = OpenPanel<FrmCtrlFpga>(Harness.Start(1), "btnFPGA");
+            FrmCtrlFpga fpga = Harness.OpenPanel<FrmCtrlFpga>(Harness.Start(1), "btnFPGA");
 
             Assert.Equal("Reg Control", SetNonHex(fpga, "RxDigitalRst", "btnRxDigRst"));
             Assert.Equal("Reg Control", SetNonHex(fpga, "rxLockToRefClk", "btn_LckToRefClk"));
@@ -127,7 +120,7 @@ namespace ITA.Tests
         [Fact]
         public void DcPanelReportsNonHexCompareValueAndChannelMask()
         {
-            FrmDcTstReg dc = OpenPanel<FrmDcTstReg>(Harness.Start(1), "btnDAC");
+            FrmDcTstReg dc = Harness.OpenPanel<FrmDcTstReg>(Harness.Start(1), "btnDAC");
 
             Assert.Equal("DC Test Registers", SetNonHex(dc, "stat1_CompareVal", "btn_SetCompare1"));
             Assert.Equal("DC Test Registers", SetNonHex(dc, "DC_TestSel", "btn_DCstart"));

@@ -256,8 +256,7 @@ namespace ITA.Tests
             FrmMain main = Harness.Start(1);
             CHTO hto = Harness.Tester(main, 0);
             Assert.True(hto.ParseConfig(Harness.WriteConfig(Harness.FullConfig)));
-            Harness.Find<Button>(OpenDiagnostics(main), "btnHsTstFrm").PerformClick();
-            FrmHsTstReg panel = Harness.OpenForm<FrmHsTstReg>();
+            FrmHsTstReg panel = Harness.OpenPanel<FrmHsTstReg>(main, "btnHsTstFrm");
             Harness.Find<TextBox>(panel, "HS_TestSel").Text = "3";
             Harness.Find<TextBox>(panel, "txtDurationReg").Text = "5";
             Harness.Find<Button>(panel, "btn_ParamSet").PerformClick();
@@ -267,19 +266,13 @@ namespace ITA.Tests
             Assert.Equal(HSIT_STATUS.COMPLETE_PASS, hto.State);
         }
 
-        private static T OpenPanel<T>(FrmMain main, string button) where T : Form
-        {
-            Harness.Find<Button>(OpenDiagnostics(main), button).PerformClick();
-            return Harness.OpenForm<T>();
-        }
-
         [Fact]
         public void HsPanelStartRefusedForZeroDurationLeavesStartForTheNextRun()
         {
             FrmMain main = Harness.Start(1);
             CHTO hto = Harness.Tester(main, 0);
             Assert.True(hto.ParseConfig(Harness.WriteConfig(Harness.FullConfig)));
-            FrmHsTstReg panel = OpenPanel<FrmHsTstReg>(main, "btnHsTstFrm");
+            FrmHsTstReg panel = Harness.OpenPanel<FrmHsTstReg>(main, "btnHsTstFrm");
             Button start = Harness.Find<Button>(panel, "btn_HSstart");
             Harness.Find<TextBox>(panel, "HS_TestSel").Text = "3";
             Harness.Find<TextBox>(panel, "txtDurationReg").Text = "0";
@@ -299,7 +292,7 @@ namespace ITA.Tests
         public void HsPanelLockRetryCountIsWrittenToTheLockRegister()
         {
             FrmMain main = Harness.Start(1);
-            FrmHsTstReg panel = OpenPanel<FrmHsTstReg>(main, "btnHsTstFrm");
+            FrmHsTstReg panel = Harness.OpenPanel<FrmHsTstReg>(main, "btnHsTstFrm");
             Harness.Find<CheckBox>(panel, "chk_hsContinuity").Checked = true;
 
             Harness.Find<TextBox>(panel, "lckRetryCnt").Text = "5";
@@ -314,7 +307,7 @@ namespace ITA.Tests
         {
             FrmMain main = Harness.Start(1);
             CHTO hto = Harness.Tester(main, 0);
-            FrmLsTstReg panel = OpenPanel<FrmLsTstReg>(main, "btn_LSpdTest");
+            FrmLsTstReg panel = Harness.OpenPanel<FrmLsTstReg>(main, "btn_LSpdTest");
             Harness.OnModal(calib =>
             {
                 Harness.Find<NumericUpDown>(calib, "wiperChannel").Value = 2;
@@ -341,7 +334,7 @@ namespace ITA.Tests
         public void LsPanelSetsAChannelWhosePartnerSitsAtTheLastWiperPosition()
         {
             FrmMain main = Harness.Start(1);
-            FrmLsTstReg panel = OpenPanel<FrmLsTstReg>(main, "btn_LSpdTest");
+            FrmLsTstReg panel = Harness.OpenPanel<FrmLsTstReg>(main, "btn_LSpdTest");
             Assert.True(panel.SetWiperPosition(1, 255));
             Harness.Find<TextBox>(panel, "Wpr0_Value").Text = "300";
 
