@@ -68,7 +68,6 @@ namespace HTO
 		private bool _runTest = false;
 		private static int _alarmCounter = 0;
 		private delegate void AsyncMsgThread(string message);
-		private bool _invokeTraceBusy = false;
        
 
 		/// <summary>
@@ -111,20 +110,17 @@ namespace HTO
 		{
 			if (_hto.DoTrace)
 			{
-				// _invokeTraceBusy is set before marshalling to the UI thread. The call Invoke
-				// makes runs on the UI thread, where InvokeRequired is false, so it takes the
-				// append branch and clears the flag. Invoke blocks the calling thread until that
-				// append has finished. Every other thread marshals too, also while the flag is set.
+				// A call from any other thread is marshalled to the UI thread. The call Invoke
+				// makes runs there, where InvokeRequired is false, so it takes the append branch.
+				// Invoke blocks the calling thread until that append has finished.
 				if (diagTxtBox.InvokeRequired)
 				{
-					_invokeTraceBusy = true;
 					AsyncMsgThread asyncDel = new AsyncMsgThread(OutputText);
 					diagTxtBox.Invoke(asyncDel, new object[] { strMessage });
 				}
 				else
 				{
 					diagTxtBox.AppendText(strMessage + "\r\n");
-					_invokeTraceBusy = false;
 				}
 			}
 		}
