@@ -1455,7 +1455,6 @@ namespace HTO {
         public bool StoreRdacCalPoints(int defaultVal, bool[,] updateVal, ushort[,] wiperCalTable) {
             int wNibble, i, j;
             int tRdac = 0;
-            ushort regIndex = 0;
             bool updateTROM = false;
             bool savedDoTrace = false;
             bool response = false;
@@ -1508,7 +1507,6 @@ namespace HTO {
                                       tRdac = (ushort)( ((j % 2) == 0) ? 
                                              wiperCalTable[i, j] : 
                                              wiperCalTable[i, j] << 8);
-                                      regIndex++;
                                       sPageData[wNibble] |= (ushort)(tRdac);
                                       // Word 3 counts updated points and stays within 1..5: at 5
                                       // it stays 5, above 5 it restarts at 1, otherwise it
@@ -1520,10 +1518,9 @@ namespace HTO {
                                        sPageData[3]++;
                                    }
                                }
-                               // The flag and point index are reset per channel so the next
-                               // channel's rows are scanned fresh.
+                               // The flag is reset per channel so the next channel's rows are
+                               // scanned fresh.
                                updateTROM = false;
-                               regIndex = 0x0;
                                if (!(response = _hto.TestROMCtrl.TROMWritePage(_hto.TestROMCtrl.GetCalPageAddress(i), sPageData))) {
                                    break;
                                }
