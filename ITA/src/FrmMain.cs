@@ -69,7 +69,7 @@ namespace ITA
                 return;
             }
 
-            // One tester a adapter: CHTO routes every packet of an adapter to one tester.
+            // One tester per adapter: CHTO routes every packet of an adapter to one tester.
             for (int adapter = 0; adapter < count; adapter++)
             {
                 ushort label;
@@ -187,7 +187,7 @@ namespace ITA
             // The connector saver is read again, so a page a config wrote is counted on; reading
             // UpdateInsertionCount counts the insertion.
             hto.VerifyCSROM();
-            ushort inserts = hto.UpdateInsertionCount;
+            _ = hto.UpdateInsertionCount;
             if (hto.TestInsertsExceeded())
                 return;
 
