@@ -1,5 +1,5 @@
 // Stand-in for the HSIT tester device and its FireWire SDK. This is NOT the real QPSdk: it is a
-// plain simulation written from the callers in 001_HTO so the program runs without hardware.
+// plain simulation written from the callers in HTO so the program runs without hardware.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
