@@ -823,15 +823,15 @@ namespace HTO
                 switch (tap)
                 {
                     case 0:
-                        test.SetParamChange = (ushort)PARAM_CHANGE.eJALBEVIO_PREEMPH_T0;
+                        test.SetParamChange = (ushort)PARAM_CHANGE.ePMA_PREEMPH_T0;
                         test.PremphTap0 = val;
                         break;
                     case 1:
-                        test.SetParamChange = (ushort)PARAM_CHANGE.eJALBEVIO_PREEMPH_T1;
+                        test.SetParamChange = (ushort)PARAM_CHANGE.ePMA_PREEMPH_T1;
                         test.PremphTap1 = val;
                         break;
                     case 2:
-                        test.SetParamChange = (ushort)PARAM_CHANGE.eJALBEVIO_PREEMPH_T2;
+                        test.SetParamChange = (ushort)PARAM_CHANGE.ePMA_PREEMPH_T2;
                         test.PremphTap2 = val;
                         break;
                 }
@@ -1501,7 +1501,7 @@ namespace HTO
                     ushort setParamChange = test.SetParamChange;
                     test.SetParamChange = 0; 
                     test.DcGain = value;
-                    test.SetParamChange = (ushort)PARAM_CHANGE.eJALBEVIO_DC_GAIN;
+                    test.SetParamChange = (ushort)PARAM_CHANGE.ePMA_DC_GAIN;
                     this.LoadSpdTestCfg(test);
                     test.SetParamChange = setParamChange;
                 }
@@ -1531,7 +1531,7 @@ namespace HTO
                     ushort setParamChange = test.SetParamChange;
                     test.SetParamChange = 0; 
                     test.RxEqual = value;
-                    test.SetParamChange = (ushort)PARAM_CHANGE.eJALBEVIO_RX_EQUAL;
+                    test.SetParamChange = (ushort)PARAM_CHANGE.ePMA_RX_EQUAL;
                     this.LoadSpdTestCfg(test);
                     test.SetParamChange = setParamChange;
                 }
@@ -1556,7 +1556,7 @@ namespace HTO
                     ushort setParamChange = test.SetParamChange;
                     test.SetParamChange = 0;      // disable the load setting change flags
                     test.PRBS = (ushort)value;
-                    test.SetParamChange = (ushort)PARAM_CHANGE.eJALBEVIO_PRBS;
+                    test.SetParamChange = (ushort)PARAM_CHANGE.ePRBS;
                     this.LoadSpdTestCfg(test);
                     test.SetParamChange = setParamChange;
                 }
@@ -1581,7 +1581,7 @@ namespace HTO
                     ushort setParamChange = test.SetParamChange;
                     test.SetParamChange = 0;      // disable the load setting change flags
                     test.PRBS = (ushort)value;
-                    test.SetParamChange = (ushort)PARAM_CHANGE.eJALBEVIO_PRBS;
+                    test.SetParamChange = (ushort)PARAM_CHANGE.ePRBS;
                     this.LoadSpdTestCfg(test);
                     test.SetParamChange = setParamChange;
                 }
@@ -1647,7 +1647,7 @@ namespace HTO
                     }
                     test.VodAmplitude = vodAmp;
 
-                    test.SetParamChange = (ushort)PARAM_CHANGE.eJALBEVIO_VOD;
+                    test.SetParamChange = (ushort)PARAM_CHANGE.ePMA_VOD;
                     this.LoadSpdTestCfg(test);
                     test.SetParamChange = setParamChange;
                 }
@@ -3482,59 +3482,59 @@ namespace HTO
                         if (((drivePair >> i) & 1) == 1)
                         {
                             ch = i;
-                            if (spdTest.ParamChange((ushort)PARAM_CHANGE.eJALBEVIO_VOD))
+                            if (spdTest.ParamChange((ushort)PARAM_CHANGE.ePMA_VOD))
                             {
                                 FpgaCtrl.SelectChannel(ch);
-                                FpgaCtrl.SelectMode(0); // set the mode to JALBEVIO for this function
+                                FpgaCtrl.SelectMode((int)MODE_SELECT.PMA_CONTROLS);
                                 FpgaCtrl.VoltOffsetDiffChange(spdTest.VOD);
                                 FpgaCtrl.ReConfigControl(true);
                             }
-                            if (spdTest.ParamChange((ushort)PARAM_CHANGE.eJALBEVIO_DC_GAIN))
+                            if (spdTest.ParamChange((ushort)PARAM_CHANGE.ePMA_DC_GAIN))
                             {
                                 FpgaCtrl.SelectChannel(ch);
-                                FpgaCtrl.SelectMode(0); // set the mode to JALBEVIO for this function
+                                FpgaCtrl.SelectMode((int)MODE_SELECT.PMA_CONTROLS);
                                 FpgaCtrl.RxDCgainUpdate(spdTest.DcGain);
                                 FpgaCtrl.ReConfigControl(true);
                             }
-                            if (spdTest.ParamChange((ushort)PARAM_CHANGE.eJALBEVIO_RX_EQUAL))
+                            if (spdTest.ParamChange((ushort)PARAM_CHANGE.ePMA_RX_EQUAL))
                             {
                                 FpgaCtrl.SelectChannel(ch);
-                                FpgaCtrl.SelectMode(0); // set the mode to JALBEVIO for this function
+                                FpgaCtrl.SelectMode((int)MODE_SELECT.PMA_CONTROLS);
                                 FpgaCtrl.RxEqualitationUpdate(spdTest.RxEqual);
                                 FpgaCtrl.ReConfigControl(true);
                             }
-                            if (spdTest.ParamChange((ushort)PARAM_CHANGE.eJALBEVIO_PREEMPH_T0))
+                            if (spdTest.ParamChange((ushort)PARAM_CHANGE.ePMA_PREEMPH_T0))
                             {
                                 FpgaCtrl.SelectChannel(ch);
-                                FpgaCtrl.SelectMode(0); // set the mode to JALBEVIO for this function
+                                FpgaCtrl.SelectMode((int)MODE_SELECT.PMA_CONTROLS);
                                 FpgaCtrl.PreEmphT0Update((short)spdTest.PremphTap0);
                                 FpgaCtrl.ReConfigControl(true);
                             }
-                            if (spdTest.ParamChange((ushort)PARAM_CHANGE.eJALBEVIO_PREEMPH_T1))
+                            if (spdTest.ParamChange((ushort)PARAM_CHANGE.ePMA_PREEMPH_T1))
                             {
                                 FpgaCtrl.SelectChannel(ch);
-                                FpgaCtrl.SelectMode(0); // set the mode to JALBEVIO for this function
+                                FpgaCtrl.SelectMode((int)MODE_SELECT.PMA_CONTROLS);
                                 FpgaCtrl.PreEmphT1Update((short)spdTest.PremphTap1);
                                 FpgaCtrl.ReConfigControl(true);
                             }
-                            if (spdTest.ParamChange((ushort)PARAM_CHANGE.eJALBEVIO_PREEMPH_T2))
+                            if (spdTest.ParamChange((ushort)PARAM_CHANGE.ePMA_PREEMPH_T2))
                             {
                                 FpgaCtrl.SelectChannel(ch);
-                                FpgaCtrl.SelectMode(0); // set the mode to JALBEVIO for this function
+                                FpgaCtrl.SelectMode((int)MODE_SELECT.PMA_CONTROLS);
                                 FpgaCtrl.PreEmphT2Update((short)spdTest.PremphTap2);
                                 FpgaCtrl.ReConfigControl(true);
                             }
                             if (spdTest.ParamChange((ushort)PARAM_CHANGE.eSER_DIVISOR))
                             {
                                 FpgaCtrl.SelectChannel(ch);
-                                FpgaCtrl.SelectMode(1); // set the mode to DPC manual config
+                                FpgaCtrl.SelectMode((int)MODE_SELECT.TX_DATA_RATE_DIV); // set the mode to DPC manual config
                                 FpgaCtrl.ClockDivisorChange(spdTest.ClkDivisor);
                                 FpgaCtrl.ReConfigControl(true);
                             }
                         }
                     }
                     // test pattern is set once for all channels
-                    if (spdTest.ParamChange((ushort)PARAM_CHANGE.eJALBEVIO_PRBS))
+                    if (spdTest.ParamChange((ushort)PARAM_CHANGE.ePRBS))
                     {
                         FpgaCtrl.PrbsRegister(spdTest.PRBS);
                         FpgaCtrl.ReConfigControl(true);
@@ -3544,7 +3544,7 @@ namespace HTO
                 {
                     // A level of 0 is replaced by 400.
                     this.LsTstCtrl.SetTestLevel(spdTest.Level != 0 ? spdTest.Level : 400);
-                    if (spdTest.ParamChange((ushort)PARAM_CHANGE.eJALBEVIO_PRBS))
+                    if (spdTest.ParamChange((ushort)PARAM_CHANGE.ePRBS))
                     {
                         this.LsTstCtrl.PrbsRegister(spdTest.PRBS);
                     }
@@ -3559,7 +3559,7 @@ namespace HTO
 
         #endregion
 
-        #region Timer functionality for JALBEVIO tests
+        #region Run timer functionality
         public void StartRunTimer(int waitT)
         {
             progressState = false;

@@ -607,7 +607,7 @@ namespace HTO
                                                     // The 0x0080 bit flags that PRBS was set explicitly.
                                                     // The high-speed keys use the lower bits 0x0001 to
                                                     // 0x0040.
-                                                    currTest.SetParamChange = 0x0080;
+                                                    currTest.SetParamChange = (ushort)PARAM_CHANGE.ePRBS;
                                                     currTest.PRBS = cnv;
                                                 }
                                             }
@@ -821,7 +821,7 @@ namespace HTO
                                                     }
 
                                                     currTest.VOD = val;
-                                                    currTest.SetParamChange = 0x0001;
+                                                    currTest.SetParamChange = (ushort)PARAM_CHANGE.ePMA_VOD;
                                                 }
                                                 else if (line.StartsWith("DCGAIN") && tokenized.Length > 1)
                                                 {
@@ -839,32 +839,32 @@ namespace HTO
                                                     }
 
                                                     currTest.DcGain = val;
-                                                    currTest.SetParamChange = 0x0002;
+                                                    currTest.SetParamChange = (ushort)PARAM_CHANGE.ePMA_DC_GAIN;
                                                 }
                                                 else if (line.StartsWith("RXEQ") && tokenized.Length > 1)
                                                 {
                                                     currTest.RxEqual = (ushort)ConvertItem(tokenized[1]);
-                                                    currTest.SetParamChange = 0x0004;
+                                                    currTest.SetParamChange = (ushort)PARAM_CHANGE.ePMA_RX_EQUAL;
                                                 }
                                                 else if (line.StartsWith("PREMTAP0") && tokenized.Length > 1)
                                                 {
                                                     currTest.PremphTap0 = Convert.ToDecimal(tokenized[1]);
-                                                    currTest.SetParamChange = 0x0008;
+                                                    currTest.SetParamChange = (ushort)PARAM_CHANGE.ePMA_PREEMPH_T0;
                                                 }
                                                 else if (line.StartsWith("PREMTAP1") && tokenized.Length > 1)
                                                 {
                                                     currTest.PremphTap1 = Convert.ToDecimal(tokenized[1]);
-                                                    currTest.SetParamChange = 0x0010;
+                                                    currTest.SetParamChange = (ushort)PARAM_CHANGE.ePMA_PREEMPH_T1;
                                                 }
                                                 else if (line.StartsWith("PREMTAP2") && tokenized.Length > 1)
                                                 {
                                                     currTest.PremphTap2 = Convert.ToDecimal(tokenized[1]);
-                                                    currTest.SetParamChange = 0x0020;
+                                                    currTest.SetParamChange = (ushort)PARAM_CHANGE.ePMA_PREEMPH_T2;
                                                 }
                                                 else if (line.StartsWith("CLKDIV") && tokenized.Length > 1)
                                                 {
                                                     currTest.ClkDivisor = (ushort)ConvertItem(tokenized[1]);
-                                                    currTest.SetParamChange = 0x0040;
+                                                    currTest.SetParamChange = (ushort)PARAM_CHANGE.eSER_DIVISOR;
                                                 }
                                                 else if (line.StartsWith("TLOCK") && tokenized.Length > 1)
                                                 {
@@ -885,7 +885,7 @@ namespace HTO
                                                         _validParse = false;
                                                         break;
                                                     }
-                                                    currTest.SetParamChange = 0x0080;
+                                                    currTest.SetParamChange = (ushort)PARAM_CHANGE.ePRBS;
                                                     currTest.PRBS = cnv;
                                                 }
 

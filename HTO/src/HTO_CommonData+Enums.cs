@@ -61,18 +61,18 @@ namespace HTO
     }
 
     /// <summary>
-    /// SPD_TEST.SetParamChange flags: which HS parameters LoadSpdTestCfg reprograms. The values are
-    /// the ones CParser writes for VOD, DCGAIN, RXEQ, PREMTAP0..2, CLKDIV and PRBS.
+    /// SPD_TEST.SetParamChange flags: which speed-test parameters LoadSpdTestCfg reprograms. CParser
+    /// sets them for VOD, DCGAIN, RXEQ, PREMTAP0..2, CLKDIV and PRBS.
     /// </summary>
     public enum PARAM_CHANGE
     {
-        eJALBEVIO_VOD = 0x01,
-        eJALBEVIO_DC_GAIN = 0x02,
-        eJALBEVIO_RX_EQUAL = 0x04,
-        eJALBEVIO_PREEMPH_T0 = 0x08,
-        eJALBEVIO_PREEMPH_T1 = 0x10,
-        eJALBEVIO_PREEMPH_T2 = 0x20,
+        ePMA_VOD = 0x01,
+        ePMA_DC_GAIN = 0x02,
+        ePMA_RX_EQUAL = 0x04,
+        ePMA_PREEMPH_T0 = 0x08,
+        ePMA_PREEMPH_T1 = 0x10,
+        ePMA_PREEMPH_T2 = 0x20,
         eSER_DIVISOR = 0x40,
-        eJALBEVIO_PRBS = 0x80
+        ePRBS = 0x80
     }
 }
