@@ -214,9 +214,9 @@ namespace HTO
 				count = 2;
 	
 
-			char[] caratka = new char[ascii.GetCharCount(name_value, 0, j+count)];	// Strip the Nulls, convert to char
-			ascii.GetChars(name_value, 0, j+count, caratka, 0);
-			name = new string(caratka);
+			char[] nameChars = new char[ascii.GetCharCount(name_value, 0, j+count)];	// Strip the Nulls, convert to char
+			ascii.GetChars(name_value, 0, j+count, nameChars, 0);
+			name = new string(nameChars);
 			// A '?' in the name makes it invalid, and an empty string is returned.
 			if( retVal = !name.Contains("?"))	// If it contained '?' its not valid
 			{

@@ -12,7 +12,7 @@ namespace HTO
     public class FrmCalib : System.Windows.Forms.Form
     {   
         private FrmLsTstReg          _lsCtrl;
-        private const int            MAX_RADAC_VALUE = 255;
+        private const int            MAX_RDAC_VALUE = 255;
         private System.Windows.Forms.GroupBox groupBox1;
         private System.Windows.Forms.GroupBox groupBox3;
         private System.Windows.Forms.ComboBox wiperCalPos;
@@ -101,11 +101,11 @@ namespace HTO
             // The scroll bar runs opposite to the RDAC value (bar = 255 - value), so a stored 200
             // shows the bar at 55.
             _rdacPosVal = _wiperChRdacCal[0, 0];
-            rdacValuePos.Value = (MAX_RADAC_VALUE - _rdacPosVal);
+            rdacValuePos.Value = (MAX_RDAC_VALUE - _rdacPosVal);
         }
 
         /// <summary>
-        /// This method records the RADAC value for the selected channel
+        /// This method records the RDAC value for the selected channel
         /// at the selected cal point
         /// </summary>
         private void btnSave_Click(object sender, System.EventArgs e)
@@ -148,7 +148,7 @@ namespace HTO
         }
 
         /// <summary>
-        /// This method changes the output level of the RADAC
+        /// This method changes the output level of the RDAC
         /// </summary>
         private void rdacValuePos_ValueChanged(object sender, System.EventArgs e)
         {
@@ -158,7 +158,7 @@ namespace HTO
                 _wiperChan = (int)wiperChannel.Value;
                 // This is the inverse of the bar mapping: bar 0 gives RDAC 255 and bar 255 gives
                 // 0.
-                _rdacPosVal = MAX_RADAC_VALUE - rdacValuePos.Value;
+                _rdacPosVal = MAX_RDAC_VALUE - rdacValuePos.Value;
             
                 // The wiper on the unit moves on every bar change, before Set records anything.
                 _lsCtrl.SetWiperPosition(_wiperChan, _rdacPosVal);
@@ -231,7 +231,7 @@ namespace HTO
             // For stored values 0..255 this equals 255 - val, the same mapping as
             // InitializeControls. When the bar value changes, ValueChanged drives the wiper to the
             // stored value.
-            rdacValuePos.Value = Math.Abs(val - MAX_RADAC_VALUE);
+            rdacValuePos.Value = Math.Abs(val - MAX_RDAC_VALUE);
 
         }
 
@@ -256,7 +256,7 @@ namespace HTO
 
             val = _wiperChRdacCal[_wiperChan, calIdx];
             _rdacPosVal = val;
-            rdacValuePos.Value = Math.Abs(val - MAX_RADAC_VALUE);
+            rdacValuePos.Value = Math.Abs(val - MAX_RDAC_VALUE);
         }
 
         /// <summary>

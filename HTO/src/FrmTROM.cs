@@ -375,7 +375,7 @@ namespace HTO
             try
             {
                 ushort[] pageData = new ushort[5];
-                int      pgvd = 0;
+                int      wordIdx = 0;
                 bool     tracing;
             
                 tracing = _hto.DoTrace;
@@ -394,14 +394,14 @@ namespace HTO
                         wiperTestLvl[j] |= (ushort)((wprChan % 2) != 0 ? (pageData[0] & 0xFF00) : ((pageData[0] & 0xFF00) >> 8));
                         
                         // The five points are taken as word0 low, word1 high, word1 low, word2
-                        // high, word2 low, because pgvd advances after each even k.
+                        // high, word2 low, because wordIdx advances after each even k.
                         for (int k = 0; k <= 4; k++)
                         {
-                            wpr = (k % 2) != 0 ? (ushort)((pageData[pgvd] & 0xFF00) >> 8) : (ushort)(pageData[pgvd] & 0x00FF);
+                            wpr = (k % 2) != 0 ? (ushort)((pageData[wordIdx] & 0xFF00) >> 8) : (ushort)(pageData[wordIdx] & 0x00FF);
                             wiperCalTable[wprChan, k] = wpr;
-                            if((k % 2) == 0) pgvd++;
+                            if((k % 2) == 0) wordIdx++;
                         }
-                        pgvd = 0;
+                        wordIdx = 0;
                     }
                     else break;
                 }
