@@ -1913,26 +1913,25 @@ namespace HTO
         
         /// <summary>
         /// Writes one register per input: 8 for ADC inputs, 4 for speed inputs. Bit 0x1000 is set
-        /// only where useBits &gt;&gt; i equals exactly 1, which is at the highest set bit of
-        /// useBits; the other registers keep their low byte only. The value returned is useBits as
-        /// given, not what was read back.
+        /// in the register of each input whose bit is set in useBits; the other registers keep
+        /// their low byte only. The value returned is useBits as given, not what was read back.
         /// </summary>
         private byte UpdateUseBits(bool adcStatReg, byte useBits)
         {
             UInt16 setBits = 0;
             UInt32 rspData = 0;
             byte regOffset = 0x08;
-            byte baseRegOffset = (byte)(adcStatReg ? 0x02 : 0x04);
+            byte blkNum = (byte)(adcStatReg ? 0x02 : 0x04);
             // ADC registers run block 2 offsets 0x08, 0x0C, then block 3 offsets 0x0, 0x4, 0x8,
             // 0xC, then block 4 offsets 0x0, 0x4. Speed registers run block 4 offsets 0x08, 0x0A,
             // 0x0C, 0x0E.
-            int setBitsCount = adcStatReg ?  8 : 4;
+            int regCount = adcStatReg ?  8 : 4;
 
-            for (int i = 0; i < setBitsCount; i++)
+            for (int i = 0; i < regCount; i++)
             {
                 _VpStatus = QPSdk.VPReadDeviceRegConnection(
                                                           _hDevice,
-                                                          baseRegOffset,
+                                                          blkNum,
                                                           regOffset,
                                                           out rspData);
 
@@ -1946,7 +1945,7 @@ namespace HTO
                 }
 
                 _VpStatus = QPSdk.VPWriteDeviceRegConnection(
-                                            _hDevice, baseRegOffset, regOffset,
+                                            _hDevice, blkNum, regOffset,
                                             setBits, _wrtRspBuffer);
                 // 10 ms between register writes.
                 System.Threading.Thread.Sleep(RESP_WAIT_10MS);
@@ -1958,7 +1957,7 @@ namespace HTO
                     if (regOffset > 0x0E)
                     {
                         regOffset = 0;
-                        baseRegOffset++;
+                        blkNum++;
                     }
                 }
                 else

@@ -383,15 +383,15 @@ namespace HTO
         /// </summary>
         public bool TxDigitalReset(uint channels)
         {
-            uint loopChannels = channels;
+            uint txChannels = channels;
             bool retVal = false;
 
-            loopChannels <<= 8;
+            txChannels <<= 8;
             _blkNum = TRANSCVR_STATUS_BASE_BLK_NUM;
             _regOffset = TRANSCVR_STAT_TXRX_DIGRST_REG;
             _statTxRxDigRstReg &= 0x00FF;
-            _statTxRxDigRstReg |= (ushort)loopChannels;
-            retVal = Write(loopChannels);
+            _statTxRxDigRstReg |= (ushort)txChannels;
+            retVal = Write(txChannels);
             _statTxRxDigRstReg &= 0x00FF;
 
             if (retVal && channels != 0)
@@ -426,11 +426,9 @@ namespace HTO
         /// </summary>
         public bool RxAnalogReset(uint channels)
         {
-            uint loopChannels = channels;
-            loopChannels &= 0x00FF;
             _blkNum = TRANSCVR_STATUS_EXT_BLK_NUM;
             _regOffset = TRANSCVR_STAT_RX_ANLRST_REG;
-            return Write(loopChannels);
+            return Write(channels & 0x00FF);
         }
 
         /// <summary>
@@ -631,14 +629,13 @@ namespace HTO
             if (rxLockToRefClk.Text != ""
                 && !rxLockToRefClk.Text.Contains(" "))
             {
-                ushort gb = Convert.ToUInt16(rxLockToRefClk.Text, 16);
-                uint rxLockHi = 0;
-                RxLockToRefClock(gb);
-                // mask off the loop back enable bits
-                if (Read(out rxLockHi))
+                uint refClkMask = 0;
+                RxLockToRefClock(Convert.ToUInt16(rxLockToRefClk.Text, 16));
+                // keep the lock-to-refclk mask in the low byte
+                if (Read(out refClkMask))
                 {
-                    rxLockHi &= 0xFF;
-                    rxLockToRefClk.Text = String.Format("{0:X2}", rxLockHi);
+                    refClkMask &= 0xFF;
+                    rxLockToRefClk.Text = String.Format("{0:X2}", refClkMask);
                 }
             }
         }
@@ -665,13 +662,12 @@ namespace HTO
             if (rxLockToData.Text != ""
                 && !rxLockToData.Text.Contains(" "))
             {
-                ushort gb = Convert.ToUInt16(rxLockToData.Text, 16);
-                uint rxLockLow = 0;
-                RxLockToData(gb);
-                if (Read(out rxLockLow))
+                uint dataMask = 0;
+                RxLockToData(Convert.ToUInt16(rxLockToData.Text, 16));
+                if (Read(out dataMask))
                 {
-                    rxLockLow = (rxLockLow & 0xFF00) >> 8;
-                    rxLockToData.Text = String.Format("{0:X2}", rxLockLow);
+                    dataMask = (dataMask & 0xFF00) >> 8;
+                    rxLockToData.Text = String.Format("{0:X2}", dataMask);
                 }
             }
         }
@@ -1309,7 +1305,7 @@ namespace HTO
         private void InitializeControls()
         {
             int index = 0;
-            uint txrxReg = 0;
+            uint regData = 0;
             try
             {
 
@@ -1334,26 +1330,26 @@ namespace HTO
                 // Initialize the Op Status register.
                 _blkNum = TRANSCVR_CTRL_BASE_BLK_NUM;
                 _regOffset = TRANSCVR_CTRL_STATUS_REG;
-                if (Read(out txrxReg))
+                if (Read(out regData))
                 {
                     // Only bits 4:0 are status flags.
-                    _ctrlOpCompleteReg = (ushort)(txrxReg & 0x001F);
+                    _ctrlOpCompleteReg = (ushort)(regData & 0x001F);
                     UpdateOpStatusView();
                     // Step 2:
-                    // Initialize the operation status register and extract the
+                    // Initialize the read/write control register and extract the
                     // lane select field
                     _blkNum = TRANSCVR_CTRL_BASE_BLK_NUM;
                     _regOffset = TRANSCVR_CTRL_RDWR_REG;
-                    if (Read(out txrxReg))
+                    if (Read(out regData))
                     {
-                        // Channel select is in bits 10:8. The value 1..7 must lie within the
+                        // Channel select is in bits 10:8. The value 0..7 must lie within the
                         // XcvrChSel range of 0..7, which three bits always do.
-                        XcvrChSel.Value = (((int)txrxReg & 0x700) >> 8);
+                        XcvrChSel.Value = (((int)regData & 0x700) >> 8);
                         // Bits 15:11 (PLL select, ClkSL) are dropped from the cache here.
-                        _ctrlRDWRregister = (ushort)(txrxReg & 0x7FF);
+                        _ctrlRDWRregister = (ushort)(regData & 0x7FF);
                         // Bits 4:2 map to list indices: code 0 gives 0, and codes 3..7 give 1..5,
                         // as in SetMode.
-                        switch (((int)txrxReg & 0x1C) >> 2)
+                        switch (((int)regData & 0x1C) >> 2)
                         {
                             case 0:
                                 index = 0;
@@ -1402,7 +1398,7 @@ namespace HTO
         private void UpdateRegisterView()
         {
             byte offset;
-            int modselect;
+            int fieldVal;
             // Updating the masked register value so do not throw the control event.
            _doEvents = false;
             for (offset = TRANSCVR_STAT_CLKVOD_REG; offset <= TRANSCVR_STAT_TXRX_DIGRST_REG; offset += 2)
@@ -1410,23 +1406,23 @@ namespace HTO
                 switch (offset)
                 {
                     case TRANSCVR_STAT_CLKVOD_REG:
-                        modselect = (_statClkVodReg & 0x0300) >> 8;
+                        fieldVal = (_statClkVodReg & 0x0300) >> 8;
                         // Divisor field 0 shows "1", 1 shows "2", and any other value shows "4".
-                        ClockDivisor.SelectedIndex = (modselect == 0) ? 0 :
-                            (modselect == 1) ? 1 : 2;
+                        ClockDivisor.SelectedIndex = (fieldVal == 0) ? 0 :
+                            (fieldVal == 1) ? 1 : 2;
                         VoltOffsetDiff.SelectedIndex = _statClkVodReg & 0x0007;
                         break;
                     case TRANSCVR_STAT_TXPRETAPS_REG:
-                        modselect = _statPreEmphTapsReg & 0x001F;
-                        if (modselect != 0)
-                            modselect -= 16;
-                        preemphTap0.Value = modselect;
-                        modselect = (_statPreEmphTapsReg & 0x03E0) >> 5;
-                        preemphTap1.Value = modselect;
-                        modselect = (_statPreEmphTapsReg & 0x7C00) >> 10;
-                        if (modselect != 0)
-                            modselect -= 16;
-                        preemphTap2.Value = modselect;
+                        fieldVal = _statPreEmphTapsReg & 0x001F;
+                        if (fieldVal != 0)
+                            fieldVal -= 16;
+                        preemphTap0.Value = fieldVal;
+                        fieldVal = (_statPreEmphTapsReg & 0x03E0) >> 5;
+                        preemphTap1.Value = fieldVal;
+                        fieldVal = (_statPreEmphTapsReg & 0x7C00) >> 10;
+                        if (fieldVal != 0)
+                            fieldVal -= 16;
+                        preemphTap2.Value = fieldVal;
                         break;
                     case TRANSCVR_STAT_RX_REG:
                         RxDCgain.SelectedIndex = _statRxEqDCGainReg & 0x0007; 
