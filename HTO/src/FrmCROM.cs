@@ -20,7 +20,7 @@ namespace HTO
 
 		// CROM CSR OFFSETS
 		private const uint
-			VALID_CSROM_CHECK   = 0x0003FFFC;	// Sums of valid connector ids
+			BLANK_CSROM_SUM     = 0x0003FFFC;	// Sum of four erased (0xFFFF) words
 		private const uint 
 			MAX_CROM_ADDR		= 0x0000FFFF,	// Maximum ROM address size
 			MAX_DISPLAY_ADDR    = 0x000001F0,	// Maximum display address 496
@@ -277,11 +277,11 @@ namespace HTO
 			_ConnSaver.typeId = type;
 			CS_Type.Text = string.Format("{0:X3}", _ConnSaver.typeId);
 
-			// Words 3 to 6 are added up. A zero sum, or one equal to VALID_CSROM_CHECK, marks the
+			// Words 3 to 6 are added up. A zero sum, or one equal to BLANK_CSROM_SUM, marks the
 			// ROM invalid. Four words of 0xFFFF add up to 0x3FFFC.
 			for (int i = 3; i <= 6; i++)
 				sum += _page0Data[i];
-			if( sum <= 0 || sum == VALID_CSROM_CHECK )
+			if( sum <= 0 || sum == BLANK_CSROM_SUM )
 				_ConnSaver.isValid = false;
 			else
 				_ConnSaver.isValid = true;
@@ -400,11 +400,11 @@ namespace HTO
 			_ConnSaver.Test_Count_Reg = testInserts;
 			if( _ConnSaver.Test_Count_Reg >= _ConnSaver.maxInserts )
 			{
-				// "both" is true only on the first crossing, so that first alarm always shows.
-				// After that it shows only when InsertionWarning fires.
-				bool both = !this._replaceConnector;
+				// The first crossing's alarm always shows. After that it shows only when
+				// InsertionWarning fires.
+				bool firstCrossing = !this._replaceConnector;
 				this._replaceConnector = true;
-				if(  InsertionWarning || both )
+				if(  InsertionWarning || firstCrossing )
 					InsertionCountWarning(0);
 			}
 			else
@@ -809,7 +809,7 @@ namespace HTO
 		//
 		private void btnRomRead_Click(object sender, System.EventArgs e)
 		{
-			uint response = 0;
+			uint startPage = 0;
 
 			// Do input data validation for register address field
 			try
@@ -818,8 +818,8 @@ namespace HTO
 				// as hex into 16 bits, and bad input goes to InvalidEntry.
 				if ( txtRegAddr.Text == "" || txtRegAddr.Text.Contains(" ") )
 					txtRegAddr.Text = "0";
-				else response = Convert.ToUInt16(txtRegAddr.Text, 16);
-				CROMDump(response);
+				else startPage = Convert.ToUInt16(txtRegAddr.Text, 16);
+				CROMDump(startPage);
 			}
 			catch
 			{

@@ -282,7 +282,7 @@ namespace HTO
         }
         private void CROMDump(uint startAddr, byte EEPROMSel)
         {
-            uint wData              = 0;
+            uint byteCnt            = 0;
             uint romAddr            = 0;
             
             try
@@ -301,11 +301,11 @@ namespace HTO
                 {
                     if (CblPROMReadRdy(romAddr, EEPROMSel))
                     {
-                        if (DisplayReadPage(romAddr,ref wData, EEPROMSel))
+                        if (DisplayReadPage(romAddr,ref byteCnt, EEPROMSel))
                         {
-                            // wData is passed by ref and grows by 2 per word, so it carries the
+                            // byteCnt is passed by ref and grows by 2 per word, so it carries the
                             // byte offset across pages.
-                            if ((romAddr * CblPROMPageSize + wData)>= MaxCblPROMAddr) 
+                            if ((romAddr * CblPROMPageSize + byteCnt)>= MaxCblPROMAddr) 
                             {
                                 break;
                             }

@@ -338,32 +338,32 @@ namespace HTO {
             bool response = true;
 
             if(!isCal) {
-                ushort mVal = 0;
+                ushort rdacVal = 0;
                 for (int ch = 0; ch < _maxChs; ch++) {
                     for(int level = 0; level <= MAX_CH_CAL_INDEX; level++) {
                         switch(level) {
                             case 0: {
-                                mVal = DEFAULT_RDAC_100MV;
+                                rdacVal = DEFAULT_RDAC_100MV;
                                 break;
                             }
                             case 1: {
-                                mVal = DEFAULT_RDAC_200MV;
+                                rdacVal = DEFAULT_RDAC_200MV;
                                 break;
                             }
                             case 2 : {
-                                mVal = DEFAULT_RDAC_300MV;
+                                rdacVal = DEFAULT_RDAC_300MV;
                                 break;
                             }
                             case 3 : {
-                                mVal = DEFAULT_RDAC_400MV;
+                                rdacVal = DEFAULT_RDAC_400MV;
                                 break;
                             }
                             case 4 : {
-                                mVal = DEFAULT_RDAC_500MV;
+                                rdacVal = DEFAULT_RDAC_500MV;
                                 break;
                             }
                         }
-                       _wiperChRdacCal[ch, level] = mVal;
+                       _wiperChRdacCal[ch, level] = rdacVal;
                     }
                 }
             }else {
@@ -1453,7 +1453,7 @@ namespace HTO {
         /// result reflects the last write.
         /// </summary>
         public bool StoreRdacCalPoints(int defaultVal, bool[,] updateVal, ushort[,] wiperCalTable) {
-            int wNibble, i, j;
+            int wordIdx, i, j;
             int tRdac = 0;
             bool updateTROM = false;
             bool savedDoTrace = false;
@@ -1498,16 +1498,16 @@ namespace HTO {
                                    // j=0 goes to word 0's low byte, j=1 and 2 to word 1, and j=3
                                    // and 4 to word 2. Even j takes the low byte and odd j the high
                                    // byte.
-                                   wNibble = (j + 1) / 2;
+                                   wordIdx = (j + 1) / 2;
                                   // j selects both the update flag and the source value, so each
                                   // flagged level lands in its own slot.
                                   if(updateVal[i, j]) {
                                       tRdac = (ushort)( ((j % 2) == 0) ? 0xFF00 : 0x00FF);
-                                      sPageData[wNibble] &=  (ushort)tRdac;
+                                      sPageData[wordIdx] &=  (ushort)tRdac;
                                       tRdac = (ushort)( ((j % 2) == 0) ? 
                                              wiperCalTable[i, j] : 
                                              wiperCalTable[i, j] << 8);
-                                      sPageData[wNibble] |= (ushort)(tRdac);
+                                      sPageData[wordIdx] |= (ushort)(tRdac);
                                       // Word 3 counts updated points and stays within 1..5: at 5
                                       // it stays 5, above 5 it restarts at 1, otherwise it
                                       // increases by one.
@@ -1779,8 +1779,8 @@ namespace HTO {
       /// </summary>
       private void StartRun(ushort testChans) {
          bool savedAvailable = _hto.TestAvailable;
-         bool notStarted = false;
-         bool lockEnabled = false;
+         bool notCompleted = false;
+         bool lockError = false;
          int index;
          bool[] statusError = new bool[8];
          string userMsg;
@@ -1873,14 +1873,14 @@ namespace HTO {
                   this.UpdateHeaderLockView(tchan);
                   // savedTest is this run's own object, which SetSpdTest returned when it set it.
                   if(tchan != testChans || !savedTest.hdrLock)
-                      lockEnabled = true;
+                      lockError = true;
                   if(!_continuityTest) {
                      for(index = 0; index < 8; index++) {
                         // Only channels selected in the mask are checked for COMPLETE; mask bit
                         // n maps to channel n.
                         if(((testChans >> index) & 0x01) == 1) { 
                             if(spdTest.SpdStatus(index) != HSIT_STATUS.COMPLETE) {                         
-                               notStarted = true;
+                               notCompleted = true;
                                statusError[index] = true;
                             }
                         }
@@ -1888,16 +1888,16 @@ namespace HTO {
                   }
                }
                if(_hto.Continuous || (currentState != HSIT_STATUS.ABORT && !spdTest.abortTest))
-                  _hto.State = (notStarted || lockEnabled) ? HSIT_STATUS.COMPLETE_FAIL : 
+                  _hto.State = (notCompleted || lockError) ? HSIT_STATUS.COMPLETE_FAIL : 
                      HSIT_STATUS.COMPLETE_PASS;
                else
                   _hto.State = HSIT_STATUS.ABORT;
                _hto.UpdateProgress(false);
 
-               if(lockEnabled)
+               if(lockError)
                   MessageBox.Show(_hto.ResMgr.GetString("WRN_LOCK_ERROR"),
                   _hto.ResMgr.GetString("WRN_STATUS_ERROR"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
-               if(notStarted && !_continuityTest) {
+               if(notCompleted && !_continuityTest) {
                   userMsg = string.Format(_hto.ResMgr.GetString("WRN_NO_COMPLETION_STATUS"));
                   for(index = 0; index < 8; index++) {
                      if(statusError[index])

@@ -229,37 +229,37 @@ namespace HTO
         public bool TestForCalibration()
         {
             bool ok = false;
-            ushort retry = 0;
+            ushort calPageCnt = 0;
             ushort[] pageData = new ushort[4];
 
             for (int wpr = 0; wpr <= 7; wpr++)
             {
                 if ((ok = TROMReadPage(GetCalPageAddress(wpr), pageData)))
                 {
-                    if (pageData[3] == 5) retry++;
+                    if (pageData[3] == 5) calPageCnt++;
                 }
                 else
                 {
                     break;
                 }
             }
-            // retry counts matching pages, so it must reach exactly 8 for every channel page to
+            // calPageCnt counts matching pages, so it must reach exactly 8 for every channel page to
             // match.
-            return ((ok ? (retry == 8 ? true : false) : false));
+            return ((ok ? (calPageCnt == 8 ? true : false) : false));
         }
 
         /// <summary>
         /// Starts a page read: the command word carries the page number in bits 8-15 and the read
-        /// flag in bit 0. For example, page 0x10 gives 0x1001. Only the low 8 bits of regAddr are
+        /// flag in bit 0. For example, page 0x10 gives 0x1001. Only the low 8 bits of pageAddr are
         /// used.
         /// </summary>
-        public bool TROMReadRdy(uint regAddr)
+        public bool TROMReadRdy(uint pageAddr)
         {
             bool ok = false;
 
             try
             {
-                uint romAddr = ((regAddr & 0xFF) << 8);          // Page Address
+                uint romAddr = ((pageAddr & 0xFF) << 8);          // Page Address
                 // Read and Write act on whatever _blkNum and _regOffset currently hold, so both
                 // must be set before every register access in this form.
                 _blkNum = TROM_CTRL_BLK_NUM;

@@ -279,21 +279,21 @@ namespace HTO
 
 		private void btnRunStp_Click(object sender, System.EventArgs e)
 		{
-			bool logOpenErr=false;
+			bool canRun=false;
 			try
 			{
                 
 				if (!_runTest)
 				{
-					// logOpenErr being true means "go ahead". That happens when the log was
-					// already ready or opened, or when the user pressed OK to run without a log.
-					if(!(logOpenErr = OpenLog()))
+					// canRun is set when the log was already ready or opened, or when the user
+					// pressed OK to run without a log.
+					if(!(canRun = OpenLog()))
 					{
 						if(MessageBox.Show(_hto.ResMgr.GetString("LOG_OPEN_ERR"), _hto.ResMgr.GetString("FILE_OPEN_ERR"), MessageBoxButtons.OKCancel, MessageBoxIcon.Warning) == DialogResult.OK)
-							logOpenErr = true;
+							canRun = true;
 					}
 					 
-					if(logOpenErr)
+					if(canRun)
 					{
 						_hto.LaunchSpeedTest();
 						StartTimer(WAIT_FOR_TIME);
