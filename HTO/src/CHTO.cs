@@ -2110,7 +2110,7 @@ namespace HTO
 
             bool activeTrace = (hto.frmDiagnostics != null && hto.DoTrace);
 
-            if (activeTrace ? hto.frmDiagnostics.FramActive : false)
+            if (activeTrace ? hto.frmDiagnostics.FormActive : false)
                 hto.frmDiagnostics.OutputText(String.Format("Adapter:{0:D2} VPLabel:0x{1:X4}",
                     VPpktInfo.AdapterIndex, VPpktInfo.VPLabel));
             if (unsolicited && VPpktInfo.VPLabel == hto.VPLabel && !hto.FilterResponse)

@@ -623,15 +623,6 @@ namespace HTO
 			_frmActive = false;
 		}
 
-		// Returns the form-active state
-		public bool FramActive
-		{
-			get
-			{
-				return _frmActive;
-			}
-		}
-
 		private void InitializeComponent()
 		{
 			this.components = new System.ComponentModel.Container();
