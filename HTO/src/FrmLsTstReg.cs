@@ -192,7 +192,7 @@ namespace HTO {
         private ushort[,] _wiperChRdacCal = new ushort[8, 5]; 
         private double[] _RefCalMvTbl = new double[] { 100, 200, 300, 400, 500 };
 
-        private ushort[,] _wiperChMvTbl = new ushort[8, 255]; 
+        private ushort[,] _wiperChMvTbl = new ushort[8, MAX_TABLE_RANGE]; 
         private Button _btnView = null;
 
         public CHTO _hto = null;
@@ -263,10 +263,10 @@ namespace HTO {
 		public bool SetIdle() {
             bool response = false;
 
-            _blkNum = (byte)LSTST_BASE_BLK_NUM;
-            _regOffset = (byte)TIMER_DURATION_REG;
+            _blkNum = LSTST_BASE_BLK_NUM;
+            _regOffset = TIMER_DURATION_REG;
             if(response = Write((uint)0x00)) {
-                _regOffset = (byte)LSTST_START_REG;
+                _regOffset = LSTST_START_REG;
                 if(response = Write((uint)0x00)) {
                     response = ClearContinuity();
                     _continuityTest = false;
@@ -284,10 +284,10 @@ namespace HTO {
 
             uint contTime = 0;
             _blkNum = LSTST_CONTINUITY_BLK_NUM;
-            _regOffset = (byte)LSTST_CONT_TIME_REG;
-            contTime = (uint)((lockTime != 0) ? lockTime : LSTST_CONT_DEFAULT_TIME);
+            _regOffset = LSTST_CONT_TIME_REG;
+            contTime = (lockTime != 0) ? lockTime : LSTST_CONT_DEFAULT_TIME;
 
-            if(response = Write((uint)contTime))
+            if(response = Write(contTime))
                 _continuityTest = true;
             
             return response;
@@ -519,7 +519,7 @@ namespace HTO {
             if (response = Read(out regVal)) {
                 regVal &= 0xFF00;
                 regVal |= (prbs = prbs & 0x00FF);
-                response = Write((uint)regVal);
+                response = Write(regVal);
             }
             return response;
         }
@@ -544,12 +544,10 @@ namespace HTO {
                   duration &= 0x7FFF;
 
                // start timer
-               _blkNum = (byte)LSTST_BASE_BLK_NUM;
-               _regOffset = (byte)TIMER_DURATION_REG;
-               if (response = Write((uint)duration)) {
-                   ushort setChans = 0x0;
-                   setChans |= _testChannels;
-                   response = ChannelStart(setChans);
+               _blkNum = LSTST_BASE_BLK_NUM;
+               _regOffset = TIMER_DURATION_REG;
+               if (response = Write(duration)) {
+                   response = ChannelStart(_testChannels);
                } else {
                    _hto.DisplayUserRsrcMsgBox(_testerId, "WRN_DURATION_WRT_FAIL");                
                    return response;
@@ -568,8 +566,8 @@ namespace HTO {
            bool response = false;
            try {
 
-              _blkNum = (byte)LSTST_BASE_BLK_NUM;
-              _regOffset = (byte)LSTST_START_REG;
+              _blkNum = LSTST_BASE_BLK_NUM;
+              _regOffset = LSTST_START_REG;
 
               if(!(response = Write((uint)chanSel))) {
                   _hto.State = HSIT_STATUS.COMPLETE_FAIL;
@@ -638,7 +636,7 @@ namespace HTO {
                             wiperVal = (ushort)((wiperCh % 2 == 0) ? (rdacPos & 0x00FF) : (((rdacPos & 0x00FF) << 8)));
                             wiperTestVal |= wiperVal;
 
-                            if(response = Write((uint)wiperTestVal)) {
+                            if(response = Write(wiperTestVal)) {
                                 response = WiperWrite();
                                 // A read-back after the write refreshes the register copy and the
                                 // RdDn indicator. Its result is not used for the return value.
@@ -729,13 +727,13 @@ namespace HTO {
 
                            // id is the pair's even channel (index*2) and is used here as the table
                            // row; id+1 is its odd channel.
-                           wiperPosition = (ushort)_wiperChMvTbl[id + 1, wiperPosition];
+                           wiperPosition = _wiperChMvTbl[id + 1, wiperPosition];
 
                            wiperCal &= 0x00FF;  // Even Ch
                            if(wiperCal == 0xFF)
                                wiperCal = 0xFE;
 
-                           wiperCal = (ushort)_wiperChMvTbl[id, wiperCal];
+                           wiperCal = _wiperChMvTbl[id, wiperCal];
                            
                            switch(index) {
                              case 0:
@@ -899,7 +897,7 @@ namespace HTO {
         /// leave the block set to the base block.
         /// </summary>
         private bool GetStatIdAddress(int statId) {
-            _blkNum = (byte)LSTST_BASE_BLK_NUM;
+            _blkNum = LSTST_BASE_BLK_NUM;
             switch (statId + 1) {
                 case 1 : {
                    _regOffset = 6;
@@ -922,17 +920,17 @@ namespace HTO {
                    break; 
                 }
                 case 6 : {
-                   _blkNum = (byte)LSTST_CONTINUITY_BLK_NUM;
+                   _blkNum = LSTST_CONTINUITY_BLK_NUM;
                    _regOffset = 0;
                    break; 
                 }
                 case 7 : {
-                   _blkNum = (byte)LSTST_CONTINUITY_BLK_NUM;
+                   _blkNum = LSTST_CONTINUITY_BLK_NUM;
                    _regOffset = 2;
                    break; 
                 }
                 case 8 : {
-                   _blkNum = (byte)LSTST_CONTINUITY_BLK_NUM;
+                   _blkNum = LSTST_CONTINUITY_BLK_NUM;
                    _regOffset = 4;
                    break; 
                 }
@@ -1031,8 +1029,8 @@ namespace HTO {
             try {
                 listTimerReg.Items.Clear();
 
-                _blkNum = (byte)LSTST_BASE_BLK_NUM;
-                _regOffset = (byte)TIMER_REG;
+                _blkNum = LSTST_BASE_BLK_NUM;
+                _regOffset = TIMER_REG;
                 if(Read(out regVal)) {
                     listTimerReg.BeginUpdate();
                       UpdateListTimerRegItem(regVal & 0x7FFF); 
@@ -1085,8 +1083,8 @@ namespace HTO {
                 else
                     listContTimerReg.Items.Clear();
                 
-                _blkNum = (byte)(_continuityTest ? LSTST_CONTINUITY_BLK_NUM : LSTST_BASE_BLK_NUM);
-                _regOffset = (byte)(_continuityTest ? LSTST_CONT_TIME_REG : TIMER_DURATION_REG);
+                _blkNum = _continuityTest ? LSTST_CONTINUITY_BLK_NUM : LSTST_BASE_BLK_NUM;
+                _regOffset = _continuityTest ? LSTST_CONT_TIME_REG : TIMER_DURATION_REG;
                 if(Read(out regVal)) {
                     bool set2View = false;
                     if(chk_lsContinuity.Checked && _continuityTest)
@@ -1094,7 +1092,7 @@ namespace HTO {
                     else if(!_continuityTest) 
                         set2View = true;
                     if(set2View)
-                        txtDurationReg.Text = string.Format("{0:d}", (uint)(regVal & 0x7FFF));
+                        txtDurationReg.Text = string.Format("{0:d}", regVal & 0x7FFF);
                     if (!_continuityTest)
                         listDurationReg.BeginUpdate();
                     else
@@ -1349,7 +1347,7 @@ namespace HTO {
                             // Negative mV is stored as 0 and positive values are rounded up. A
                             // position at or above MAX_TABLE_RANGE fails TblSetVal and aborts the
                             // whole calculation.
-                            if(!(TblSetVal(ch, rdacPos, (rdacLoLevel >= 0) ? (int)(System.Math.Ceiling(rdacLoLevel)) : (int)0))) {
+                            if(!(TblSetVal(ch, rdacPos, (rdacLoLevel >= 0) ? (int)(System.Math.Ceiling(rdacLoLevel)) : 0))) {
                                _hto.DisplayUserRsrcMsgBox(_testerId, "ERR_CAL_DATA_INVALID");
                                return false;
                             }
@@ -1472,7 +1470,7 @@ namespace HTO {
                      _hto.Ita.Config.Calibrated = true;
                      _hto.Ita.SaveCfgSettings();
                     for (i = 0; i <= 7; ++i) {
-                      for (j = 0; j <= 4; ++j) {
+                      for (j = 0; j <= MAX_CH_CAL_INDEX; ++j) {
                          if(updateVal[i, j]) {
                             updateTROM = true;
                             break;
@@ -1493,7 +1491,7 @@ namespace HTO {
                                if(sPageData[3] == 0xDEAD)
                                    sPageData[3] = 0x0000;
 
-                               for(j = 0; j <= 4; ++j) {
+                               for(j = 0; j <= MAX_CH_CAL_INDEX; ++j) {
                                    // The five points pack two per word after word 0's high byte:
                                    // j=0 goes to word 0's low byte, j=1 and 2 to word 1, and j=3
                                    // and 4 to word 2. Even j takes the low byte and odd j the high
@@ -1714,8 +1712,8 @@ namespace HTO {
             try{
                 regVal = 0;
                 
-                _blkNum = (byte)LSTST_BASE_BLK_NUM;
-                _regOffset = (byte)LSTST_START_REG;
+                _blkNum = LSTST_BASE_BLK_NUM;
+                _regOffset = LSTST_START_REG;
                 if(Read(out regVal)) {
                     regVal &= 0xFF00;
                     regVal >>= 8;
@@ -1924,7 +1922,7 @@ namespace HTO {
          uint regVal = 0;
          bool success = false;
 
-         _blkNum = (byte)LSTST_BASE_BLK_NUM;
+         _blkNum = LSTST_BASE_BLK_NUM;
          _regOffset = LSTST_START_REG;
          if(success = Read(out regVal)) {
             regVal &= 0xFF00;
@@ -1935,7 +1933,7 @@ namespace HTO {
       
       public bool ClearContinuity() {
 
-            _blkNum = (byte)LSTST_CONTINUITY_BLK_NUM;
+            _blkNum = LSTST_CONTINUITY_BLK_NUM;
             _regOffset = LSTST_CONT_TIME_REG;
             return Write((uint)0);
       }
@@ -1964,8 +1962,8 @@ namespace HTO {
             bool wrtOK = false;
             ushort duration = 0;
             try {
-                _blkNum = (byte)LSTST_BASE_BLK_NUM;
-                _regOffset = (byte)TIMER_DURATION_REG;
+                _blkNum = LSTST_BASE_BLK_NUM;
+                _regOffset = TIMER_DURATION_REG;
                 duration = Convert.ToUInt16(txtDurationReg.Text,10);
                 _testDuration = duration;
                 if(!_continuityTest) {
@@ -2010,12 +2008,12 @@ namespace HTO {
                               VHi = ((int)wCalVal & 0xFF00) >> 8; // Odd Ch
                               if(VHi == 0xFF)
                                   VHi = 0xFE;
-                              VHi = (ushort)_wiperChMvTbl[chNum + 1, VHi];
+                              VHi = _wiperChMvTbl[chNum + 1, VHi];
 
                               VLo = (int)wCalVal & 0x00FF;  // Even Ch
                               if(VLo == 0xFF)
                                   VLo = 0xFE;
-                              VLo = (ushort)_wiperChMvTbl[chNum, VLo];
+                              VLo = _wiperChMvTbl[chNum, VLo];
                            } 
                         }
 
