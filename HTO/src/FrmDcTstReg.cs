@@ -303,8 +303,7 @@ namespace HTO
                     for (int i = 0; i <= 7; i++)
                         if (((startChans >> i) & 0x01) == 1)
                         {
-                            HSIT_STATUS adcStat = dcTest.ADCStatus(i);
-                            if (adcStat == HSIT_STATUS.START)
+                            if (dcTest.ADCStatus(i) == HSIT_STATUS.START)
                             {
                                 string title = _hto.ResMgr.GetString("WRN_STATUS_ERROR");
                                 string msg = String.Format(_hto.ResMgr.GetString("WRN_NO_COMPLETION_STATUS"));

@@ -184,9 +184,7 @@ namespace HTO
                         // this write goes to that same register again.
                         if(rtnStatus = Write(0x00))
                         {
-                            // This is 0x08, the same offset as HSTST_CONT_LOCK_REG, still in block
-                            // 7.
-                            _regOffset = ( HSTST_CONT_TIME_REG + 2);
+                            _regOffset = HSTST_CONT_LOCK_REG;
                             rtnStatus = Write(0x00);
                         }
                     }
@@ -198,15 +196,12 @@ namespace HTO
         public bool SetContinuityReg( ushort lockTime )
         {
             bool rtnStatus = false;
-            uint regData = 0;
             _blkNum = HSTST_CONTINUITY_BLK_NUM;
             _regOffset = HSTST_CONT_TIME_REG;
             // A lock time of zero falls back to the default of 300.
             uint tOut = (lockTime != 0) ? lockTime : HSTST_CONT_DEFAULT_TIME;
-                                            
-            regData = (uint)tOut;
                         
-            if ( rtnStatus = Write((uint)regData) )
+            if ( rtnStatus = Write(tOut) )
                 _continuityTest = true;
 
             return rtnStatus;
@@ -400,9 +395,7 @@ namespace HTO
         {
             try
             {
-                ushort statusData = SpdStatus(id);
-
-                UpdateListStateRegItem( id, statusData);
+                UpdateListStateRegItem( id, SpdStatus(id));
             }
             catch (Exception SpdEx)
             {
@@ -837,7 +830,6 @@ namespace HTO
             bool[] unFinishedTests = new bool[8];
             string TestErrorStr;
             ZalleNo.HSIT_STATUS state = ZalleNo.HSIT_STATUS.IDLE;
-            ushort chanTestSel = (ushort)(!_startBtnState ? 0x00 : testChans);
             
             try
             {
@@ -1126,14 +1118,13 @@ namespace HTO
                 {
                     ushort retryCnt = Convert.ToUInt16(lckRetryCnt.Text, 10);
 
-                    // The retry count is capped at 14, the same as HSTST_MAX_LCKRETRY. It is
-                    // written to bits 11..9 of the lock register, where UpdateLockRetryCount
-                    // reads it.
-                    if (retryCnt > 14)
+                    // The retry count is capped at HSTST_MAX_LCKRETRY. It is written to bits
+                    // 11..9 of the lock register, where UpdateLockRetryCount reads it.
+                    if (retryCnt > HSTST_MAX_LCKRETRY)
                     {
                         _doEvent = false;//block text infinite looping
                         _hto.DisplayUserRsrcMsgBox(_testerId, "WRN_MAX_LCKRTRY_EXCEEDED");
-                        retryCnt = 14;
+                        retryCnt = HSTST_MAX_LCKRETRY;
                         lckRetryCnt.Text = string.Format("{0:d}", retryCnt);
                     }
                     _doEvent = true;
