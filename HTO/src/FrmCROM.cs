@@ -361,11 +361,11 @@ namespace HTO
 		// This function gets the max insertion count for the Connector ROM
 		public ushort MaximumInserts()
 		{
-			ushort maxInserts = (ushort)_page0Data[1];
+			ushort maxInserts = _page0Data[1];
 			CS_MaxConn.Text = string.Format("{0:d}", maxInserts);
 			// A stored maximum of zero falls back to CROM_MAX_INSERTS (5000) for the limit checks.
 			// The text box and the return value still show the raw zero.
-			_ConnSaver.maxInserts = (maxInserts == 0) ? (ushort)CROM_MAX_INSERTS : maxInserts;
+			_ConnSaver.maxInserts = (maxInserts == 0) ? CROM_MAX_INSERTS : maxInserts;
 			return maxInserts;
 		}
 		//
@@ -411,7 +411,6 @@ namespace HTO
 			{
 			//Hook for "You have used up 20% of the connector life..."
 				float percentLeft = (float)(_ConnSaver.maxInserts - _ConnSaver.Test_Count_Reg) / (float)_ConnSaver.maxInserts;
-				bool warn = false;
 				int pPercentInt = (int)(100*percentLeft);
 				_replaceConnectorWarn = false;	// By default, the warning only comes up every 50 cycles.
 				if( pPercentInt <= 20 )
@@ -443,8 +442,7 @@ namespace HTO
 		  			// Reading InsertionWarning counts a cycle and may consume the pending level
 		  			// flag, so it runs on every call below 20%, not only when a new level is
 		  			// reached.
-		  			warn = InsertionWarning;
-					if( warn )
+					if( InsertionWarning )
 					{
 						// Inserts remaining. With max 5000 and 4000 used, this passes 1000.
 						float  delta =  percentLeft * _ConnSaver.maxInserts;

@@ -344,7 +344,7 @@ namespace HTO
                     if (result = Write(REG_RD)) 
                     {
                         // This waits on the same read/write register the command was written to.
-                        result = _hto.WaitDone( WAIT_PERIOD.WAIT_10MS, false, CblPROMCtrlBlkNum, CblPROMRdWrReg);
+                        result = _hto.WaitDone( WAIT_PERIOD.WAIT_10MS, READ, CblPROMCtrlBlkNum, CblPROMRdWrReg);
                     }
                 }
                 if (!result)

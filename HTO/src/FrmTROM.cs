@@ -271,7 +271,7 @@ namespace HTO
                 {
                     // A short pause after issuing the read, before polling for done.
                     Thread.Sleep(1);
-                    if ((ok = _hto.WaitDone(WAIT_PERIOD.WAIT_10MS, false, TROM_CTRL_BLK_NUM, 0)))
+                    if ((ok = _hto.WaitDone(WAIT_PERIOD.WAIT_10MS, READ, TROM_CTRL_BLK_NUM, TROM_RD_WR_REG)))
                         btnRdDn.BackColor = Color.Green;
                     else btnRdDn.BackColor = Color.Red;
                 }
@@ -368,7 +368,7 @@ namespace HTO
         /// </summary>
         public bool ChWiperCalPoints(ushort[,] wiperCalTable, ushort[] wiperTestLvl)
         {
-            bool ok = false, chrd = false;
+            bool chrd = false;
             ushort   wpr = 0;
             ushort   wd = 0;
         
@@ -408,8 +408,7 @@ namespace HTO
                 _hto.DoTrace = tracing;
             }
             catch (Exception e) { SystemError(e); }
-            ok = chrd;
-            return ok;
+            return chrd;
         }
 
         /// <summary>
@@ -447,11 +446,9 @@ namespace HTO
             }
             set
             {
-                uint regData = 0;
                 _blkNum = GPIO_BLK_NUM;
                 _regOffset = LED_CTRL_REG;
-                regData = (uint)(value);
-                if (Write(regData))
+                if (Write(value))
                     _ledState = (ushort)(value & 0xFF);
             }
         }
@@ -474,7 +471,6 @@ namespace HTO
             }
             set
             {
-                uint regData = 0;
                 // The setter keeps the cached FET bit and replaces only the low 8 bits. The cache
                 // is updated even if the write fails.
                 _gpioState &= 0x100;
@@ -482,8 +478,7 @@ namespace HTO
                 _regOffset = GPIO_CTRL_REG;
                 _gpioState |= (ushort)(value & 0xFF);
                 
-                regData = _gpioState;
-                Write(regData);
+                Write(_gpioState);
             }
         }
 
@@ -519,7 +514,7 @@ namespace HTO
                 btnRdDn.BackColor = Color.LightGray;
                 if ((ok = Write(REG_WR | romAddr))) //perform Write
                 {
-                    if ((ok = _hto.WaitDone(WAIT_PERIOD.WAIT_10MS, true, TROM_CTRL_BLK_NUM, 0)))
+                    if ((ok = _hto.WaitDone(WAIT_PERIOD.WAIT_10MS, WRITE, TROM_CTRL_BLK_NUM, TROM_RD_WR_REG)))
                         btnWrDn.BackColor = Color.Green;
                     else btnWrDn.BackColor = Color.Red;
                 }
@@ -880,8 +875,7 @@ namespace HTO
             }
             catch 
             {
-                FrmDiag diag = _hto.frmDiagnostics;
-                diag.InvalidEntry(addrLbl.Text, txtRegAddr.Text);
+                _hto.frmDiagnostics.InvalidEntry(addrLbl.Text, txtRegAddr.Text);
                 return;
             }
         }
@@ -895,8 +889,7 @@ namespace HTO
             // the FET bit keep their cached state.
             _gpioState &= 0x1FE;       //clear controlled bit
             _gpioState |= (ushort)(chkGPIO_00.Checked ? 0x0001 : 0x0000);
-            uint regData = _gpioState;
-            Write(regData);
+            Write(_gpioState);
         }
 
         private void chkGPIO_01_CheckedChanged(object sender, System.EventArgs e)
@@ -906,8 +899,7 @@ namespace HTO
             _regOffset = GPIO_CTRL_REG;
             _gpioState &= 0x1FD;       //clear controlled bit
             _gpioState  |= (ushort)(chkGPIO_01.Checked ? 0x0002 : 0x0000);
-            uint regData = _gpioState;
-            Write(regData);
+            Write(_gpioState);
         }
 
         private void chkGPIO_02_CheckedChanged(object sender, System.EventArgs e)
@@ -917,8 +909,7 @@ namespace HTO
             _regOffset = GPIO_CTRL_REG;
             _gpioState &= 0x1FB;       //clear controlled bit
             _gpioState  |= (ushort)(chkGPIO_02.Checked ? 0x0004 : 0x0000);
-            uint regData = _gpioState;
-            Write(regData);
+            Write(_gpioState);
         }
 
         private void chkGPIO_03_CheckedChanged(object sender, System.EventArgs e)
@@ -928,8 +919,7 @@ namespace HTO
             _regOffset = GPIO_CTRL_REG;
             _gpioState &= 0x1F7;       //clear controlled bit
             _gpioState  |= (ushort)(chkGPIO_03.Checked ? 0x0008 : 0x0000);
-            uint regData = _gpioState;
-            Write(regData);
+            Write(_gpioState);
         }
 
         private void chkGPIO_04_CheckedChanged(object sender, System.EventArgs e)
@@ -939,8 +929,7 @@ namespace HTO
             _regOffset = GPIO_CTRL_REG;
             _gpioState &= 0x1EF;       //clear controlled bit
             _gpioState  |= (ushort)(chkGPIO_04.Checked ? 0x0010 : 0x0000);
-            uint regData = _gpioState;
-            Write(regData);
+            Write(_gpioState);
         }
 
         private void chkGPIO_05_CheckedChanged(object sender, System.EventArgs e)
@@ -950,8 +939,7 @@ namespace HTO
             _regOffset = GPIO_CTRL_REG;
             _gpioState &= 0x1DF;       //clear controlled bit
             _gpioState  |= (ushort)(chkGPIO_05.Checked ? 0x0020 : 0x0000);
-            uint regData = _gpioState;
-            Write(regData);
+            Write(_gpioState);
         }
 
         private void chkGPIO_06_CheckedChanged(object sender, System.EventArgs e)
@@ -961,8 +949,7 @@ namespace HTO
             _regOffset = GPIO_CTRL_REG;
             _gpioState &= 0x1BF;       //clear controlled bit
             _gpioState  |= (ushort)(chkGPIO_06.Checked ? 0x0040 : 0x0000);
-            uint regData = _gpioState;
-            Write(regData);
+            Write(_gpioState);
         }
 
         private void chkGPIO_07_CheckedChanged(object sender, System.EventArgs e)
@@ -972,8 +959,7 @@ namespace HTO
             _regOffset = GPIO_CTRL_REG;
             _gpioState &= 0x17F;       //clear controlled bit
             _gpioState  |= (ushort)(chkGPIO_07.Checked ? 0x0080 : 0x0000);
-            uint regData = _gpioState;
-            Write(regData);
+            Write(_gpioState);
         }
 
         private void num_Led0_ValueChanged(object sender, System.EventArgs e)
@@ -1076,7 +1062,7 @@ namespace HTO
         {
             if (_doEvents)
             {
-                LED = 0;
+                LED = CLEAR_LEDS;
             }
         }
         #endregion
