@@ -518,13 +518,11 @@ namespace HTO
                 ResMgr.GetString("LOAD_CONFIG"), MessageBoxButtons.OKCancel, MessageBoxIcon.Question)
                     == DialogResult.OK)
             {
-                DialogResult dialogResult = DialogResult.No;
                 OpenFileDialog dlg = new OpenFileDialog();
                 dlg.Filter = "RPD (*.rpd)|*.rpd";
                 dlg.Title = "Load RPD File";
 
-                dialogResult = dlg.ShowDialog();
-                if (dialogResult == DialogResult.OK)
+                if (dlg.ShowDialog() == DialogResult.OK)
                 {
                     String filename = dlg.FileName;
                     StatusTextBox.Text = this.Identifier + " updating. Please wait...";
@@ -737,8 +735,7 @@ namespace HTO
         }
         public System.Reflection.AssemblyName AssyVersionName()
         {
-            System.Reflection.Assembly a = System.Reflection.Assembly.GetExecutingAssembly();
-            return a.GetName();
+            return System.Reflection.Assembly.GetExecutingAssembly().GetName();
         }
         public void OpenDiagForm(ToolStripMenuItem tsMItem)
         {
@@ -2096,9 +2093,8 @@ namespace HTO
         private static void TestResponse_Handler(QPSdk.VPIO_VERSAPHY_PACKET_INFO VPpktInfo)
         {
             bool unsolicited = ((VPpktInfo.rawQuadlet0 & _UN_RESP_TL) == _UN_RESP_TL);
-            int connId = VPpktInfo.connId;
             // get our saved object created on initialization
-            CHTO hto = (CHTO)_myHtos[VPpktInfo.AdapterIndex, connId];
+            CHTO hto = (CHTO)_myHtos[VPpktInfo.AdapterIndex, VPpktInfo.connId];
 
             if (hto == null)
                 return;
@@ -2221,7 +2217,7 @@ namespace HTO
                        theRspState.LRegOff == GEN_TST_STAT_REG)
                 {
                     bool ready = ((theRspState.quad1 & (int)TEST_READY_REMOTE) == TEST_READY_REMOTE);
-                    // Ready is ignored while a test is starting and until a config with tests is
+                    // Ready is ignored while a test is running and until a config with tests is
                     // loaded.
                     if (ready && _bConfigTestLoaded && State != HSIT_STATUS.RUNNING)
                     {
@@ -2393,18 +2389,17 @@ namespace HTO
                             if (ItaUpdateLiveResultsCB != null && ChanId != HSIT_CHAN_ID.HSIT_CHAN_INVALID)
                                 ItaUpdateLiveResultsCB(this, TestId, ChanId);
                             break;
-                        // Literal 7 and 11 equal HS_TST_STAT678_BLK and LS_TST_STAT678_BLK (0x0B);
-                        // they carry channels 5..7. Block 0x0C is the HS status/control block,
-                        // reported as both tests.
-                        case 7:
-                        case 11:
+                        // These blocks carry channels 5..7. Block 0x0C is the HS status/control
+                        // block, reported under no test.
+                        case HS_TST_STAT678_BLK:
+                        case LS_TST_STAT678_BLK:
                         case HS_STATCTRL_REG_BLK:
                             if (currentSPDTst == null)
                                 break;
 
-                            if (theRspState.Block == 7)
+                            if (theRspState.Block == HS_TST_STAT678_BLK)
                                 TestId = HSIT_TEST_ID.LR_HSIT_TEST_HI_SPD_UPDATE;
-                            else if (theRspState.Block == 11)
+                            else if (theRspState.Block == LS_TST_STAT678_BLK)
                                 TestId = HSIT_TEST_ID.LR_HSIT_TEST_LO_SPD_UPDATE;
                             else
                                 TestId = HSIT_TEST_ID.HSIT_TEST_INVALID;
@@ -2437,7 +2432,7 @@ namespace HTO
                                     UpdateSpdTstCmplt();
                                     ChanId = HSIT_CHAN_ID.HSIT_CHAN_8;
                                     break;
-                                case 8:
+                                case HEADER_LOCK_HSREG:
                                     // just a notification of the updated hdr lock !!
                                     ChanId = HSIT_CHAN_ID.HSIT_CHAN_INVALID;
                                     // HS header lock, the same rule as the LS lock above.
@@ -2487,16 +2482,16 @@ namespace HTO
 
             if (blk == TR_BLK_NUM)
             {
-                skip = (regOff == 0x02 ||
-                    regOff == 0x04 ||
-                    regOff == 0x08 ||
-                    regOff == 0x0A ||
-                   regOff == 0x0E);
+                skip = (regOff == TR_WRITE_REG ||
+                    regOff == TR_READ_REG ||
+                    regOff == CR_ADDR_REG ||
+                    regOff == CR_WRITE_REG ||
+                   regOff == CR_READ_REG);
             }
             else if (blk == CR_BLK_NUM)
             {
-                skip = (regOff == 0x04 ||
-                    regOff == 0x06);
+                skip = (regOff == GPIO_REG ||
+                    regOff == LED_REG);
             }
             else if (blk == LS_WIPER_CH_BLK && regOff > LS_WIPER_CH_BASE_REG)
             {
@@ -3115,8 +3110,8 @@ namespace HTO
 
         /// <summary>
         /// For each configured pair, drives only that pair and waits for a header lock. A pair
-        /// without lock, with a partial lock mask, or with errors fails continuity. Any other pair
-        /// with a non-zero status is marked as crosstalk.
+        /// without lock or with a partial lock mask fails continuity, and one with errors fails
+        /// the test. Any other pair with a non-zero status is marked as crosstalk.
         /// </summary>
         private void RunLineTest()
         {
@@ -3392,9 +3387,6 @@ namespace HTO
                 else
                     testChannels = LsTstCtrl.Channels;
 
-                string x = String.Format("Parsing results: lockChans = {0:N}, testChans = {1:N}", 
-                    headerLock, testChannels);
-
                 if(headerLock != testChannels)
                 {
                     for (int i = 0; i < channelCount; i++)
@@ -3474,58 +3466,55 @@ namespace HTO
                 {
                     HsTstCtrl.Duration = spdTest.Duration;
                     HsTstCtrl.Channels = spdTest.TxDrive;
-                    int ch;
-                    
                     for (int i = 0; i < 8; i++)
                     {
                         if (((drivePair >> i) & 1) == 1)
                         {
-                            ch = i;
                             if (spdTest.ParamChange((ushort)PARAM_CHANGE.ePMA_VOD))
                             {
-                                FpgaCtrl.SelectChannel(ch);
+                                FpgaCtrl.SelectChannel(i);
                                 FpgaCtrl.SelectMode((int)MODE_SELECT.PMA_CONTROLS);
                                 FpgaCtrl.VoltOffsetDiffChange(spdTest.VOD);
                                 FpgaCtrl.ReConfigControl(true);
                             }
                             if (spdTest.ParamChange((ushort)PARAM_CHANGE.ePMA_DC_GAIN))
                             {
-                                FpgaCtrl.SelectChannel(ch);
+                                FpgaCtrl.SelectChannel(i);
                                 FpgaCtrl.SelectMode((int)MODE_SELECT.PMA_CONTROLS);
                                 FpgaCtrl.RxDCgainUpdate(spdTest.DcGain);
                                 FpgaCtrl.ReConfigControl(true);
                             }
                             if (spdTest.ParamChange((ushort)PARAM_CHANGE.ePMA_RX_EQUAL))
                             {
-                                FpgaCtrl.SelectChannel(ch);
+                                FpgaCtrl.SelectChannel(i);
                                 FpgaCtrl.SelectMode((int)MODE_SELECT.PMA_CONTROLS);
                                 FpgaCtrl.RxEqualitationUpdate(spdTest.RxEqual);
                                 FpgaCtrl.ReConfigControl(true);
                             }
                             if (spdTest.ParamChange((ushort)PARAM_CHANGE.ePMA_PREEMPH_T0))
                             {
-                                FpgaCtrl.SelectChannel(ch);
+                                FpgaCtrl.SelectChannel(i);
                                 FpgaCtrl.SelectMode((int)MODE_SELECT.PMA_CONTROLS);
                                 FpgaCtrl.PreEmphT0Update((short)spdTest.PremphTap0);
                                 FpgaCtrl.ReConfigControl(true);
                             }
                             if (spdTest.ParamChange((ushort)PARAM_CHANGE.ePMA_PREEMPH_T1))
                             {
-                                FpgaCtrl.SelectChannel(ch);
+                                FpgaCtrl.SelectChannel(i);
                                 FpgaCtrl.SelectMode((int)MODE_SELECT.PMA_CONTROLS);
                                 FpgaCtrl.PreEmphT1Update((short)spdTest.PremphTap1);
                                 FpgaCtrl.ReConfigControl(true);
                             }
                             if (spdTest.ParamChange((ushort)PARAM_CHANGE.ePMA_PREEMPH_T2))
                             {
-                                FpgaCtrl.SelectChannel(ch);
+                                FpgaCtrl.SelectChannel(i);
                                 FpgaCtrl.SelectMode((int)MODE_SELECT.PMA_CONTROLS);
                                 FpgaCtrl.PreEmphT2Update((short)spdTest.PremphTap2);
                                 FpgaCtrl.ReConfigControl(true);
                             }
                             if (spdTest.ParamChange((ushort)PARAM_CHANGE.eSER_DIVISOR))
                             {
-                                FpgaCtrl.SelectChannel(ch);
+                                FpgaCtrl.SelectChannel(i);
                                 FpgaCtrl.SelectMode((int)MODE_SELECT.TX_DATA_RATE_DIV); // set the mode to DPC manual config
                                 FpgaCtrl.ClockDivisorChange(spdTest.ClkDivisor);
                                 FpgaCtrl.ReConfigControl(true);
