@@ -151,8 +151,7 @@ namespace HTO
                                                                 _hto.TechnologyName += tokenized[i];
                                                             }
                                                             _hto.CSROMfullName = _hto.TechnologyName;
-                                                            string[] pStrArry1 = _hto.CSROMfullName.Split(' ');
-                                                            _hto.CSROMtypeName = pStrArry1[0];
+                                                            _hto.CSROMtypeName = _hto.CSROMfullName.Split(' ')[0];
 
                                                         }
                                                         // The connection type is the number after the first
@@ -424,12 +423,12 @@ namespace HTO
 
                                                 if (line.StartsWith("LO") && tokenized.Length > 1)
                                                 {
-                                                    //low byte, true = low
+                                                    //low threshold in mV, true = low
                                                     _hto.SetDcTestThreshold(true, (ushort)ConvertItem(tokenized[1]), currTest);
                                                 }
                                                 else if (line.StartsWith("HI") && tokenized.Length > 1)
                                                 {
-                                                    //High byte
+                                                    //high threshold in mV
                                                     _hto.SetDcTestThreshold(false, (ushort)ConvertItem(tokenized[1]), currTest);
                                                 }
                                                 else if (line.StartsWith("CONN") && tokenized.Length > 1)
@@ -893,7 +892,7 @@ namespace HTO
 
                                         }
                                     }
-                                    #region During Test Hs
+                                    #region - Get Rxname  Get TxName
                                     while (_validParse && line != null && (line.StartsWith("[RXNAME]") || line.StartsWith("[TXNAME]")))
                                     {
                                         if (line.StartsWith("[RXNAME]"))
@@ -1206,10 +1205,8 @@ namespace HTO
                                                     {
                                                         q = 0;
                                                         // Token 0 is a page number scaled to a byte address
-                                                        // of 128 per page, e.g. page 3 gives 384. The
-                                                        // modulus check below can only fail if the multiply
-                                                        // overflows.
-                                                        ss = (uint)(128 * ConvertItem(tokenized[q]));
+                                                        // of 128 per page, e.g. page 3 gives 384.
+                                                        ss = 128 * ConvertItem(tokenized[q]);
                                                         if (ss % 128 != 0) { _validParse = InvalidParameter(tokenized[q], lineNum); break; }
                                                         q++;
                                                         // Each line carries eight words, and eight lines
@@ -1264,7 +1261,7 @@ namespace HTO
                                     ushort dataRadix = 2;
                                     ushort Addr, Data;
                                     bool allChannels = true;
-                                    bool[] AllChannels = new bool[8];
+                                    bool[] selectedChannels = new bool[8];
                                     while ((line = RemoveFormatChars(cf, ref lineNum)) != null && _validParse)
                                     {
                                         if (line.Length > 1 && !line.StartsWith("[") && !line.StartsWith(";") && !line.StartsWith("--"))
@@ -1282,7 +1279,7 @@ namespace HTO
                                                 // drops the keyword and the trailing empty token,
                                                 // and a number above 7 throws, which ends the parse.
                                                 for (int i = 0; i < tokenized.Length - 2; i++)
-                                                    AllChannels[Convert.ToByte(tokenized[i + 1], 10)] = true;
+                                                    selectedChannels[Convert.ToByte(tokenized[i + 1], 10)] = true;
 
                                             }
                                             #endregion
@@ -1379,7 +1376,7 @@ namespace HTO
                                                                 // channel but carries on after a timeout.
                                                                 for (ushort w = 0; w < 8; w++)
                                                                 {
-                                                                    if (allChannels || AllChannels[w])
+                                                                    if (allChannels || selectedChannels[w])
                                                                     {
 
                                                                         _hto.FpgaCtrl.SetChannelMifMode(w);

@@ -19,7 +19,7 @@ namespace HTO
         /// </summary>
         private const int MAX_LANES = 8;
         /// <summary>
-        /// Highest DC threshold: 1023 ADC counts * 3.2 mV.
+        /// Highest DC threshold in mV that still converts to 1023 ADC counts at 3.2 mV a count.
         /// </summary>
         private const int MAX_DC_MV = 3276;
 
@@ -227,8 +227,8 @@ namespace HTO
 
         /// <summary>
         /// Loads the editable parameters of the loaded tests into the controls. A group whose
-        /// test is not loaded is disabled. With no DC test, GetDcTest itself shows the warning
-        /// through WarningMessage.
+        /// test is not loaded is disabled. With no DC test, GetDcTest shows the warning through
+        /// WarningMessage once this window is the tester's frmConfiguration.
         /// </summary>
         private void LoadParameters()
         {
