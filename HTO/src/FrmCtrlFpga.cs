@@ -180,11 +180,7 @@ namespace HTO
         /// Block 14 is the control block. Block 12 is the base status block and 13 the extended
         /// status block.
         /// </summary>
-        private byte _blkNum = 14;
-        /// <summary>
-        /// These bits are written to bits [1:0] of the read/write control register to start a
-        /// transfer. WaitDone then polls for the matching done bit.
-        /// </summary>
+        private byte _blkNum = TRANSCVR_CTRL_BASE_BLK_NUM;
         private uint[] _RespPacket = new uint[8];
         private MODE_SELECT _modeSel = MODE_SELECT.PMA_CONTROLS;
         private ushort _ctrlOpCompleteReg = 0;
@@ -206,7 +202,8 @@ namespace HTO
         private ushort _statBistCnt23Reg = 0;
         private ushort _statBistCnt45Reg = 0;
         private ushort _statBistCnt67Reg = 0;
-        // Operation status and Control bit masks
+        // Operation status and Control bit masks. RD and WR are written to bits [1:0] of the
+        // read/write control register to start a transfer; WaitDone then polls for the done bit.
         private const byte TRANSCVR_CTRL_RD = 1;
         private const byte TRANSCVR_CTRL_WR = 2;
         private const byte TRANSCVR_CTRL_BASE_BLK_NUM = 14;
@@ -254,14 +251,14 @@ namespace HTO
         private const bool READ = false;
         private const bool WRITE = true;
         private string[] _VodItems;
-        private string[] _DcGaintems;
+        private string[] _DcGainItems;
         private const int WAIT_1MS = 1;
         private const int WAIT_5MS = 5;
         private const int WAIT_10MS = 10;
         private const int WAIT_50MS = 50;
         private const int WAIT_100MS = 100;
         /// <summary>
-        /// Runs on a thread-pool thread. It only counts _waitCnt down while WaitDone or WaitForMDne
+        /// Runs on a thread-pool thread. It counts _waitCnt down while WaitDone or WaitForMDne
         /// polls on the UI thread.
         /// </summary>
         public System.Threading.Timer WaitTimer = null;
@@ -280,7 +277,7 @@ namespace HTO
             this.Text = "XSVR Register Control";
             _hto = theHto;
             _VodItems = VodItems;
-            _DcGaintems = GainItems;
+            _DcGainItems = GainItems;
         }
 
         public void UpdateIdentifier()
@@ -365,8 +362,6 @@ namespace HTO
             bool retVal = false;
             _blkNum = TRANSCVR_STATUS_BASE_BLK_NUM;
             _regOffset = TRANSCVR_STAT_TXRX_DIGRST_REG;
-            // The cache is updated before the write, so it shows the asserted mask even if the
-            // write fails.
             _statTxRxDigRstReg &= 0xFF00;
             _statTxRxDigRstReg |= (ushort)channels;
             retVal = Write(channels);
@@ -458,12 +453,10 @@ namespace HTO
         /// </summary>
         public bool  SelectMode(int val)
         {
-            ushort regVal = 0;
             // Bits 0 and 1 are cleared here, so this write itself never starts a read or write
             // cycle.
             _ctrlRDWRregister &= 0x1700;
-            regVal = SetMode(val);
-            _ctrlRDWRregister |= regVal;
+            _ctrlRDWRregister |= SetMode(val);
             _blkNum = TRANSCVR_CTRL_BASE_BLK_NUM;
             _regOffset = TRANSCVR_CTRL_RDWR_REG;
             return Write(_ctrlRDWRregister);
@@ -497,10 +490,8 @@ namespace HTO
         /// </summary>
         public bool UpdateCkSLBit(bool set)
         {
-            ushort setbit = 0;
             _ctrlRDWRregister &= 0x1FFC;
-            setbit = (ushort)((set) ? 0x2000 : 0x0000);
-            _ctrlRDWRregister |= setbit;
+            _ctrlRDWRregister |= (ushort)((set) ? 0x2000 : 0x0000);
             _blkNum = TRANSCVR_CTRL_BASE_BLK_NUM;
             _regOffset = TRANSCVR_CTRL_RDWR_REG;
             return Write(_ctrlRDWRregister);
@@ -802,8 +793,7 @@ namespace HTO
 
         public bool PageRamReset()
         {
-            bool retVal = true;
-            return retVal;
+            return true;
         }
 
         /// <summary>
@@ -871,13 +861,9 @@ namespace HTO
         /// </summary>
         public bool AppImgSwap(out ushort regVal)
         {
-            bool retVal = false;
             regVal = 0;
             _hto.BusReset = false;
-            if (retVal = WriteConfigPortControl(REMOTE_CFG_UPDATE))
-            {
-            }
-            return retVal;
+            return WriteConfigPortControl(REMOTE_CFG_UPDATE);
         }
 
         /// <summary>
@@ -1133,7 +1119,7 @@ namespace HTO
         {
             get 
             { 
-                return _DcGaintems; 
+                return _DcGainItems; 
             }
         }
 
@@ -1190,7 +1176,7 @@ namespace HTO
             get { return _statLoopBkPwrDwnReg; }
         }
 
-        public ushort TxRxDigRstRegSTatus
+        public ushort TxRxDigRstRegStatus
         {
             get { return _statTxRxDigRstReg; }
         }
@@ -1738,7 +1724,6 @@ namespace HTO
 
             try
             {
-                ushort _ctrlMode = _ctrlRDWRregister;
                 retValue = _hto.ParseConfig(_mifFile);
             }
             catch (Exception e)
@@ -2103,14 +2088,12 @@ namespace HTO
 
         private void btnLoadMIF_Click(object sender, EventArgs e)
         {
-            DialogResult result = DialogResult.No;
             OpenFileDialog openDlg = new OpenFileDialog();
             openDlg.Filter = "MIF (*.mif)|*.mif";
             openDlg.Title = "Load MIF File";
             if ("" != _mifFile)
                 openDlg.FileName = _mifFile;
-            result = openDlg.ShowDialog();
-            if (result == DialogResult.OK)
+            if (openDlg.ShowDialog() == DialogResult.OK)
             {
                 _mifFile = openDlg.FileName;
                 ParseMIF();
