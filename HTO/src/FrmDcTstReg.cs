@@ -422,22 +422,22 @@ namespace HTO
         {
             // Every id starts at block 3, offset 4. An id outside 1..8 returns false with that
             // address still set, and callers then skip the read or write. Worked examples: id 2
-            // gives block 3, offset 4; id 4 gives block 4, offset 0; id 8 gives block 5, offset 0.
+            // gives block 3, offset 8; id 4 gives block 4, offset 0; id 8 gives block 5, offset 0.
             _blkNum = DCTST_BASE_BLK_NUM;
-            _regOffset = DCTST_START_REG * 2;
+            _regOffset = 0x4;
             switch (statId)
             {
                 //3: DATA_REG1
                 case 1:
-                    _regOffset = DCTST_START_REG * 2;
+                    _regOffset = 0x4;
                     break;
                 //4:  DATA_REG2 
                 case 2:
-                    _regOffset = DCTST_START_REG * 4;
+                    _regOffset = 0x8;
                     break;
                 //5:  DATA_REG3 
                 case 3:
-                    _regOffset = DCTST_START_REG * 6;
+                    _regOffset = 0xC;
                     break;
                 //6:  DATA_REG4 
                 case 4:
@@ -447,17 +447,17 @@ namespace HTO
                 //7:  DATA_REG5 
                 case 5:
                     _blkNum = (byte)(DCTST_BASE_BLK_NUM + 1);
-                    _regOffset = DCTST_START_REG * 2;
+                    _regOffset = 0x4;
                     break;
                 //8:  DATA_REG6 
                 case 6:
                     _blkNum = (byte)(DCTST_BASE_BLK_NUM + 1);
-                    _regOffset = DCTST_START_REG * 4;
+                    _regOffset = 0x8;
                     break;
                 //9:  DATA_REG7 
                 case 7:
                     _blkNum = (byte)(DCTST_BASE_BLK_NUM + 1);
-                    _regOffset = DCTST_START_REG * 6;
+                    _regOffset = 0xC;
                     break;
                 //10: DATA_REG8 
                 case 8:
