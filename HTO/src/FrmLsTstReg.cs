@@ -1380,13 +1380,11 @@ namespace HTO {
         /// The null check is on the RDAC table, not the mV table that is written.
         /// </summary>
         private bool TblSetVal(int chNum, int pos, int vLevel)  {
-           bool success = false;
-           bool validWiperMvTbl = (this._wiperChRdacCal != null && pos < MAX_TABLE_RANGE);
-           success = validWiperMvTbl;
-           if(validWiperMvTbl) {
+           bool canStore = (this._wiperChRdacCal != null && pos < MAX_TABLE_RANGE);
+           if(canStore) {
                this._wiperChMvTbl[chNum, pos] = (ushort)vLevel;
            }
-           return success;
+           return canStore;
         }
 
         /// <summary>
