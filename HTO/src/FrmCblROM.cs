@@ -73,11 +73,11 @@ namespace HTO
         private const byte LEFT                 = 0;
         private const byte RIGHT                = 1;
 
+        private CHTO    _hto                    = null;
         /// <summary>
         /// _blkNum and _regOffset pick the target register for every Read and Write, so both must
         /// be set before each call.
         /// </summary>
-        private CHTO    _hto                    = null;
         private byte    _regOffset              = 0;
         private byte    _blkNum                 = DEF_CBLPROM_REG_BASE_BLK_NUM;
         private uint    _linCharCnt             = 0;

@@ -92,11 +92,6 @@ namespace HTO
         private ListView listStat1Reg;
         private ColumnHeader adcStat1_Blk;
         private ColumnHeader adcStat1_Offset;
-        /// <summary>
-        /// GetStatIdAddress sets _blkNum and _regOffset, and Read and Write use whatever those two
-        /// fields hold at the moment of the call. Any new register access must set both fields
-        /// first, or it goes to the address left by the previous call.
-        /// </summary>
         private ColumnHeader adcStat1_Status;
         private ColumnHeader adcStat1_Value;
         private GroupBox grpBoxStat5;
@@ -118,6 +113,11 @@ namespace HTO
         private uint[] _RespPacket = new uint[8];
         private Button _btnView = null;
         private CHTO _hto = null;
+        /// <summary>
+        /// GetStatIdAddress sets _blkNum and _regOffset, and Read and Write use whatever those two
+        /// fields hold at the moment of the call. Any new register access must set both fields
+        /// first, or it goes to the address left by the previous call.
+        /// </summary>
         private byte _regOffset = 0;
         private byte _blkNum = DCTST_BASE_BLK_NUM;
         private int _maxChs = 0;

@@ -18,7 +18,7 @@ namespace HTO
         private const byte TSTR_CTRL_REG = 0;
         private const int WAIT_FOR_TIME = 2;
 
-		#region private classes
+		#region Controls
 		private System.Windows.Forms.Label label8;
 		private System.Windows.Forms.GroupBox groupBox6;
 		private System.Windows.Forms.RadioButton rdoBtnLabelId;
@@ -64,16 +64,16 @@ namespace HTO
 		private CHTO _hto = null;
 		private string _configFile = "";
 		private System.ComponentModel.IContainer components = null;
+		/// <summary>
+		/// Boolean state variable indicating the "context" of the form's operational state. Whenever the form
+		/// is created, _frmActive is set to true; it is set back to false when the form is disposed.
+		/// </summary>
 		private bool _frmActive = false;
 		private bool _runTest = false;
 		private static int _alarmCounter = 0;
 		private delegate void AsyncMsgThread(string message);
        
 
-		/// <summary>
-		/// Boolean state variable indicating the "context" of the form's operational state. Whenever the form
-		/// is created, _frmActive is set to true; it is set back to false when the form is disposed.
-		/// </summary>
 	    public FrmDiag(CHTO theHto)
 		{
 			InitializeComponent();

@@ -21,13 +21,13 @@ namespace HTO
         private const ushort HSTST_MAX_LCKRETRY = 14;
         private const uint HSTST_CONT_DEFAULT_TIME = 300;
 
+        System.Windows.Forms.Button _btnView = null;
+        private CHTO _hto = null;
+        uint[] _RespPacket = new uint[8];
         /// <summary>
         /// Read and Write always use _blkNum and _regOffset. Every caller must set both right
         /// before the access, because other methods leave them pointing elsewhere.
         /// </summary>
-        System.Windows.Forms.Button _btnView = null;
-        private CHTO _hto = null;
-        uint[] _RespPacket = new uint[8];
         byte _regOffset = 0;
         byte _blkNum = HSTST_BASE_BLK_NUM;
         bool _doEvent = true;
