@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Resources;
 using System.Text;
 using ZalleNo;
-using QPSdkNLib;
 
 namespace HTO {
 	public class FrmLsTstReg : System.Windows.Forms.Form {
