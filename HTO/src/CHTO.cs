@@ -1995,7 +1995,7 @@ namespace HTO
             bool changed = false;
             HSIT_STATUS state = (HSIT_STATUS)((pktData &
                                     (int)STATE_MASK) >> 21);
-            if ((int)state != 0x00)
+            if (state != HSIT_STATUS.START)
             {
                 if (_HsitStatus != state)
                     changed = true;

@@ -1744,7 +1744,7 @@ namespace HTO
             _ctrlRDWRregister = 0;
             ch <<= 8;
             _ctrlRDWRregister = ch;
-            SelectMode(3);  // Select Channel+CMU PLL mode
+            SelectMode((int)MODE_SELECT.CH_CMU_PLL);  // Select Channel+CMU PLL mode
         }
 
         public bool WriteMifReconfigPort(ushort regData)

@@ -14,7 +14,7 @@ namespace HTO
     {
         #region Definitions, Constants, Globals
         const UInt32 MAX_ROM_ADDR = 0x3FF8;
-        const UInt32 MAX_ROM_SIZE = MAX_ROM_ADDR + 8;
+        const UInt32 MAX_ROM_SIZE = MAX_ROM_ADDR + TROM_PAGE_SIZE;
         const UInt32 MAX_DISPLAY_ADDR = 0x1F0;
         const UInt32 TROM_PAGE_SIZE = 8;                // 4 words
         const UInt32 TROM_PAGE_ACCESS_COUNT = 4;
@@ -169,7 +169,7 @@ namespace HTO
         public bool HardwareRevision(out ushort hwRev)
         {
             bool ok = false;
-            ushort[] pageData = new ushort[4];
+            ushort[] pageData = new ushort[TROM_PAGE_ACCESS_COUNT];
 
             hwRev = 0;
             if (ok = TROMReadPage(TROM_BASE_PAGE_NUM, pageData))
@@ -180,7 +180,7 @@ namespace HTO
         public bool TROMRevision(out ushort TROMRev)
         {
             bool ok = false;
-            ushort[] pageData = new ushort[4];
+            ushort[] pageData = new ushort[TROM_PAGE_ACCESS_COUNT];
 
             TROMRev = 0;
             if (ok = TROMReadPage(TROM_VERSION_PAGE, pageData)) 
@@ -230,7 +230,7 @@ namespace HTO
         {
             bool ok = false;
             ushort calPageCnt = 0;
-            ushort[] pageData = new ushort[4];
+            ushort[] pageData = new ushort[TROM_PAGE_ACCESS_COUNT];
 
             for (int wpr = 0; wpr <= 7; wpr++)
             {
@@ -733,7 +733,7 @@ namespace HTO
                 // Tracing is restored only if no exception escapes.
                 _hto.DoTrace = false;
 
-                if (startPage >= MAX_ROM_ADDR) startPage = MAX_ROM_ADDR - 8;
+                if (startPage >= MAX_ROM_ADDR) startPage = MAX_ROM_ADDR - TROM_PAGE_SIZE;
                 romAddr = startPage;
                 _linCharCnt = 0;
                 for (i = 0; i <= MAX_DISPLAY_ADDR; )
